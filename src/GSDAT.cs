@@ -1,0 +1,341 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+using System.Net.NetworkInformation;
+using System.Windows;
+using System.IO.IsolatedStorage;
+using System.IO;
+using System.Xml.Linq;
+
+namespace OBVEZO.DataBase.CE
+{
+    /// <summary>
+    /// Maps to the GSDAT table through LINQ to SQL. All columns are strings that start at "0".
+    /// </summary>
+    [Table(Name="GSDAT")]
+    public class GSDAT : TBBASE
+    {
+        /// <summary>
+        /// LINQ to SQL reads this row version to detect concurrent updates. Only the database
+        /// assigns it.
+        /// </summary>
+        [Column(IsVersion=true)] private Binary _version;
+        #region Spalten
+
+        private string _MAINKEY = "0";
+
+        /// <summary>
+        /// This primary key cannot be null. Equal values address the same row.
+        /// </summary>
+        [Column(IsPrimaryKey = true, CanBeNull = false)]
+        public string MAINKEY
+        {
+            get
+            {
+                return this._MAINKEY;
+            }
+            set
+            {
+                if ((value != this._MAINKEY))
+                {
+                    this._MAINKEY = value;
+                    this.NotifyPropertyChanging("MAINKEY");
+                }
+            }
+        }
+										
+		
+			private string _Photo = "YES";
+
+				[Column]
+				public string PHOTO
+				{
+					get
+					{
+						return this._Photo;
+					}
+					set
+					{
+						if ((this._Photo != value))
+						{
+							this._Photo = value;
+							this.NotifyPropertyChanging("PHOTO");
+						}
+					}
+				}
+				/// <summary>
+				/// Setters below store a value only when it differs by string value, then call
+				/// NotifyPropertyChanged with the property name.
+				/// </summary>
+				private string _GSMANDANT = "0";
+
+				[Column]
+				public string GSMANDANT
+				{
+					get
+					{
+						return this._GSMANDANT;
+					}
+					set
+					{
+						if ((value != this._GSMANDANT))
+						{
+							this._GSMANDANT = value;
+							this.NotifyPropertyChanged("GSMANDANT");
+						}
+					}
+				}
+				private string _GSART = "0";
+
+				[Column]
+				public string GSART
+				{
+					get
+					{
+						return this._GSART;
+					}
+					set
+					{
+						if ((value != this._GSART))
+						{
+							this._GSART = value;
+							this.NotifyPropertyChanged("GSART");
+						}
+					}
+				}
+				private string _GSVAR = "0";
+
+				[Column]
+				public string GSVAR
+				{
+					get
+					{
+						return this._GSVAR;
+					}
+					set
+					{
+						if ((value != this._GSVAR))
+						{
+							this._GSVAR = value;
+							this.NotifyPropertyChanged("GSVAR");
+						}
+					}
+				}
+				private string _GSHANDLNR = "0";
+
+				[Column]
+				public string GSHANDLNR
+				{
+					get
+					{
+						return this._GSHANDLNR;
+					}
+					set
+					{
+						if ((value != this._GSHANDLNR))
+						{
+							this._GSHANDLNR = value;
+							this.NotifyPropertyChanged("GSHANDLNR");
+						}
+					}
+				}
+				private string _GSGARNBEZ = "0";
+
+				[Column()]
+				public string GSGARNBEZ
+				{
+					get
+					{
+						return this._GSGARNBEZ;
+					}
+					set
+					{
+						if ((value != this._GSGARNBEZ))
+						{
+							this._GSGARNBEZ = value;
+							this.NotifyPropertyChanged("GSGARNBEZ");
+						}
+					}
+				}
+				private string _GSNUMART = "0";
+
+				[Column()]
+				public string GSNUMART
+				{
+					get
+					{
+						return this._GSNUMART;
+					}
+					set
+					{
+						if ((value != this._GSNUMART))
+						{
+							this._GSNUMART = value;
+							this.NotifyPropertyChanged("GSNUMART");
+						}
+					}
+				}
+				private string _GSGARNNR = "0";
+
+				[Column()]
+				public string GSGARNNR
+				{
+					get
+					{
+						return this._GSGARNNR;
+					}
+					set
+					{
+						if ((value != this._GSGARNNR))
+						{
+							this._GSGARNNR = value;
+							this.NotifyPropertyChanged("GSGARNNR");
+						}
+					}
+				}
+				private string _GSFACH = "0";
+
+				[Column()]
+				public string GSFACH
+				{
+					get
+					{
+						return this._GSFACH;
+					}
+					set
+					{
+						if ((value != this._GSFACH))
+						{
+							this._GSFACH = value;
+							this.NotifyPropertyChanged("GSFACH");
+						}
+					}
+				}
+				private string _GSRECHNUM = "0";
+
+				[Column()]
+				public string GSRECHNUM
+				{
+					get
+					{
+						return this._GSRECHNUM;
+					}
+					set
+					{
+						if ((value != this._GSRECHNUM))
+						{
+							this._GSRECHNUM = value;
+							this.NotifyPropertyChanged("GSRECHNUM");
+						}
+					}
+				}
+				private string _GSRECHNR = "0";
+
+				[Column()]
+				public string GSRECHNR
+				{
+					get
+					{
+						return this._GSRECHNR;
+					}
+					set
+					{
+						if ((value != this._GSRECHNR))
+						{
+							this._GSRECHNR = value;
+							this.NotifyPropertyChanged("GSRECHNR");
+						}
+					}
+				}
+        #endregion
+        /// <summary>
+        /// Serialises ListInput into one XML file in isolated storage, one GSDAT element per record
+        /// in list order. An empty list gives an empty root. All exceptions are caught, so a failed
+        /// write is silent to the caller.
+        /// </summary>
+        public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<GSDAT> ListInput, string filep = "", string setguid = "")
+        {
+            try
+            {
+                String _Path_ = filep;
+                // A blank filep means the path is built from setguid, with a new GUID if it is
+                // blank. For example, "abc" gives "Data\\PhoneDB\\GSDAT\\GSDATabc.xml".
+                if (filep.Trim() == "")
+                {
+                    if (setguid.Trim() == "") setguid = System.Guid.NewGuid().ToString();
+                    _Path_ = "Data\\PhoneDB\\GSDAT\\GSDAT" + setguid + ".xml";
+                }
+                // Only the default folder is ensured here. A caller-supplied filep must point into
+                // an existing folder.
+                String _myDir_ = "Data\\PhoneDB\\GSDAT";
+                if (!ISO.DirectoryExists(_myDir_))
+                {
+                    ISO.CreateDirectory(_myDir_);
+                }
+                // The previous file is deleted first so the newly created file holds only this
+                // document.
+                ISO.DeleteFile(_Path_);
+                StreamWriter setData = new StreamWriter(ISO.CreateFile(_Path_));
+                XDocument doc = new XDocument();
+                XElement books = new XElement("GSDAT");
+                // The root becomes "ITX" plus the GUID whenever one is set. The prefix keeps the
+                // name valid if the GUID starts with a digit.
+                if (setguid.Trim() != "")
+                {
+                    books = new XElement("ITX" + setguid);
+                }
+                doc.Add(books);
+
+                foreach (var dataSet in ListInput)
+                {
+                  // Element names equal the property names, and their order follows the column
+                  // order above.
+                  XElement book = new XElement("GSDAT");             
+                  XElement Mainkey = new XElement("MAINKEY");
+                  book.Add(Mainkey);
+                  XElement GSMANDANT = new XElement("GSMANDANT");
+                  GSMANDANT.Value = dataSet.GSMANDANT;
+                  book.Add(GSMANDANT);
+                  XElement GSART = new XElement("GSART");
+                  GSART.Value = dataSet.GSART;
+                  book.Add(GSART);
+                  XElement GSVAR = new XElement("GSVAR");
+                  GSVAR.Value = dataSet.GSVAR;
+                  book.Add(GSVAR);
+                  XElement GSHANDLNR = new XElement("GSHANDLNR");
+                  GSHANDLNR.Value = dataSet.GSHANDLNR;
+                  book.Add(GSHANDLNR);
+                  XElement GSGARNBEZ = new XElement("GSGARNBEZ");
+                  GSGARNBEZ.Value = dataSet.GSGARNBEZ;
+                  book.Add(GSGARNBEZ);
+                  XElement GSNUMART = new XElement("GSNUMART");
+                  GSNUMART.Value = dataSet.GSNUMART;
+                  book.Add(GSNUMART);
+                  XElement GSGARNNR = new XElement("GSGARNNR");
+                  GSGARNNR.Value = dataSet.GSGARNNR;
+                  book.Add(GSGARNNR);
+                  XElement GSFACH = new XElement("GSFACH");
+                  GSFACH.Value = dataSet.GSFACH;
+                  book.Add(GSFACH);
+                  XElement GSRECHNUM = new XElement("GSRECHNUM");
+                  GSRECHNUM.Value = dataSet.GSRECHNUM;
+                  book.Add(GSRECHNUM);
+                  XElement GSRECHNR = new XElement("GSRECHNR");
+                  GSRECHNR.Value = dataSet.GSRECHNR;
+                  book.Add(GSRECHNR);
+                  books.Add(book);
+                }
+
+                setData.Write(doc);
+                setData.Close();
+                setData.Dispose();
+
+            }
+            catch (Exception err)
+            {
+
+            }
+        }
+    }
+}

@@ -1,0 +1,409 @@
+using System;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+using System.Collections.ObjectModel;
+
+using System.IO.IsolatedStorage;
+using System.IO;
+using System.Xml.Linq;
+
+namespace OBVEZO.DataBase.CE 
+{
+    /// <summary>
+    /// Maps this class to the LIEFDAT table. Its layout and change reporting mirror KDSTAMM.
+    /// </summary>
+    [Table(Name = "LIEFDAT")]
+    public class LIEFDAT : TBBASE
+    {
+         /// <summary>
+         /// LINQ to SQL uses this row version for concurrency checks on update.
+         /// </summary>
+         [Column(IsVersion = true)]
+        private Binary _version;
+
+        /// <summary>
+        /// All columns default to "0" rather than null.
+        /// </summary>
+        private string _MAINKEY = "0";
+
+        [Column(IsPrimaryKey = true, CanBeNull = false)]
+        public string MAINKEY
+        {
+            get
+            {
+                return this._MAINKEY;
+            }
+            set
+            {
+                // A notification is raised only when the value actually differs.
+                if (value != this._MAINKEY)
+                {
+                    this._MAINKEY = value;
+
+                    NotifyPropertyChanging("MAINKEY");
+                }
+            }
+        }
+
+        private string _Photo = "YES";
+
+        [Column]
+        public string PHOTO
+        {
+            get
+            {
+                return this._Photo;
+            }
+            set
+            {
+                if (value != this._Photo)
+                {
+                    this._Photo = value;
+
+                    NotifyPropertyChanging("PHOTO");
+                }
+            }
+        }
+
+        private string _LSMANDANT = "0";
+
+        [Column]
+        public string LSMANDANT
+        {
+            get
+            {
+                return this._LSMANDANT;
+            }
+            set
+            {
+                if (value != this._LSMANDANT)
+                {
+                    _LSMANDANT = value;
+
+                    NotifyPropertyChanged("LSMANDANT");
+                }
+            }
+        }
+
+        private string _LSLIEFNR = "0";
+
+        [Column]
+        public string LSLIEFNR
+        {
+            get
+            {
+                return this._LSLIEFNR;
+            }
+            set
+            {
+                if (value != this._LSLIEFNR)
+                {
+                    _LSLIEFNR = value;
+
+                    NotifyPropertyChanged("LSLIEFNR");
+                }
+            }
+        }
+
+        private string _LSLIEFNA = "0";
+
+        [Column]
+        public string LSLIEFNA
+        {
+            get
+            {
+                return this._LSLIEFNA;
+            }
+            set
+            {
+                if (value != this._LSLIEFNA)
+                {
+                    _LSLIEFNA = value;
+
+                    NotifyPropertyChanged("LSLIEFNA");
+                }
+            }
+        }
+
+        private string _LSNAME1 = "0";
+
+        [Column]
+        public string LSNAME1
+        {
+            get
+            {
+                return this._LSNAME1;
+            }
+            set
+            {
+                if (value != this._LSNAME1)
+                {
+                    _LSNAME1 = value;
+
+                    NotifyPropertyChanged("LSNAME1");
+                }
+            }
+        }
+
+        private string _LSNAME2 = "0";
+
+        [Column]
+        public string LSNAME2
+        {
+            get
+            {
+                return this._LSNAME2;
+            }
+            set
+            {
+                if (value != this._LSNAME2)
+                {
+                    _LSNAME2 = value;
+
+                    NotifyPropertyChanged("LSNAME2");
+                }
+            }
+        }
+
+        private string _LSSTRASSE1 = "0";
+
+        [Column]
+        public string LSSTRASSE1
+        {
+            get
+            {
+                return this._LSSTRASSE1;
+            }
+            set
+            {
+                if (value != this._LSSTRASSE1)
+                {
+                    _LSSTRASSE1 = value;
+
+                    NotifyPropertyChanged("LSSTRASSE1");
+                }
+            }
+        }
+
+        private string _LSLAND = "0";
+
+        [Column]
+        public string LSLAND
+        {
+            get
+            {
+                return this._LSLAND;
+            }
+            set
+            {
+                if (value != this._LSLAND)
+                {
+                    _LSLAND = value;
+
+                    NotifyPropertyChanged("LSLAND");
+                }
+            }
+        }
+
+        private string _LSPLZ = "0";
+
+        [Column]
+        public string LSPLZ
+        {
+            get
+            {
+                return this._LSPLZ;
+            }
+            set
+            {
+                if (value != this._LSPLZ)
+                {
+                    _LSPLZ = value;
+
+                    NotifyPropertyChanged("LSPLZ");
+                }
+            }
+        }
+
+        private string _LSORT = "0";
+
+        [Column]
+        public string LSORT
+        {
+            get
+            {
+                return this._LSORT;
+            }
+            set
+            {
+                if (value != this._LSORT)
+                {
+                    _LSORT = value;
+
+                    NotifyPropertyChanged("LSORT");
+                }
+            }
+        }
+
+        private string _LSTELEX = "0";
+
+        [Column]
+        public string LSTELEX
+        {
+            get
+            {
+                return this._LSTELEX;
+            }
+            set
+            {
+                if (value != this._LSTELEX)
+                {
+                    _LSTELEX = value;
+
+                    NotifyPropertyChanged("LSTELEX");
+                }
+            }
+        }
+
+        private string _LSMAILADR = "0";
+
+        [Column]
+        public string LSMAILADR
+        {
+            get
+            {
+                return this._LSMAILADR;
+            }
+            set
+            {
+                if (value != this._LSMAILADR)
+                {
+                    _LSMAILADR = value;
+
+                    NotifyPropertyChanged("LSMAILADR");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes the given supplier records as one XML file in isolated storage. Exceptions are
+        /// swallowed, so a failed write is invisible to the caller.
+        /// </summary>
+        public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<LIEFDAT> ListInput, string filep = "", string setguid = "")
+        {
+            try
+            {
+                string strFilePath = filep;
+
+                // With no filep, the name comes from setguid or a new GUID. For example, setguid
+                // "abc" gives Data\PhoneDB\LIEFDAT\LIEFDATabc.xml.
+                if (filep.Trim() == "")
+                {
+                    if (setguid.Trim() == "")
+                        setguid = System.Guid.NewGuid().ToString();
+
+                    strFilePath = "Data\\PhoneDB\\LIEFDAT\\LIEFDAT" + setguid + ".xml";
+                }
+
+                // Only this default folder is ensured to exist. A custom filep needs its folder
+                // already in place.
+                string folder = "Data\\PhoneDB\\LIEFDAT";
+                if (!ISO.DirectoryExists(folder))
+                {
+                    ISO.CreateDirectory(folder);
+                }
+
+                // A file already at the path is deleted first, so the output always holds just
+                // this batch.
+                if (ISO.FileExists(strFilePath))
+                    ISO.DeleteFile(strFilePath);
+
+                StreamWriter sw = new StreamWriter(ISO.CreateFile(strFilePath));
+
+                XDocument xDocument = new XDocument();
+
+                XElement xAdapter = new XElement("LIEFDAT");
+
+                // The root becomes "ITX" plus the GUID whenever one is set. It is "LIEFDAT" only
+                // for a given filep with a blank setguid.
+                if (setguid.Trim() != "")
+                {
+                    xAdapter = new XElement("ITX" + setguid);
+                }
+
+                xDocument.Add(xAdapter);
+
+                // A null list throws and is caught silently. An empty list yields a root-only
+                // document.
+                foreach (LIEFDAT myItem in ListInput)
+                {
+
+                    // Elements follow the property order. PHOTO and the version are left out.
+                    XElement xElement = new XElement("LIEFDAT");
+
+                    XElement MAINKEY = new XElement("MAINKEY");
+                    xElement.Add(MAINKEY);
+
+                    XElement LSMANDANT = new XElement("LSMANDANT");
+                    LSMANDANT.Value = myItem.LSMANDANT;
+                    xElement.Add(LSMANDANT);
+
+                    XElement LSLIEFNR = new XElement("LSLIEFNR");
+                    LSLIEFNR.Value = myItem.LSLIEFNR;
+                    xElement.Add(LSLIEFNR);
+
+                    XElement LSLIEFNA = new XElement("LSLIEFNA");
+                    LSLIEFNA.Value = myItem.LSLIEFNA;
+                    xElement.Add(LSLIEFNA);
+
+                    XElement LSNAME1 = new XElement("LSNAME1");
+                    LSNAME1.Value = myItem.LSNAME1;
+                    xElement.Add(LSNAME1);
+
+                    XElement LSNAME2 = new XElement("LSNAME2");
+                    LSNAME2.Value = myItem.LSNAME2;
+                    xElement.Add(LSNAME2);
+
+                    XElement LSSTRASSE1 = new XElement("LSSTRASSE1");
+                    LSSTRASSE1.Value = myItem.LSSTRASSE1;
+                    xElement.Add(LSSTRASSE1);
+
+                    XElement LSLAND = new XElement("LSLAND");
+                    LSLAND.Value = myItem.LSLAND;
+                    xElement.Add(LSLAND);
+
+                    XElement LSPLZ = new XElement("LSPLZ");
+                    LSPLZ.Value = myItem.LSPLZ;
+                    xElement.Add(LSPLZ);
+
+                    XElement LSORT = new XElement("LSORT");
+                    LSORT.Value = myItem.LSORT;
+                    xElement.Add(LSORT);
+
+                    XElement LSTELEX = new XElement("LSTELEX");
+                    LSTELEX.Value = myItem.LSTELEX;
+                    xElement.Add(LSTELEX);
+
+                    XElement LSMAILADR = new XElement("LSMAILADR");
+                    LSMAILADR.Value = myItem.LSMAILADR;
+                    xElement.Add(LSMAILADR);
+
+                    xAdapter.Add(xElement);
+
+                }
+
+
+                sw.Write(xDocument);
+
+                sw.Close();
+                sw.Dispose();
+
+            }
+            catch (Exception ex)
+            {
+            }
+        }
+
+    }
+
+}

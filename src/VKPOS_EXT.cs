@@ -1,0 +1,553 @@
+using System;
+using System.Windows.Media.Imaging;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+
+using System.IO;
+using System.IO.IsolatedStorage;
+using System.Windows;
+
+using System.Xml;
+using System.Xml.Linq;
+
+using System.Xml.Serialization;
+
+namespace OBVEZO.DataBase.CE
+{
+    // Define the entity class.
+    [Table(Name="VKPOS_EXT")]
+    public class VKPOS_EXT : INotifyPropertyChanged, INotifyPropertyChanging {
+        /// <summary>
+        /// Every column field starts as the string "0", never null, so a new record carries "0" in
+        /// each column until it is set.
+        /// </summary>
+        private string _MAINKEY = "0";
+        private string _VKPMANDANT = "0";
+        private string _VKPAUFKRS = "0";
+        private string _VKPAUFLFD = "0";
+        private string _VKPAUFPOS = "0";
+        private string _VKPNEUBEN = "0";
+        private string _VKPNEUDAT = "0";
+        private string _VKPKUNDNR = "0";
+        private string _VKPARTST = "0";
+        private string _VKPKOLL = "0";
+        private string _VKPART = "0";
+        private string _VKPFARBE = "0";
+        private string _VKPPREIS = "0";
+        private string _VKPMEEH = "0";
+        private string _VKPLIEFTERM = "0";
+        private string _VKPMENGE1 = "0";
+        private string _VKPPOSWERT = "0";
+ 
+        // Add for DataSync
+        public bool IsFirst = false;
+
+        /// <summary>
+        /// A parameterless constructor, which LINQ to SQL needs to build entities when it
+        /// materialises rows.
+        /// </summary>
+        public VKPOS_EXT()
+        {
+        }
+        /// <summary>
+        /// MAINKEY is the primary key and cannot be null, so each stored record needs a distinct
+        /// value here.
+        /// </summary>
+        [Column(IsPrimaryKey = true, CanBeNull = false)]
+        public string MAINKEY
+        {
+            get
+            {
+                return this._MAINKEY;
+            }
+            set
+            {
+                // Each setter raises its events only when the value actually changes, so assigning
+                // the same string again leaves change tracking and bindings untouched.
+                if ((value != this._MAINKEY))
+                {
+                    // The Changing event is raised before the field is written and the Changed
+                    // event after, so listeners see the old value first and then the new one.
+                    this.NotifyPropertyChanging("MAINKEY");
+                    this._MAINKEY = value;
+                    NotifyPropertyChanged("MAINKEY");
+                }
+            }
+        }
+        [Column]
+        public string VKPMANDANT
+        {
+            get
+            {
+                return this._VKPMANDANT;
+            }
+            set
+            {
+                if ((value != this._VKPMANDANT))
+                {
+                    this.NotifyPropertyChanging("VKPMANDANT");
+                    this._VKPMANDANT = value;
+                    NotifyPropertyChanged("VKPMANDANT");
+                }
+            }
+        }
+        [Column]
+        public string VKPAUFKRS
+        {
+            get
+            {
+                return this._VKPAUFKRS;
+            }
+            set
+            {
+                if ((value != this._VKPAUFKRS))
+                {
+                    this.NotifyPropertyChanging("VKPAUFKRS");
+                    this._VKPAUFKRS = value;
+                    NotifyPropertyChanged("VKPAUFKRS");
+                }
+            }
+        }
+        [Column]
+        public string VKPAUFLFD
+        {
+            get
+            {
+                return this._VKPAUFLFD;
+            }
+            set
+            {
+                if ((value != this._VKPAUFLFD))
+                {
+                    this.NotifyPropertyChanging("VKPAUFLFD");
+                    this._VKPAUFLFD = value;
+                    NotifyPropertyChanged("VKPAUFLFD");
+                }
+            }
+        }
+        [Column]
+        public string VKPAUFPOS
+        {
+            get
+            {
+                return this._VKPAUFPOS;
+            }
+            set
+            {
+                if ((value != this._VKPAUFPOS))
+                {
+                    this.NotifyPropertyChanging("VKPAUFPOS");
+                    this._VKPAUFPOS = value;
+                    NotifyPropertyChanged("VKPAUFPOS");
+                }
+            }
+        }
+        [Column]
+        public string VKPNEUBEN
+        {
+            get
+            {
+                return this._VKPNEUBEN;
+            }
+            set
+            {
+                if ((value != this._VKPNEUBEN))
+                {
+                    this.NotifyPropertyChanging("VKPNEUBEN");
+                    this._VKPNEUBEN = value;
+                    NotifyPropertyChanged("VKPNEUBEN");
+                }
+            }
+        }
+        [Column]
+        public string VKPNEUDAT
+        {
+            get
+            {
+                return this._VKPNEUDAT;
+            }
+            set
+            {
+                if ((value != this._VKPNEUDAT))
+                {
+                    this.NotifyPropertyChanging("VKPNEUDAT");
+                    this._VKPNEUDAT = value;
+                    NotifyPropertyChanged("VKPNEUDAT");
+                }
+            }
+        }
+        [Column]
+        public string VKPKUNDNR
+        {
+            get
+            {
+                return this._VKPKUNDNR;
+            }
+            set
+            {
+                if ((value != this._VKPKUNDNR))
+                {
+                    this.NotifyPropertyChanging("VKPKUNDNR");
+                    this._VKPKUNDNR = value;
+                    NotifyPropertyChanged("VKPKUNDNR");
+                }
+            }
+        }
+        [Column]
+        public string VKPARTST
+        {
+            get
+            {
+                return this._VKPARTST;
+            }
+            set
+            {
+                if ((value != this._VKPARTST))
+                {
+                    this.NotifyPropertyChanging("VKPARTST");
+                    this._VKPARTST = value;
+                    NotifyPropertyChanged("VKPARTST");
+                }
+            }
+        }
+        [Column]
+        public string VKPKOLL
+        {
+            get
+            {
+                return this._VKPKOLL;
+            }
+            set
+            {
+                if ((value != this._VKPKOLL))
+                {
+                    this.NotifyPropertyChanging("VKPKOLL");
+                    this._VKPKOLL = value;
+                    NotifyPropertyChanged("VKPKOLL");
+                }
+            }
+        }
+        [Column]
+        public string VKPART
+        {
+            get
+            {
+                return this._VKPART;
+            }
+            set
+            {
+                if ((value != this._VKPART))
+                {
+                    this.NotifyPropertyChanging("VKPART");
+                    this._VKPART = value;
+                    NotifyPropertyChanged("VKPART");
+                }
+            }
+        }
+        [Column]
+        public string VKPFARBE
+        {
+            get
+            {
+                return this._VKPFARBE;
+            }
+            set
+            {
+                if ((value != this._VKPFARBE))
+                {
+                    this.NotifyPropertyChanging("VKPFARBE");
+                    this._VKPFARBE = value;
+                    NotifyPropertyChanged("VKPFARBE");
+                }
+            }
+        }
+        [Column]
+        public string VKPPREIS
+        {
+            get
+            {
+                return this._VKPPREIS;
+            }
+            set
+            {
+                if ((value != this._VKPPREIS))
+                {
+                    this.NotifyPropertyChanging("VKPPREIS");
+                    this._VKPPREIS = value;
+                    NotifyPropertyChanged("VKPPREIS");
+                }
+            }
+        }
+        [Column]
+        public string VKPMEEH
+        {
+            get
+            {
+                return this._VKPMEEH;
+            }
+            set
+            {
+                if ((value != this._VKPMEEH))
+                {
+                    this.NotifyPropertyChanging("VKPMEEH");
+                    this._VKPMEEH = value;
+                    NotifyPropertyChanged("VKPMEEH");
+                }
+            }
+        }
+        [Column]
+        public string VKPLIEFTERM
+        {
+            get
+            {
+                return this._VKPLIEFTERM;
+            }
+            set
+            {
+                if ((value != this._VKPLIEFTERM))
+                {
+                    this.NotifyPropertyChanging("VKPLIEFTERM");
+                    this._VKPLIEFTERM = value;
+                    NotifyPropertyChanged("VKPLIEFTERM");
+                }
+            }
+        }
+        [Column]
+        public string VKPMENGE1
+        {
+            get
+            {
+                return this._VKPMENGE1;
+            }
+            set
+            {
+                if ((value != this._VKPMENGE1))
+                {
+                    this.NotifyPropertyChanging("VKPMENGE1");
+                    this._VKPMENGE1 = value;
+                    NotifyPropertyChanged("VKPMENGE1");
+                }
+            }
+        }
+        [Column]
+        public string VKPPOSWERT
+        {
+            get
+            {
+                return this._VKPPOSWERT;
+            }
+            set
+            {
+                if ((value != this._VKPPOSWERT))
+                {
+                    this.NotifyPropertyChanging("VKPPOSWERT");
+                    this._VKPPOSWERT = value;
+                    NotifyPropertyChanged("VKPPOSWERT");
+                }
+            }
+        }
+        /// <summary>
+        /// The row version column lets LINQ to SQL detect concurrent updates; it is kept private
+        /// because only the data context reads it.
+        /// </summary>
+        [Column(IsVersion=true)]
+        private Binary _version;
+        
+        /// <summary>
+        /// Writes the given list as one XML file in isolated storage, which replaces any earlier
+        /// file at the same path.
+        /// </summary>
+        public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<VKPOS_EXT> ListInput, string filep = "", string setguid = "")
+        {
+            try
+            {
+                string fullpath = filep;
+                // With no explicit path, the file name is built from the guid, for example
+                // "Data\PhoneDB\VKPOS_EXT\VKPOS_EXT" + "abc" + ".xml". A fresh guid is generated
+                // when none is given, so each call writes a new file.
+                if (filep.Trim() == "")
+                {
+                   if( setguid.Trim() == "") setguid = System.Guid.NewGuid().ToString();
+                    fullpath = "Data\\PhoneDB\\VKPOS_EXT\\VKPOS_EXT" + setguid + ".xml";
+ 
+                }
+                string DirDir = "Data\\PhoneDB\\VKPOS_EXT";
+                // The fixed directory has to exist before CreateFile, otherwise creating the file
+                // throws.
+                if (!ISO.DirectoryExists(DirDir))
+                {
+                    ISO.CreateDirectory(DirDir);
+                }
+                // Removes any earlier file at this path first, so the export replaces it instead
+                // of adding to it.
+                ISO.DeleteFile(fullpath);
+                StreamWriter SW = new StreamWriter(ISO.CreateFile(fullpath));
+
+                XDocument xdoc = new XDocument();
+ 
+                // When a guid is set, which is always the case once an empty path has been filled
+                // in, the root element is named "ITX" plus the guid rather than the table name.
+                XElement BigRoot = new System.Xml.Linq.XElement("VKPOS_EXT");
+                if (setguid.Trim() != "")
+                {
+                    BigRoot = new XElement("ITX" + setguid);
+                }
+                xdoc.Add(BigRoot);
+                // An empty list yields a document holding only the root element.
+                foreach (VKPOS_EXT itm in ListInput)
+                {
+  
+                    XElement XErow = new XElement("VKPOS_EXT");
+                    // The MAINKEY element is written with no value, so the key is never exported.
+                    XElement XE0 = new XElement("MAINKEY");
+                    XErow.Add(XE0);
+                    XElement XE1 = new XElement("VKPMANDANT");
+                    XE1.Value = itm.VKPMANDANT;
+                    XErow.Add(XE1);
+                    XElement XE2 = new XElement("VKPAUFKRS");
+                    XE2.Value = itm.VKPAUFKRS;
+                    XErow.Add(XE2);
+                    XElement XE3 = new XElement("VKPAUFLFD");
+                    XE3.Value = itm.VKPAUFLFD;
+                    XErow.Add(XE3);
+                    XElement XE4 = new XElement("VKPAUFPOS");
+                    XE4.Value = itm.VKPAUFPOS;
+                    XErow.Add(XE4);
+                    XElement XE5 = new XElement("VKPNEUBEN");
+                    XE5.Value = itm.VKPNEUBEN;
+                    XErow.Add(XE5);
+                    XElement XE6 = new XElement("VKPNEUDAT");
+                    XE6.Value = itm.VKPNEUDAT;
+                    XErow.Add(XE6);
+                    XElement XE7 = new XElement("VKPKUNDNR");
+                    XE7.Value = itm.VKPKUNDNR;
+                    XErow.Add(XE7);
+                    XElement XE8 = new XElement("VKPARTST");
+                    XE8.Value = itm.VKPARTST;
+                    XErow.Add(XE8);
+                    XElement XE9 = new XElement("VKPKOLL");
+                    XE9.Value = itm.VKPKOLL;
+                    XErow.Add(XE9);
+                    XElement XE10 = new XElement("VKPART");
+                    XE10.Value = itm.VKPART;
+                    XErow.Add(XE10);
+                    XElement XE11 = new XElement("VKPFARBE");
+                    XE11.Value = itm.VKPFARBE;
+                    XErow.Add(XE11);
+                    XElement XE12 = new XElement("VKPPREIS");
+                    XE12.Value = itm.VKPPREIS;
+                    XErow.Add(XE12);
+                    XElement XE13 = new XElement("VKPMEEH");
+                    XE13.Value = itm.VKPMEEH;
+                    XErow.Add(XE13);
+                    XElement XE14 = new XElement("VKPLIEFTERM");
+                    XE14.Value = itm.VKPLIEFTERM;
+                    XErow.Add(XE14);
+                    XElement XE15 = new XElement("VKPMENGE1");
+                    XE15.Value = itm.VKPMENGE1;
+                    XErow.Add(XE15);
+                    XElement XE16 = new XElement("VKPPOSWERT");
+                    XE16.Value = itm.VKPPOSWERT;
+                    XErow.Add(XE16);
+                    
+                 
+                    BigRoot.Add(XErow);
+                }
+                // Writing the document through the StreamWriter produces its XML text in one pass,
+                // and closing the writer flushes it to the file.
+                SW.Write(xdoc);
+                SW.Close();
+                SW.Dispose();
+            }
+            catch (Exception)
+            {
+            }
+        }
+        // Add for DataSync 
+
+        /// Occurs when a property value changes.
+        public event PropertyChangedEventHandler PropertyChanged;
+        // Used to notify that a property changed
+        private void NotifyPropertyChanged(string propertyName)
+        {
+            // The handler is copied to a local first, so a subscriber that unsubscribes between
+            // the null check and the call cannot cause a null invocation.
+            PropertyChangedEventHandler handler = PropertyChanged;
+            if (null != handler)
+            {
+                handler(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        /// Occurs when a property value is changing.
+        public event PropertyChangingEventHandler PropertyChanging;
+
+        // Used to notify that a property is about to change
+        private void NotifyPropertyChanging(string propertyName)
+        {
+            if ((this.PropertyChanging != null))
+            {
+                this.PropertyChanging(this, new PropertyChangingEventArgs(propertyName));
+            }
+        }
+        /// <summary>
+        /// Photo is not a mapped column. It defaults to "YES", which both path properties also use
+        /// as their fallback image name.
+        /// </summary>
+        private string _Photo = "YES";
+        public string Photo
+        {
+            get
+            {
+                return this._Photo;
+            }
+            set
+            {
+                if ((value != this._Photo))
+                {
+                    this.NotifyPropertyChanging("Photo");
+                    this._Photo = value;
+                    NotifyPropertyChanged("Photo");
+                    // PhotoISOSource is computed from Photo, so bound views are told it has
+                    // changed as well.
+                    NotifyPropertyChanged("PhotoISOSource");
+                }
+            }
+        }
+
+        public string PhotoSource
+        {
+            get
+            {
+                string src = string.Format("/Data/Images/{0}", "YES");
+                if (!this.Photo.Contains("http://"))
+                {
+                    return string.Format("/Data/Images/{0}", this.Photo);
+                }
+                else return this.Photo;
+            }
+        }
+
+        public BitmapImage PhotoISOSource
+        {
+            get
+            {
+                // The picture is looked up as <Photo>.jpg under Data/PhoneDB/Pictures, and the
+                // "YES" picture is used when that file does not exist.
+                string _Photo2 = string.Format("Data/PhoneDB/Pictures/{0}.jpg", this.Photo);
+                BitmapImage image = new BitmapImage();
+                IsolatedStorageFile myIsolatedStorage = IsolatedStorageFile.GetUserStoreForApplication();
+                if (!myIsolatedStorage.FileExists(_Photo2))
+                    _Photo2 = string.Format("Data/PhoneDB/Pictures/{0}.jpg", "YES");
+
+                // Opening the stream for reading throws if the fallback file is missing as well.
+                using (IsolatedStorageFileStream fileStream = myIsolatedStorage.OpenFile(_Photo2, FileMode.Open, FileAccess.Read))
+                {
+                }
+                return image;
+            }
+        }
+    }
+}

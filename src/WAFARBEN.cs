@@ -1,0 +1,298 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+
+using System.IO;
+
+using System.Windows;
+
+
+using System.IO.IsolatedStorage;
+
+using System.Xml;
+using System.Xml.Linq;
+
+using System.Xml.Serialization;
+
+namespace OBVEZO.DataBase.CE
+{
+    /// <summary>
+    /// This is a colour variant record of an article. Change events come from TBBASE.
+    /// </summary>
+    [Table(Name="WAFARBEN")]
+    public class WAFARBEN : TBBASE
+    {
+        private string _MAINKEY = "0";
+        private string _Photo = "YES";
+        private string _WAFMANDANT = "0";
+        private string _WAFKUNDNR = "0";
+        private string _WAFART = "0";
+        private string _WAFVAR = "0";
+        private string _WAFZUART = "0";
+        private string _WAFZUSATZ = "0";
+        private string _WAFCOLORIT = "0";
+        private string _WAFBEZ = "0";
+
+        public WAFARBEN()
+        {
+        }
+
+        [Column(IsPrimaryKey=true, CanBeNull=false)]
+        public string MAINKEY
+        {
+            get
+            {
+                return this._MAINKEY;
+            }
+            set
+            {
+                // These setters store the new value first and raise the notification afterwards,
+                // which is the reverse of the order used in VKPOS_EXT.
+                if ((value != this._MAINKEY))
+                {
+                    this._MAINKEY = value;
+                    // For MAINKEY and PHOTO only NotifyPropertyChanging is called, after the field
+                    // has already been assigned.
+                    this.NotifyPropertyChanging("MAINKEY");
+                }
+            }
+        }
+
+ 
+        /// <summary>
+        /// Here the photo name is a mapped column, unlike in VKPOS_EXT. It is called PHOTO and
+        /// defaults to "YES".
+        /// </summary>
+        [Column]
+        public string PHOTO
+        {
+            get { return this._Photo; }
+            set
+            {
+                if ((value != this._Photo))
+                {
+                    this._Photo = value;
+                    this.NotifyPropertyChanging("PHOTO");
+                }
+            }
+        }
+
+        [Column]
+        public string WAFMANDANT
+        {
+            get
+            {
+                return this._WAFMANDANT;
+            }
+            set
+            {
+                if ((value != this._WAFMANDANT))
+                {
+                    this._WAFMANDANT = value;
+                    this.NotifyPropertyChanged("WAFMANDANT");
+                }
+            }
+        }
+
+ 
+        [Column]
+        public string WAFKUNDNR
+        {
+            get
+            {
+                return this._WAFKUNDNR;
+            }
+            set
+            {
+                if ((value != this._WAFKUNDNR))
+                {
+                    this._WAFKUNDNR = value;
+                    this.NotifyPropertyChanged("WAFKUNDNR");
+                }
+            }
+        }
+
+        [Column]
+        public string WAFART
+        {
+            get
+            {
+                return this._WAFART;
+            }
+            set
+            {
+                if ((value != this._WAFART))
+                {
+                    this._WAFART = value;
+                    this.NotifyPropertyChanged("WAFART");
+                }
+            }
+        }
+         
+        [Column]
+        public string WAFVAR
+        {
+            get
+            {
+                return this._WAFVAR;
+            }
+            set
+            {
+                if ((value != this._WAFVAR))
+                {
+                    this._WAFVAR = value;
+                    this.NotifyPropertyChanged("WAFVAR");
+                }
+            }
+        }
+
+        [Column]
+        public string WAFZUART
+        {
+            get
+            {
+                return this._WAFZUART;
+            }
+            set
+            {
+                if ((value != this._WAFZUART))
+                {
+                    this._WAFZUART = value;
+                    this.NotifyPropertyChanged("WAFZUART");
+                }
+            }
+        }
+         
+        [Column]
+        public string WAFZUSATZ
+        {
+            get
+            {
+                return this._WAFZUSATZ;
+            }
+            set
+            {
+                if ((value != this._WAFZUSATZ))
+                {
+                    this._WAFZUSATZ = value;
+                    this.NotifyPropertyChanged("WAFZUSATZ");
+                }
+            }
+        }
+         
+        [Column]
+        public string WAFCOLORIT
+        {
+            get
+            {
+                return this._WAFCOLORIT;
+            }
+            set
+            {
+                if ((value != this._WAFCOLORIT))
+                {
+                    this._WAFCOLORIT = value;
+                    this.NotifyPropertyChanged("WAFCOLORIT");
+                }
+            }
+        }
+        
+        [Column]
+        public string WAFBEZ
+        {
+            get
+            {
+                return this._WAFBEZ;
+            }
+            set
+            {
+                if ((value != this._WAFBEZ))
+                {
+                    this._WAFBEZ = value;
+                    this.NotifyPropertyChanged("WAFBEZ");
+                }
+            }
+        }
+        
+        [Column(IsVersion=true)]
+        private Binary _version;
+        
+        // Add for DataSync 
+        public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<WAFARBEN> ListInput, string filep = "", string setguid = "")
+        {
+            try
+            {
+                string fullpath = filep;
+                // As in VKPOS_EXT, an empty path makes the method generate a guid when none is
+                // given and build the file name from it. The file then goes under
+                // Data\PhoneDB\WAFARBEN.
+                if (filep.Trim() == "")
+                {
+                   if( setguid.Trim() == "") setguid = System.Guid.NewGuid().ToString();
+                    fullpath = "Data\\PhoneDB\\WAFARBEN\\WAFARBEN" + setguid + ".xml";
+ 
+                }
+                string DirDir = "Data\\PhoneDB\\WAFARBEN";
+                if (!ISO.DirectoryExists(DirDir))
+                {
+                    ISO.CreateDirectory(DirDir);
+                }
+                // Any earlier file at this path is deleted so that the new export replaces it.
+                ISO.DeleteFile(fullpath);                
+                StreamWriter SW = new StreamWriter(ISO.CreateFile(fullpath));
+
+                XDocument xdoc = new XDocument();
+ 
+                // Once a guid is known, the root element is named "ITX" plus the guid.
+                XElement BigRoot = new System.Xml.Linq.XElement("WAFARBEN");
+                if (setguid.Trim() != "")
+                {
+                    BigRoot = new XElement("ITX" + setguid);
+                }
+                xdoc.Add(BigRoot);
+                foreach (WAFARBEN itm in ListInput)
+                {
+  
+                    XElement XErow = new XElement("WAFARBEN");
+                    // MAINKEY is exported as an empty element, and PHOTO is not exported at all.
+                    XElement XE0 = new XElement("MAINKEY");
+                    XErow.Add(XE0);
+                    XElement XE1 = new XElement("WAFMANDANT");
+                    XE1.Value = itm.WAFMANDANT;
+                    XErow.Add(XE1);
+                    XElement XE2 = new XElement("WAFKUNDNR");
+                    XE2.Value = itm.WAFKUNDNR;
+                    XErow.Add(XE2);
+                    XElement XE3 = new XElement("WAFART");
+                    XE3.Value = itm.WAFART;
+                    XErow.Add(XE3);
+                    XElement XE4 = new XElement("WAFVAR");
+                    XE4.Value = itm.WAFVAR;
+                    XErow.Add(XE4);
+                    XElement XE5 = new XElement("WAFZUART");
+                    XE5.Value = itm.WAFZUART;
+                    XErow.Add(XE5);
+                    XElement XE6 = new XElement("WAFZUSATZ");
+                    XE6.Value = itm.WAFZUSATZ;
+                    XErow.Add(XE6);
+                    XElement XE7 = new XElement("WAFCOLORIT");
+                    XE7.Value = itm.WAFCOLORIT;
+                    XErow.Add(XE7);
+                    XElement XE8 = new XElement("WAFBEZ");
+                    XE8.Value = itm.WAFBEZ;
+                    XErow.Add(XE8);
+                 
+                    BigRoot.Add(XErow);
+                }
+                // Closing the writer flushes the XML text to isolated storage.
+                SW.Write(xdoc);
+                SW.Close();
+                SW.Dispose();
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+}
