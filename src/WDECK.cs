@@ -1,9 +1,5 @@
 using System;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using System.IO;
 using System.IO.IsolatedStorage;
 using System.Xml.Linq;
@@ -14,7 +10,6 @@ using System.Collections.ObjectModel;
 
 using OBVEZO;
 using OBVEZO.DataBase.CE;
-using MINTEX;
 
 
 namespace OBVEZO.DataBase.CE

@@ -1,10 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using System.Windows.Media.Imaging;
 using System.IO;
 using System.IO.IsolatedStorage;
@@ -17,7 +13,6 @@ using System.ComponentModel;
 
 using OBVEZO;
 using OBVEZO.DataBase.CE;
-using MINTEX;
 
 
 namespace OBVEZO.DataBase.CE

@@ -1,5 +1,3 @@
-using DALDANEXCommon;
-using DALDANEXCommon.Helpers;
 using System;
 using System.Collections.ObjectModel;
 using System.Data.Linq;
