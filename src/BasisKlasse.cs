@@ -331,7 +331,8 @@ namespace OBVEZO.DataBase.CE
                 // Any exception from this point on, including one from the delete or the create,
                 // is swallowed by the catch. The caller gets no sign that the file was not
                 // written.
-                ISO.DeleteFile(fileNameS);
+                if (ISO.FileExists(fileNameS))
+                    ISO.DeleteFile(fileNameS);
                 StreamWriter fileneu = new StreamWriter(ISO.CreateFile(fileNameS));
                 XDocument xmlDoc = new XDocument();
                 XElement PKSatz = new XElement("ABAUFM");
@@ -633,7 +634,8 @@ namespace OBVEZO.DataBase.CE
                 {
                     ISO.CreateDirectory(fordi);
                 }
-                ISO.DeleteFile(fileNameS);
+                if (ISO.FileExists(fileNameS))
+                    ISO.DeleteFile(fileNameS);
                 StreamWriter fileneu = new StreamWriter(ISO.CreateFile(fileNameS));
                 XDocument xmlDoc = new XDocument();
                 XElement PKSatz = new XElement("ABFOLGE");

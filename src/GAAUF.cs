@@ -405,7 +405,8 @@ namespace OBVEZO.DataBase.CE
                 }
                 // The old file is deleted first, so a shorter document never leaves stale bytes
                 // from an earlier write at its end.
-                ISO.DeleteFile(_Path_);
+                if (ISO.FileExists(_Path_))
+                    ISO.DeleteFile(_Path_);
                 StreamWriter setData = new StreamWriter(ISO.CreateFile(_Path_));
                 XDocument doc = new XDocument();
                 XElement books = new XElement("GAAUF");

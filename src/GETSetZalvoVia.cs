@@ -400,7 +400,8 @@ namespace OBVEZO.DataBase.CE
                     }
                     // An existing file of the same name is removed first, so the export replaces
                     // it rather than adding to it.
-                    ISO.DeleteFile(Filename);
+                    if (ISO.FileExists(Filename))
+                        ISO.DeleteFile(Filename);
                     // The writer wraps the isolated storage stream. Close and Dispose below
                     // release both the writer and the file handle.
                     StreamWriter writer = new StreamWriter(ISO.CreateFile(Filename));
@@ -827,7 +828,8 @@ namespace OBVEZO.DataBase.CE
                     }
                     // A previous file at this path is removed before a new one is created, so each
                     // call writes a fresh file.
-                    ISO.DeleteFile(Filename);
+                    if (ISO.FileExists(Filename))
+                        ISO.DeleteFile(Filename);
                     StreamWriter writer = new StreamWriter(ISO.CreateFile(Filename));
                     XDocument doc = new XDocument();                    
                     XElement root = new XElement("WBDAT");

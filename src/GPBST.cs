@@ -260,7 +260,8 @@ namespace OBVEZO.DataBase.CE
                 }
                 // The existing file is removed before a new one is created, so no bytes from an
                 // older, longer file remain.
-                ISO.DeleteFile(_Path_);
+                if (ISO.FileExists(_Path_))
+                    ISO.DeleteFile(_Path_);
                 StreamWriter setData = new StreamWriter(ISO.CreateFile(_Path_));
                 XDocument doc = new XDocument();
                 XElement books = new XElement("GPBST");

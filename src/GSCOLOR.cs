@@ -182,7 +182,8 @@ namespace OBVEZO.DataBase.CE
                 }
                 // The old file is deleted before the new one is written, so the new content fully
                 // replaces it.
-                ISO.DeleteFile(_Path_);
+                if (ISO.FileExists(_Path_))
+                    ISO.DeleteFile(_Path_);
                 StreamWriter setData = new StreamWriter(ISO.CreateFile(_Path_));
                 XDocument doc = new XDocument();
                 XElement books = new XElement("GSCOLOR");

@@ -275,7 +275,8 @@ namespace OBVEZO.DataBase.CE
                 }
                 // The previous file is deleted first so the newly created file holds only this
                 // document.
-                ISO.DeleteFile(_Path_);
+                if (ISO.FileExists(_Path_))
+                    ISO.DeleteFile(_Path_);
                 StreamWriter setData = new StreamWriter(ISO.CreateFile(_Path_));
                 XDocument doc = new XDocument();
                 XElement books = new XElement("GSDAT");

@@ -382,7 +382,8 @@ namespace OBVEZO.DataBase.CE
                 }
                 // Removes any earlier file at this path first, so the export replaces it instead
                 // of adding to it.
-                ISO.DeleteFile(fullpath);
+                if (ISO.FileExists(fullpath))
+                    ISO.DeleteFile(fullpath);
                 StreamWriter SW = new StreamWriter(ISO.CreateFile(fullpath));
 
                 XDocument xdoc = new XDocument();

@@ -239,7 +239,8 @@ namespace OBVEZO.DataBase.CE
                     ISO.CreateDirectory(DirDir);
                 }
                 // Any earlier file at this path is deleted so that the new export replaces it.
-                ISO.DeleteFile(fullpath);                
+                if (ISO.FileExists(fullpath))
+                    ISO.DeleteFile(fullpath);                
                 StreamWriter SW = new StreamWriter(ISO.CreateFile(fullpath));
 
                 XDocument xdoc = new XDocument();

@@ -418,7 +418,8 @@ namespace OBVEZO.DataBase.CE
 
                 // Clears any earlier file at this path so the export replaces it rather than
                 // adding to it.
-                ISO.DeleteFile(fileisop);
+                if (ISO.FileExists(fileisop))
+                    ISO.DeleteFile(fileisop);
                 // If an exception is thrown after this point, the stream is not closed.
                 StreamWriter isostm = new StreamWriter(ISO.CreateFile(fileisop));
                 XDocument xdo = new XDocument();

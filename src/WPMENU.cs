@@ -149,7 +149,8 @@ namespace OBVEZO.DataBase.CE
                 }
 
                 // Removes any earlier export at this path before a new one is created.
-                ISO.DeleteFile(fileisop);
+                if (ISO.FileExists(fileisop))
+                    ISO.DeleteFile(fileisop);
                 StreamWriter isostm = new StreamWriter(ISO.CreateFile(fileisop));
                 XDocument xdo = new XDocument();
                 // document
