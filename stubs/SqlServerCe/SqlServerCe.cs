@@ -132,7 +132,7 @@ namespace System.Data.SqlServerCe
         public override string CommandText
         {
             get { return inner.CommandText; }
-            set { inner.CommandText = VersionColumn.Replace(value ?? "", "] BLOB DEFAULT (randomblob(8))"); }
+            set { inner.CommandText = VersionColumn.Replace(value, "] BLOB DEFAULT (randomblob(8))"); }
         }
 
         public override int CommandTimeout { get { return inner.CommandTimeout; } set { inner.CommandTimeout = value; } }
