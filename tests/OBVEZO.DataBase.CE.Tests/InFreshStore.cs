@@ -11,7 +11,7 @@ namespace OBVEZO.DataBase.CE.Tests
     public abstract class InFreshStore : IDisposable
     {
         private readonly string before = Directory.GetCurrentDirectory();
-        protected readonly string Folder = Path.Combine(Path.GetTempPath(), "obvezo-" + Guid.NewGuid().ToString("N"));
+        private readonly string Folder = Path.Combine(Path.GetTempPath(), "obvezo-" + Guid.NewGuid().ToString("N"));
 
         protected InFreshStore()
         {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Xml.Linq;
-using OBVEZO.DataBase.CE;
 using Xunit;
 
 namespace OBVEZO.DataBase.CE.Tests
