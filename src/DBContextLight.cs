@@ -311,10 +311,9 @@ namespace OBVEZO.DataBase.CE
                 // When the picture file is missing, the path falls back to the one built from
                 // "YES"; if that file is also missing, OpenFile throws from this getter.
                 if (!isfile.FileExists(Url)) Url = String.Format("Data/PhoneDB/Pictures/{0}.jpg", "YES");
-                // The stream is opened and closed without being read, so the returned image is
-                // never given a source.
                 using (var isStream = isfile.OpenFile(Url, FileMode.Open, FileAccess.Read))
                 {
+                    tmpBI.SetSource(isStream);
                 }
 
                 return tmpBI;

@@ -281,6 +281,7 @@ namespace OBVEZO.DataBase.CE
 
                 using (var fileStream = appStorage.OpenFile(nixbild, FileMode.Open, FileAccess.Read))
                 {
+                    bimbImage.SetSource(fileStream);
                 }
 
                 return bimbImage;

@@ -456,6 +456,7 @@ namespace OBVEZO.DataBase.CE
                     NoPhoto = string.Format("Data/PhoneDB/Pictures/{0}.jpg", "YES");
                 using (var isoStream = ISO.OpenFile(NoPhoto, FileMode.Open, FileAccess.Read))
                 {
+                    bi.SetSource(isoStream);
                 }
                 return bi;
             }

@@ -546,6 +546,7 @@ namespace OBVEZO.DataBase.CE
                 // Opening the stream for reading throws if the fallback file is missing as well.
                 using (IsolatedStorageFileStream fileStream = myIsolatedStorage.OpenFile(_Photo2, FileMode.Open, FileAccess.Read))
                 {
+                    image.SetSource(fileStream);
                 }
                 return image;
             }

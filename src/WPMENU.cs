@@ -276,10 +276,9 @@ namespace OBVEZO.DataBase.CE
                 // Falls back to YES.jpg when the named picture is absent. If YES.jpg is also
                 // missing, OpenFile throws out of the getter.
                 if (!iso.FileExists(photouri)) photouri = string.Format("Data/PhoneDB/Pictures/{0}.jpg", "YES");
-                // The stream is opened and then closed without being read, so the returned
-                // BitmapImage has no source set.
                 using (var stream = iso.OpenFile(photouri, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 {
+                    logo.SetSource(stream);
                 }
                 return logo;
             }

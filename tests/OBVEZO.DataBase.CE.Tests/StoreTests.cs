@@ -3,6 +3,8 @@ extern alias CE;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -96,10 +98,11 @@ namespace OBVEZO.DataBase.CE.Tests
             Assert.ThrowsAny<IOException>(() => menu.PhotoISOSource);
 
             Directory.CreateDirectory(Path.Combine("Data", "PhoneDB", "Pictures"));
-            File.WriteAllText(Path.Combine("Data", "PhoneDB", "Pictures", "YES.jpg"), "jpg");
+            using (var picture = new Bitmap(4, 4))
+                picture.Save(Path.Combine("Data", "PhoneDB", "Pictures", "menu1.jpg"), ImageFormat.Jpeg);
+            File.WriteAllText(Path.Combine("Data", "PhoneDB", "Pictures", "YES.jpg"), "not a picture");
             Assert.NotNull(menu.PhotoISOSource);
-            File.Move(Path.Combine("Data", "PhoneDB", "Pictures", "YES.jpg"), Path.Combine("Data", "PhoneDB", "Pictures", "menu1.jpg"));
-            Assert.NotNull(menu.PhotoISOSource);
+            Assert.ThrowsAny<ArgumentException>(() => new WPMENU { Photo = "menu2" }.PhotoISOSource);
         }
     }
 }
