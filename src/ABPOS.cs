@@ -353,6 +353,7 @@ namespace OBVEZO.DataBase.CE
         /// </summary>
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<ABPOS> ListInput, string filep = "", string setguid = "")
         {
+            StreamWriter writer = null;
             try
             {
                 string FilePath = filep;
@@ -379,8 +380,6 @@ namespace OBVEZO.DataBase.CE
                 // from a previous export to the same path.
                 if (ISO.FileExists(FilePath))
                     ISO.DeleteFile(FilePath);
-
-                StreamWriter writer;
 
                 // create file
                 writer = new StreamWriter(ISO.CreateFile(FilePath));
@@ -479,6 +478,8 @@ namespace OBVEZO.DataBase.CE
             }
             catch (Exception)
             {
+                if (writer != null) writer.Dispose();
+                throw;
             }
         }
       

@@ -447,6 +447,7 @@ namespace OBVEZO.DataBase.CE
         /// </summary>
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<BAAUF> ListInput, string filep = "", string setguid = "")
         {
+            StreamWriter writer = null;
             try
             {
                 string FilePath = filep;
@@ -473,8 +474,6 @@ namespace OBVEZO.DataBase.CE
                 // from a previous export to the same path.
                 if (ISO.FileExists(FilePath))
                     ISO.DeleteFile(FilePath);
-
-                StreamWriter writer;
 
                 // create file
                 writer = new StreamWriter(ISO.CreateFile(FilePath));
@@ -591,6 +590,8 @@ namespace OBVEZO.DataBase.CE
             }
             catch (Exception)
             {
+                if (writer != null) writer.Dispose();
+                throw;
             }
         }
       

@@ -310,12 +310,13 @@ namespace OBVEZO.DataBase.CE
         /// </summary>
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<ABAUFM> ListInput, string filep = "", string setguid = "")
         {
+            StreamWriter fileneu = null;
             try
             {
                 string fileNameS = filep;
                 // A blank filep means the name is built from a GUID, so each call without a name
-                // writes a new file. A null filep or setguid throws here, and the catch below ends
-                // the call with nothing written.
+                // writes a new file. A null filep or setguid throws here, and the exception reaches
+                // the caller with nothing written.
                 if (filep.Trim() == "")
                 {
                     if (setguid.Trim() == "") setguid = Guid.NewGuid().ToString();
@@ -329,11 +330,10 @@ namespace OBVEZO.DataBase.CE
                     ISO.CreateDirectory(fordi);
                 }
                 // Any exception from this point on, including one from the delete or the create,
-                // is swallowed by the catch. The caller gets no sign that the file was not
-                // written.
+                // closes the file in the catch and is passed on to the caller.
                 if (ISO.FileExists(fileNameS))
                     ISO.DeleteFile(fileNameS);
-                StreamWriter fileneu = new StreamWriter(ISO.CreateFile(fileNameS));
+                fileneu = new StreamWriter(ISO.CreateFile(fileNameS));
                 XDocument xmlDoc = new XDocument();
                 XElement PKSatz = new XElement("ABAUFM");
                 if (setguid.Trim() != "")
@@ -402,7 +402,8 @@ namespace OBVEZO.DataBase.CE
             }
             catch (Exception)
             {
-
+                if (fileneu != null) fileneu.Dispose();
+                throw;
             }
         }
 
@@ -615,10 +616,11 @@ namespace OBVEZO.DataBase.CE
 
         /// <summary>
         /// Same as ABAUFM.ConvertToFile but for the ABFOLGE records and the "Data\PhoneDB\ABFOLGE"
-        /// folder. A blank filep gives a GUID-based file name, and any failure is swallowed.
+        /// folder. A blank filep gives a GUID-based file name, and any failure reaches the caller.
         /// </summary>
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<ABFOLGE> ListInput, string filep = "", string setguid = "")
         {
+            StreamWriter fileneu = null;
             try
             {
                 string fileNameS = filep;
@@ -636,7 +638,7 @@ namespace OBVEZO.DataBase.CE
                 }
                 if (ISO.FileExists(fileNameS))
                     ISO.DeleteFile(fileNameS);
-                StreamWriter fileneu = new StreamWriter(ISO.CreateFile(fileNameS));
+                fileneu = new StreamWriter(ISO.CreateFile(fileNameS));
                 XDocument xmlDoc = new XDocument();
                 XElement PKSatz = new XElement("ABFOLGE");
                 if (setguid.Trim() != "")
@@ -692,7 +694,8 @@ namespace OBVEZO.DataBase.CE
             }
             catch (Exception)
             {
-
+                if (fileneu != null) fileneu.Dispose();
+                throw;
             }
         }
     }

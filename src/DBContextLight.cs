@@ -169,8 +169,9 @@ namespace OBVEZO.DataBase.CE
         /// </summary>
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<SKYFILE> ListInput, String filep = "", String setguid = "")
         {
-            // Any exception, such as an I/O error, a null list or a null item, is swallowed, so
-            // the caller gets no sign that the file was not written or was left partly written.
+            // Any exception, such as an I/O error, a null list or a null item, closes the writer
+            // and is passed on, so the caller learns that the file was not written.
+            StreamWriter writer = null;
             try
             {
                 string setfile = filep;
@@ -194,7 +195,7 @@ namespace OBVEZO.DataBase.CE
                 // An existing file at the target path is deleted first, so each call replaces the
                 // whole file rather than appending to it.
                 if (ISO.FileExists(setfile)) ISO.DeleteFile(setfile);
-                StreamWriter writer = new StreamWriter(ISO.CreateFile(setfile));
+                writer = new StreamWriter(ISO.CreateFile(setfile));
                 XDocument xEle = new XDocument();
                 XElement xRoot = new XElement("SKYFILE");
                 // With an explicit path and an empty guid, the root keeps the plain name
@@ -231,6 +232,8 @@ namespace OBVEZO.DataBase.CE
             }
             catch (Exception)
             {
+                if (writer != null) writer.Dispose();
+                throw;
             }
         }
 		// NotifyPropertyChanged
@@ -562,10 +565,11 @@ namespace OBVEZO.DataBase.CE
 		
         /// <summary>
         /// Same file layout as SKYFILE.ConvertToFile: folder "Data\\PhoneDB\\VAART", file "VAART"
-        /// plus the guid plus ".xml", one VAART element per item. Errors are swallowed.
+        /// plus the guid plus ".xml", one VAART element per item. Errors reach the caller.
         /// </summary>
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<VAART> ListInput, String filep = "", String setguid = "")
         {
+            StreamWriter writer = null;
             try
             {
                 string setfile = filep;
@@ -580,7 +584,7 @@ namespace OBVEZO.DataBase.CE
                     ISO.CreateDirectory(foldersave);
                 }
                 if (ISO.FileExists(setfile)) ISO.DeleteFile(setfile);
-                StreamWriter writer = new StreamWriter(ISO.CreateFile(setfile));
+                writer = new StreamWriter(ISO.CreateFile(setfile));
 
                 XDocument xEle = new XDocument();
                 XElement xRoot = new XElement("VAART");
@@ -616,7 +620,8 @@ namespace OBVEZO.DataBase.CE
             }
             catch (Exception)
             {
-
+                if (writer != null) writer.Dispose();
+                throw;
             }
 
         }
@@ -831,10 +836,11 @@ namespace OBVEZO.DataBase.CE
 		
         /// <summary>
         /// Same file layout as the other writers: folder "Data\\PhoneDB\\VAFARBEN", file "VAFARBEN"
-        /// plus the guid plus ".xml". Errors are swallowed.
+        /// plus the guid plus ".xml". Errors reach the caller.
         /// </summary>
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<VAFARBEN> ListInput, String filep = "", String setguid = "")
         {
+            StreamWriter writer = null;
             try
             {
                 string setfile = filep;
@@ -849,7 +855,7 @@ namespace OBVEZO.DataBase.CE
                     ISO.CreateDirectory(foldersave);
                 }
                 if (ISO.FileExists(setfile)) ISO.DeleteFile(setfile);
-                StreamWriter writer = new StreamWriter(ISO.CreateFile(setfile));
+                writer = new StreamWriter(ISO.CreateFile(setfile));
 
                 XDocument xEle = new XDocument();
                 XElement xRoot = new XElement("VAFARBEN");
@@ -882,7 +888,8 @@ namespace OBVEZO.DataBase.CE
             }
             catch (Exception)
             {
-
+                if (writer != null) writer.Dispose();
+                throw;
             }
 
         }
@@ -1059,10 +1066,11 @@ namespace OBVEZO.DataBase.CE
 		
         /// <summary>
         /// Same file layout as the other writers: folder "Data\\PhoneDB\\VKKOPF", file "VKKOPF"
-        /// plus the guid plus ".xml". Errors are swallowed.
+        /// plus the guid plus ".xml". Errors reach the caller.
         /// </summary>
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<VKKOPF> ListInput, String filep = "", String setguid = "")
         {
+            StreamWriter writer = null;
             try
             {
 
@@ -1078,7 +1086,7 @@ namespace OBVEZO.DataBase.CE
                     ISO.CreateDirectory(foldersave);
                 }
                 if (ISO.FileExists(setfile)) ISO.DeleteFile(setfile);
-                StreamWriter writer = new StreamWriter(ISO.CreateFile(setfile));
+                writer = new StreamWriter(ISO.CreateFile(setfile));
 
                 XDocument xEle = new XDocument();
                 XElement xRoot = new XElement("VKKOPF");
@@ -1112,7 +1120,8 @@ namespace OBVEZO.DataBase.CE
             }
             catch (Exception)
             {
-
+                if (writer != null) writer.Dispose();
+                throw;
             }
 
         }

@@ -380,11 +380,12 @@ namespace OBVEZO.DataBase.CE
         /// <summary>
         /// Writes every record in ListInput to one XML file in isolated storage. The root element
         /// holds one GAAUF element per record, in list order. An empty list still produces a file
-        /// with an empty root element. Any exception, including a null filep or setguid on Trim, is
-        /// caught here, so the caller gets no signal that the write failed.
+        /// with an empty root element. Any exception, including a null filep or setguid on Trim, closes
+        /// the file and is passed on to the caller.
         /// </summary>
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<GAAUF> ListInput, string filep = "", string setguid = "")
         {
+            StreamWriter setData = null;
             try
             {
                 String _Path_ = filep;
@@ -407,7 +408,7 @@ namespace OBVEZO.DataBase.CE
                 // from an earlier write at its end.
                 if (ISO.FileExists(_Path_))
                     ISO.DeleteFile(_Path_);
-                StreamWriter setData = new StreamWriter(ISO.CreateFile(_Path_));
+                setData = new StreamWriter(ISO.CreateFile(_Path_));
                 XDocument doc = new XDocument();
                 XElement books = new XElement("GAAUF");
                 // By this point setguid is non-blank whenever filep was blank, so the root is
@@ -487,7 +488,8 @@ namespace OBVEZO.DataBase.CE
             }
             catch (Exception err)
             {
-
+                if (setData != null) setData.Dispose();
+                throw;
             }
         }
     }

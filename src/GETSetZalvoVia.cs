@@ -377,6 +377,7 @@ namespace OBVEZO.DataBase.CE
             //Write File
             public void ConvertToFile(IsolatedStorageFile ISO, System.Collections.ObjectModel.ObservableCollection<WASTAMM> ListInput, string filep = "", string setguid = "")
             {
+                StreamWriter writer = null;
                 try
                 {
                     // A non-blank filep is used as the full path exactly as given, and setguid is
@@ -404,7 +405,7 @@ namespace OBVEZO.DataBase.CE
                         ISO.DeleteFile(Filename);
                     // The writer wraps the isolated storage stream. Close and Dispose below
                     // release both the writer and the file handle.
-                    StreamWriter writer = new StreamWriter(ISO.CreateFile(Filename));
+                    writer = new StreamWriter(ISO.CreateFile(Filename));
                     
                     XDocument doc = new XDocument();
                     
@@ -508,6 +509,8 @@ namespace OBVEZO.DataBase.CE
                 }
                 catch (System.Exception)
                 {
+                    if (writer != null) writer.Dispose();
+                    throw;
                 }
             }
             
@@ -807,6 +810,7 @@ namespace OBVEZO.DataBase.CE
             //Write File
             public void ConvertToFile(IsolatedStorageFile ISO, System.Collections.ObjectModel.ObservableCollection<WBDAT> ListInput, string filep = "", string setguid = "")
             {
+                StreamWriter writer = null;
                 try
                 {
                     // A non-blank filep is taken verbatim as the target path, and no GUID is
@@ -830,7 +834,7 @@ namespace OBVEZO.DataBase.CE
                     // call writes a fresh file.
                     if (ISO.FileExists(Filename))
                         ISO.DeleteFile(Filename);
-                    StreamWriter writer = new StreamWriter(ISO.CreateFile(Filename));
+                    writer = new StreamWriter(ISO.CreateFile(Filename));
                     XDocument doc = new XDocument();                    
                     XElement root = new XElement("WBDAT");
                     // This runs after GUID generation, so the root is ITX plus the identifier
@@ -917,6 +921,8 @@ namespace OBVEZO.DataBase.CE
                 }
                 catch (System.Exception)
                 {
+                    if (writer != null) writer.Dispose();
+                    throw;
                 }
             }
         #endregion

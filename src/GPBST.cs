@@ -236,11 +236,12 @@ namespace OBVEZO.DataBase.CE
         #endregion
         /// <summary>
         /// Writes ListInput as one XML file in isolated storage, with one GPBST element per record
-        /// in list order. An empty list yields an empty root element. All exceptions are caught
-        /// here, so a failed write returns normally.
+        /// in list order. An empty list yields an empty root element. An exception closes the file
+        /// and is passed on to the caller.
         /// </summary>
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<GPBST> ListInput, string filep = "", string setguid = "")
         {
+            StreamWriter setData = null;
             try
             {
                 String _Path_ = filep;
@@ -262,7 +263,7 @@ namespace OBVEZO.DataBase.CE
                 // older, longer file remain.
                 if (ISO.FileExists(_Path_))
                     ISO.DeleteFile(_Path_);
-                StreamWriter setData = new StreamWriter(ISO.CreateFile(_Path_));
+                setData = new StreamWriter(ISO.CreateFile(_Path_));
                 XDocument doc = new XDocument();
                 XElement books = new XElement("GPBST");
                 // The root is "ITX" plus the GUID whenever a GUID is known. The prefix keeps the
@@ -315,7 +316,8 @@ namespace OBVEZO.DataBase.CE
             }
             catch (Exception err)
             {
-
+                if (setData != null) setData.Dispose();
+                throw;
             }
         }
     }

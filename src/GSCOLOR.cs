@@ -161,10 +161,11 @@ namespace OBVEZO.DataBase.CE
         #endregion
         /// <summary>
         /// Writes ListInput to one XML file in isolated storage, one GSCOLOR element per record in
-        /// list order. Every exception is caught, so the caller is not told when the write fails.
+        /// list order. An exception closes the file and is passed on to the caller.
         /// </summary>
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<GSCOLOR> ListInput, string filep = "", string setguid = "")
         {
+            StreamWriter setData = null;
             try
             {
                 String _Path_ = filep;
@@ -184,7 +185,7 @@ namespace OBVEZO.DataBase.CE
                 // replaces it.
                 if (ISO.FileExists(_Path_))
                     ISO.DeleteFile(_Path_);
-                StreamWriter setData = new StreamWriter(ISO.CreateFile(_Path_));
+                setData = new StreamWriter(ISO.CreateFile(_Path_));
                 XDocument doc = new XDocument();
                 XElement books = new XElement("GSCOLOR");
                 // The "ITX" prefix keeps the root a legal XML name, since GUID text may begin with
@@ -225,7 +226,8 @@ namespace OBVEZO.DataBase.CE
             }
             catch (Exception err)
             {
-
+                if (setData != null) setData.Dispose();
+                throw;
             }
         }
     }

@@ -251,11 +251,12 @@ namespace OBVEZO.DataBase.CE
         #endregion
         /// <summary>
         /// Serialises ListInput into one XML file in isolated storage, one GSDAT element per record
-        /// in list order. An empty list gives an empty root. All exceptions are caught, so a failed
-        /// write is silent to the caller.
+        /// in list order. An empty list gives an empty root. An exception closes the file and is
+        /// passed on to the caller.
         /// </summary>
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<GSDAT> ListInput, string filep = "", string setguid = "")
         {
+            StreamWriter setData = null;
             try
             {
                 String _Path_ = filep;
@@ -277,7 +278,7 @@ namespace OBVEZO.DataBase.CE
                 // document.
                 if (ISO.FileExists(_Path_))
                     ISO.DeleteFile(_Path_);
-                StreamWriter setData = new StreamWriter(ISO.CreateFile(_Path_));
+                setData = new StreamWriter(ISO.CreateFile(_Path_));
                 XDocument doc = new XDocument();
                 XElement books = new XElement("GSDAT");
                 // The root becomes "ITX" plus the GUID whenever one is set. The prefix keeps the
@@ -335,7 +336,8 @@ namespace OBVEZO.DataBase.CE
             }
             catch (Exception err)
             {
-
+                if (setData != null) setData.Dispose();
+                throw;
             }
         }
     }

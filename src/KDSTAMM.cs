@@ -292,11 +292,12 @@ namespace OBVEZO.DataBase.CE
         }
 
         /// <summary>
-        /// Writes the given records as one XML file in isolated storage. Any exception ends the
-        /// method silently, so the caller cannot tell whether a file was written.
+        /// Writes the given records as one XML file in isolated storage. Any exception closes the
+        /// file and is passed on to the caller.
         /// </summary>
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<KDSTAMM> ListInput, string filep = "", string setguid = "")
         {
+            StreamWriter sw = null;
             try
             {
                 string strFilePath = filep;
@@ -324,7 +325,7 @@ namespace OBVEZO.DataBase.CE
                 if (ISO.FileExists(strFilePath))
                     ISO.DeleteFile(strFilePath);
 
-                StreamWriter sw = new StreamWriter(ISO.CreateFile(strFilePath));
+                sw = new StreamWriter(ISO.CreateFile(strFilePath));
 
                 XDocument xDocument = new XDocument();
 
@@ -339,7 +340,7 @@ namespace OBVEZO.DataBase.CE
 
                 xDocument.Add(xAdapter);
 
-                // A null ListInput throws here and is swallowed by the catch. An empty list still
+                // A null ListInput throws here and reaches the caller. An empty list still
                 // writes a file holding only the root element.
                 foreach (KDSTAMM myItem in ListInput)
                 {
@@ -410,6 +411,8 @@ namespace OBVEZO.DataBase.CE
             }
             catch (Exception ex)
             {
+                if (sw != null) sw.Dispose();
+                throw;
             }
         }
 

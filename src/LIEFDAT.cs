@@ -286,11 +286,12 @@ namespace OBVEZO.DataBase.CE
         }
 
         /// <summary>
-        /// Writes the given supplier records as one XML file in isolated storage. Exceptions are
-        /// swallowed, so a failed write is invisible to the caller.
+        /// Writes the given supplier records as one XML file in isolated storage. Exceptions close
+        /// the file and are passed on to the caller.
         /// </summary>
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<LIEFDAT> ListInput, string filep = "", string setguid = "")
         {
+            StreamWriter sw = null;
             try
             {
                 string strFilePath = filep;
@@ -318,7 +319,7 @@ namespace OBVEZO.DataBase.CE
                 if (ISO.FileExists(strFilePath))
                     ISO.DeleteFile(strFilePath);
 
-                StreamWriter sw = new StreamWriter(ISO.CreateFile(strFilePath));
+                sw = new StreamWriter(ISO.CreateFile(strFilePath));
 
                 XDocument xDocument = new XDocument();
 
@@ -333,7 +334,7 @@ namespace OBVEZO.DataBase.CE
 
                 xDocument.Add(xAdapter);
 
-                // A null list throws and is caught silently. An empty list yields a root-only
+                // A null list throws to the caller. An empty list yields a root-only
                 // document.
                 foreach (LIEFDAT myItem in ListInput)
                 {
@@ -401,6 +402,8 @@ namespace OBVEZO.DataBase.CE
             }
             catch (Exception ex)
             {
+                if (sw != null) sw.Dispose();
+                throw;
             }
         }
 

@@ -131,10 +131,11 @@ namespace OBVEZO.DataBase.CE
 
         /// <summary>
         /// Each call writes a new file named with a fresh GUID, so earlier log batches are kept.
-        /// Exceptions are swallowed.
+        /// Exceptions reach the caller.
         /// </summary>
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<LOGINFO> ListInput)
         {
+            StreamWriter sw = null;
             try
             {
                 string strFilePath = "Data\\PhoneDB\\LOGINFO\\LOGINFO" + Guid.NewGuid().ToString() + ".xml";
@@ -149,7 +150,7 @@ namespace OBVEZO.DataBase.CE
                 if (ISO.FileExists(strFilePath))
                     ISO.DeleteFile(strFilePath);
 
-                StreamWriter sw = new StreamWriter(ISO.CreateFile(strFilePath));
+                sw = new StreamWriter(ISO.CreateFile(strFilePath));
 
                 XDocument xDocument = new XDocument();
 
@@ -191,6 +192,8 @@ namespace OBVEZO.DataBase.CE
             }
             catch (Exception ex)
             {
+                if (sw != null) sw.Dispose();
+                throw;
             }
         }
 

@@ -47,8 +47,9 @@ namespace OBVEZO.DataBase.CE
 		///Beispiel GUID:= DateTime.Now.TimeOfDay.ToString();
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<VKKOPF_EXT> ListInput, string filep="", string setguid = "")
         {
-            // Every exception inside this block is swallowed, so the caller gets no signal whether
-            // the file was written, only partly written or not touched at all.
+            // Every exception inside this block closes the file and is passed on, so the caller
+            // learns that the file was not written.
+            StreamWriter sr = null;
             try
             {
                 // An explicit filep is used exactly as given, and setguid then only decides the
@@ -75,12 +76,12 @@ namespace OBVEZO.DataBase.CE
                 // list replaces the earlier content instead of being appended.
                 if (ISO.FileExists(s1file))
                     ISO.DeleteFile(s1file);
-                StreamWriter sr = new StreamWriter(ISO.CreateFile(s1file));
+                sr = new StreamWriter(ISO.CreateFile(s1file));
                 XDocument xdoc = new XDocument();
                 XElement root = new XElement("VKKOPF_EXT");
                 // The root is renamed to "ITX" plus setguid, so setguid must only contain
                 // characters allowed in an XML name; a colon or space makes XElement throw, and
-                // the catch below then leaves the file empty.
+                // the catch below then leaves the file empty and rethrows.
                 if (setguid.Trim() != "")
                 {
                      root = new XElement("ITX" + setguid);
@@ -136,6 +137,8 @@ namespace OBVEZO.DataBase.CE
             }
             catch (Exception)
             {
+                if (sr != null) sr.Dispose();
+                throw;
             }
         }
         #region INotifyPropertyChanged Members

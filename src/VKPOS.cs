@@ -77,8 +77,8 @@ namespace OBVEZO.DataBase.CE
 		///Beispiel GUID:= DateTime.Now.TimeOfDay.ToString();
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<VKPOS> ListInput, string filep = "", string setguid = "")
         {
-            // As in VKKOPF_EXT, any exception is swallowed and the caller cannot tell whether the
-            // file exists or is complete.
+            // As in VKKOPF_EXT, any exception closes the file and is passed on to the caller.
+            StreamWriter sr = null;
             try
             {
                 string s1file = filep;
@@ -102,12 +102,12 @@ namespace OBVEZO.DataBase.CE
                 // append.
                 if (ISO.FileExists(s1file))
                     ISO.DeleteFile(s1file);
-                StreamWriter sr = new StreamWriter(ISO.CreateFile(s1file));
+                sr = new StreamWriter(ISO.CreateFile(s1file));
                 XDocument xdoc = new XDocument();
                 XElement root = new XElement("VKPOS");
                 // setguid becomes part of an XML element name, so it may only contain characters
                 // valid there; otherwise XElement throws and the catch leaves the already created
-                // file empty.
+                // file empty and rethrows.
                 if (setguid.Trim() != "")
                 {
                      root = new XElement("ITX" + setguid);
@@ -205,6 +205,8 @@ namespace OBVEZO.DataBase.CE
             }
             catch (Exception)
             {
+                if (sr != null) sr.Dispose();
+                throw;
             }
         }
         #region OBVEZO Datenbank Felder Maintenace und Wartung

@@ -361,6 +361,7 @@ namespace OBVEZO.DataBase.CE
         /// </summary>
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<VKPOS_EXT> ListInput, string filep = "", string setguid = "")
         {
+            StreamWriter SW = null;
             try
             {
                 string fullpath = filep;
@@ -384,7 +385,7 @@ namespace OBVEZO.DataBase.CE
                 // of adding to it.
                 if (ISO.FileExists(fullpath))
                     ISO.DeleteFile(fullpath);
-                StreamWriter SW = new StreamWriter(ISO.CreateFile(fullpath));
+                SW = new StreamWriter(ISO.CreateFile(fullpath));
 
                 XDocument xdoc = new XDocument();
  
@@ -464,6 +465,8 @@ namespace OBVEZO.DataBase.CE
             }
             catch (Exception)
             {
+                if (SW != null) SW.Dispose();
+                throw;
             }
         }
         // Add for DataSync 

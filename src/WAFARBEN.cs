@@ -221,6 +221,7 @@ namespace OBVEZO.DataBase.CE
         // Add for DataSync 
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<WAFARBEN> ListInput, string filep = "", string setguid = "")
         {
+            StreamWriter SW = null;
             try
             {
                 string fullpath = filep;
@@ -241,7 +242,7 @@ namespace OBVEZO.DataBase.CE
                 // Any earlier file at this path is deleted so that the new export replaces it.
                 if (ISO.FileExists(fullpath))
                     ISO.DeleteFile(fullpath);                
-                StreamWriter SW = new StreamWriter(ISO.CreateFile(fullpath));
+                SW = new StreamWriter(ISO.CreateFile(fullpath));
 
                 XDocument xdoc = new XDocument();
  
@@ -293,6 +294,8 @@ namespace OBVEZO.DataBase.CE
             }
             catch (Exception)
             {
+                if (SW != null) SW.Dispose();
+                throw;
             }
         }
     }

@@ -390,17 +390,18 @@ namespace OBVEZO.DataBase.CE
         /// <summary>
         /// Writes ListInput as one XML file under isolated storage. filep, when given, is used as
         /// the full file path. When filep is empty, the name is built from setguid, and a new GUID
-        /// is used if setguid is also empty. Any failure is swallowed, so callers get no sign that
-        /// the file was not written.
+        /// is used if setguid is also empty. Any failure closes the file and is passed on to the
+        /// caller.
         /// </summary>
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<WDECK> ListInput, string filep = "", string setguid = "")
         {
+            StreamWriter isostm = null;
             try
             {
                 // create xml
                 string fileisop = filep;
-                // Trim() throws on a null filep or setguid. The exception lands in the catch
-                // below, and nothing is written.
+                // Trim() throws on a null filep or setguid. The exception reaches the caller,
+                // and nothing is written.
                 if (filep.Trim() == "")
                 {
                     if (setguid.Trim() == "") setguid = Guid.NewGuid().ToString();
@@ -420,8 +421,8 @@ namespace OBVEZO.DataBase.CE
                 // adding to it.
                 if (ISO.FileExists(fileisop))
                     ISO.DeleteFile(fileisop);
-                // If an exception is thrown after this point, the stream is not closed.
-                StreamWriter isostm = new StreamWriter(ISO.CreateFile(fileisop));
+                // If an exception is thrown after this point, the catch closes the stream.
+                isostm = new StreamWriter(ISO.CreateFile(fileisop));
                 XDocument xdo = new XDocument();
                 // document
 
@@ -540,7 +541,7 @@ namespace OBVEZO.DataBase.CE
                 isostm.Dispose();
 
             }
-            catch (Exception ex88) { }
+            catch (Exception ex88) { if (isostm != null) isostm.Dispose(); throw; }
         }
         #endregion
 

@@ -127,11 +127,12 @@ namespace OBVEZO.DataBase.CE
         #region Convert To File
         /// <summary>
         /// Same export scheme as WDECK. The file goes to Data\PhoneDB\WPMENU\WPMENU{guid}.xml
-        /// unless filep is given. The root is "ITX" + guid whenever a guid is set. Errors are
-        /// silently ignored.
+        /// unless filep is given. The root is "ITX" + guid whenever a guid is set. Errors reach
+        /// the caller.
         /// </summary>
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<WPMENU> ListInput,string filep="",string setguid="")
         {
+            StreamWriter isostm = null;
             try
             {
                 // create xml
@@ -151,7 +152,7 @@ namespace OBVEZO.DataBase.CE
                 // Removes any earlier export at this path before a new one is created.
                 if (ISO.FileExists(fileisop))
                     ISO.DeleteFile(fileisop);
-                StreamWriter isostm = new StreamWriter(ISO.CreateFile(fileisop));
+                isostm = new StreamWriter(ISO.CreateFile(fileisop));
                 XDocument xdo = new XDocument();
                 // document
                 XElement xroot = new XElement(@"WPMENU");
@@ -195,7 +196,7 @@ namespace OBVEZO.DataBase.CE
                 isostm.Dispose();
 
             }
-            catch (Exception ex88) { }
+            catch (Exception ex88) { if (isostm != null) isostm.Dispose(); throw; }
         }
         #endregion
 

@@ -144,7 +144,7 @@ namespace OBVEZO.DataBase.CE
             }
             catch (Exception)
             {
-
+                throw;
             }
             finally
             {
@@ -481,6 +481,7 @@ namespace OBVEZO.DataBase.CE
         /// </summary>
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<VAKOLL> ListInput, string filep = "", string setguid = "")
         {
+            StreamWriter savefile = null;
             try
             {
                 string file = filep;
@@ -505,7 +506,7 @@ namespace OBVEZO.DataBase.CE
                 // The old file is removed first so that CreateFile starts from an empty file.
                 if (ISO.FileExists(file))
                     ISO.DeleteFile(file);
-                StreamWriter savefile = new StreamWriter(ISO.CreateFile(file));
+                savefile = new StreamWriter(ISO.CreateFile(file));
                 XDocument xDocument = new XDocument();
                 XElement xElement = new XElement("VAKOLL");
                 // The root is named VAKOLL only when a path is passed and setguid is blank.
@@ -546,7 +547,8 @@ namespace OBVEZO.DataBase.CE
             }
             catch (Exception)
             {
-                
+                if (savefile != null) savefile.Dispose();
+                throw;
             }
         }
 

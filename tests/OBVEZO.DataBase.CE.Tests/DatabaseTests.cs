@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data.Common;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -65,6 +66,8 @@ namespace OBVEZO.DataBase.CE.Tests
             Assert.Equal("Alpha", target.KDSTAMM.Single().KDNAME1);
             Assert.Equal(new[] { "P1", "P2" }, target.VKPOS.Select(p => p.MAINKEY).OrderBy(k => k));
             Assert.Equal("Summer", target.VAKOLL.Single().VAKBEZ);
+
+            Assert.ThrowsAny<DbException>(() => new ZALVOVIA("Data Source=isostore:empty.sdf").MergeDB(source));
         }
     }
 }

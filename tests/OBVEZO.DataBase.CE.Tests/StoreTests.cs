@@ -56,6 +56,9 @@ namespace OBVEZO.DataBase.CE.Tests
             new GSDAT().ConvertToFile(store, gsdat, "", guid);
 
             Assert.Equal(new[] { "G2" }, Load("Data", "PhoneDB", "GSDAT", "GSDAT" + guid + ".xml").Elements().Select(e => (string)e.Element("GSART")));
+
+            gsdat[0].GSART = null;
+            Assert.Throws<ArgumentNullException>(() => new GSDAT().ConvertToFile(store, gsdat, "", guid));
         }
 
         [Fact]
