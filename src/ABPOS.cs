@@ -399,6 +399,7 @@ namespace OBVEZO.DataBase.CE
                     XElement LV1 = new XElement("ABPOS");
 
                     XElement NEW_ = new XElement("MAINKEY");
+                    NEW_.Value = Entry.MAINKEY;
                     LV1.Add(NEW_);
                     XElement ABPMANDANT = new XElement("ABPMANDANT");
                     // Assigning Value stores the text escaped as XML, so characters such as '<' or

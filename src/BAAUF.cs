@@ -493,6 +493,7 @@ namespace OBVEZO.DataBase.CE
                     XElement LV1 = new XElement("BAAUF");
 
                     XElement NEW_ = new XElement("MAINKEY");
+                    NEW_.Value = Entry.MAINKEY;
                     LV1.Add(NEW_);
                     XElement BAMANDANT = new XElement("BAMANDANT");
                     // Assigning Value stores the text escaped as XML, so characters such as '<' or

@@ -354,6 +354,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     XElement PositionS = new XElement("ABAUFM");
                     XElement MAINKEY = new XElement("MAINKEY");
+                    MAINKEY.Value = xDBN.MAINKEY;
                     PositionS.Add(MAINKEY);
                     XElement ABAMANDANT = new XElement("ABAMANDANT");
                     ABAMANDANT.Value = xDBN.ABAMANDANT;
@@ -656,6 +657,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     XElement PositionS = new XElement("ABFOLGE");
                     XElement MAINKEY = new XElement("MAINKEY");
+                    MAINKEY.Value = xDBN.MAINKEY;
                     PositionS.Add(MAINKEY);
                     XElement ABFMANDANT = new XElement("ABFMANDANT");
                     ABFMANDANT.Value = xDBN.ABFMANDANT;

@@ -212,9 +212,9 @@ namespace OBVEZO.DataBase.CE
                 foreach (SKYFILE item in ListInput)
                 {
                     XElement xMaterial = new XElement("SKYFILE");
-                    // MAINKEY is added as an empty element; the item's key value is not written
-                    // into it.
+                    // MAINKEY carries the item's key.
                     XElement xMAINKEY = new XElement("MAINKEY");
+                    xMAINKEY.Value = item.MAINKEY;
                     xMaterial.Add(xMAINKEY);
                     XElement xSTBNAME = new XElement("STBNAME"); xSTBNAME.Value = item.STBNAME; xMaterial.Add(xSTBNAME);
                     XElement xSFILENAME = new XElement("SFILENAME"); xSFILENAME.Value = item.SFILENAME; xMaterial.Add(xSFILENAME);
@@ -598,9 +598,8 @@ namespace OBVEZO.DataBase.CE
                 foreach (VAART item in ListInput)
                 {
                     XElement xVAART = new XElement("VAART");
-                    // MAINKEY and PHOTO values are not written; MAINKEY is an empty element and
                     // PHOTO is left out.
-                    XElement xMAINKEY = new XElement("MAINKEY"); xVAART.Add(xMAINKEY);
+                    XElement xMAINKEY = new XElement("MAINKEY"); xMAINKEY.Value = item.MAINKEY; xVAART.Add(xMAINKEY);
                     XElement xVAAMANDANT = new XElement("VAAMANDANT"); xVAAMANDANT.Value = item.VAAMANDANT; xVAART.Add(xVAAMANDANT);
                     XElement xVAAKOLL = new XElement("VAAKOLL"); xVAAKOLL.Value = item.VAAKOLL; xVAART.Add(xVAAKOLL);
                     XElement xVAAART = new XElement("VAAART"); xVAAART.Value = item.VAAART; xVAART.Add(xVAAART);
@@ -868,8 +867,8 @@ namespace OBVEZO.DataBase.CE
                 foreach (VAFARBEN item in ListInput)
                 {
                     XElement xVAFARBEN = new XElement("VAFARBEN");
-                    // MAINKEY is written empty and PHOTO is left out, as in the other writers.
-                    XElement xMAINKEY = new XElement("MAINKEY"); xVAFARBEN.Add(xMAINKEY);
+                    // PHOTO is left out, as in the other writers.
+                    XElement xMAINKEY = new XElement("MAINKEY"); xMAINKEY.Value = item.MAINKEY; xVAFARBEN.Add(xMAINKEY);
                     XElement xVAFMANDANT = new XElement("VAFMANDANT"); xVAFMANDANT.Value = item.VAFMANDANT; xVAFARBEN.Add(xVAFMANDANT);
                     XElement xVAFKOLL = new XElement("VAFKOLL"); xVAFKOLL.Value = item.VAFKOLL; xVAFARBEN.Add(xVAFKOLL);
                     XElement xVAFART = new XElement("VAFART"); xVAFART.Value = item.VAFART; xVAFARBEN.Add(xVAFART);
@@ -1100,8 +1099,8 @@ namespace OBVEZO.DataBase.CE
                 foreach (VKKOPF item in ListInput)
                 {
                     XElement xVKKOPF = new XElement("VKKOPF");
-                    // MAINKEY is written empty and PHOTO is left out, as in the other writers.
-                    XElement xMAINKEY = new XElement("MAINKEY"); xVKKOPF.Add(xMAINKEY);
+                    // PHOTO is left out, as in the other writers.
+                    XElement xMAINKEY = new XElement("MAINKEY"); xMAINKEY.Value = item.MAINKEY; xVKKOPF.Add(xMAINKEY);
                     XElement xVKKMANDANT = new XElement("VKKMANDANT"); xVKKMANDANT.Value = item.VKKMANDANT; xVKKOPF.Add(xVKKMANDANT);
                     XElement xVKKAUFKRS = new XElement("VKKAUFKRS"); xVKKAUFKRS.Value = item.VKKAUFKRS; xVKKOPF.Add(xVKKAUFKRS);
                     XElement xVKKAUFLFD = new XElement("VKKAUFLFD"); xVKKAUFLFD.Value = item.VKKAUFLFD; xVKKOPF.Add(xVKKAUFLFD);

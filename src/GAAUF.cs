@@ -427,6 +427,7 @@ namespace OBVEZO.DataBase.CE
                   // straight back to its column.
                   XElement book = new XElement("GAAUF");             
                   XElement Mainkey = new XElement("MAINKEY");
+                  Mainkey.Value = dataSet.MAINKEY;
                   book.Add(Mainkey);
                   XElement GAMANDANT = new XElement("GAMANDANT");
                   GAMANDANT.Value = dataSet.GAMANDANT;

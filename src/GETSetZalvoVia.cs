@@ -428,7 +428,7 @@ namespace OBVEZO.DataBase.CE
                         XElement I = new XElement("WASTAMM");
 
                         XElement elemMAINKEY = new XElement("MAINKEY");
-                        
+                        elemMAINKEY.Value = record.MAINKEY;
                         I.Add(elemMAINKEY);
 
                         XElement elemWAMANDANT = new XElement("WAMANDANT");
@@ -855,7 +855,7 @@ namespace OBVEZO.DataBase.CE
                         XElement I = new XElement("WBDAT");
 
                         XElement elemMAINKEY = new XElement("MAINKEY");
-                        
+                        elemMAINKEY.Value = record.MAINKEY;
                         
                         I.Add(elemMAINKEY);
 

@@ -278,6 +278,7 @@ namespace OBVEZO.DataBase.CE
                 {
                   XElement book = new XElement("GPBST");             
                   XElement Mainkey = new XElement("MAINKEY");
+                  Mainkey.Value = dataSet.MAINKEY;
                   book.Add(Mainkey);
                   XElement GPBMANDANT = new XElement("GPBMANDANT");
                   GPBMANDANT.Value = dataSet.GPBMANDANT;

@@ -200,6 +200,7 @@ namespace OBVEZO.DataBase.CE
                 {
                   XElement book = new XElement("GSCOLOR");             
                   XElement Mainkey = new XElement("MAINKEY");
+                  Mainkey.Value = dataSet.MAINKEY;
                   book.Add(Mainkey);
                   XElement GSCMANDANT = new XElement("GSCMANDANT");
                   GSCMANDANT.Value = dataSet.GSCMANDANT;

@@ -295,6 +295,7 @@ namespace OBVEZO.DataBase.CE
                   // order above.
                   XElement book = new XElement("GSDAT");             
                   XElement Mainkey = new XElement("MAINKEY");
+                  Mainkey.Value = dataSet.MAINKEY;
                   book.Add(Mainkey);
                   XElement GSMANDANT = new XElement("GSMANDANT");
                   GSMANDANT.Value = dataSet.GSMANDANT;

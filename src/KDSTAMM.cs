@@ -350,6 +350,7 @@ namespace OBVEZO.DataBase.CE
                     XElement xElement = new XElement("KDSTAMM");
 
                     XElement MAINKEY = new XElement("MAINKEY");
+                    MAINKEY.Value = myItem.MAINKEY;
                     xElement.Add(MAINKEY);
 
                     XElement KDMANDANT = new XElement("KDMANDANT");

@@ -343,6 +343,7 @@ namespace OBVEZO.DataBase.CE
                     XElement xElement = new XElement("LIEFDAT");
 
                     XElement MAINKEY = new XElement("MAINKEY");
+                    MAINKEY.Value = myItem.MAINKEY;
                     xElement.Add(MAINKEY);
 
                     XElement LSMANDANT = new XElement("LSMANDANT");

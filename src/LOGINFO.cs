@@ -165,6 +165,7 @@ namespace OBVEZO.DataBase.CE
                     XElement xElement = new XElement("LOGINFO");
 
                     XElement MAINKEY = new XElement("MAINKEY");
+                    MAINKEY.Value = myItem.MAINKEY;
                     xElement.Add(MAINKEY);
 
                     XElement TIMESTAMP = new XElement("TIMESTAMP");

@@ -93,6 +93,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     XElement row = new XElement("VKKOPF_EXT");
                     XElement XMAINKEY = new XElement("MAINKEY");
+                    XMAINKEY.Value = drro.MAINKEY;
                     row.Add(XMAINKEY);
                     XElement XVKKMANDANT = new XElement("VKKMANDANT");
                     // Setting XElement.Value to null throws ArgumentNullException, so a null

@@ -119,6 +119,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     XElement row = new XElement("VKPOS");
                     XElement XMAINKEY = new XElement("MAINKEY");
+                    XMAINKEY.Value = drro.MAINKEY;
                     row.Add(XMAINKEY);
                     XElement XVKPMANDANT = new XElement("VKPMANDANT");
                     // A null value in any property throws when assigned to XElement.Value and

@@ -402,8 +402,9 @@ namespace OBVEZO.DataBase.CE
                 {
   
                     XElement XErow = new XElement("VKPOS_EXT");
-                    // The MAINKEY element is written with no value, so the key is never exported.
+                    // The MAINKEY element carries the record's key.
                     XElement XE0 = new XElement("MAINKEY");
+                    XE0.Value = itm.MAINKEY;
                     XErow.Add(XE0);
                     XElement XE1 = new XElement("VKPMANDANT");
                     XE1.Value = itm.VKPMANDANT;

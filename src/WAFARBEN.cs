@@ -257,8 +257,9 @@ namespace OBVEZO.DataBase.CE
                 {
   
                     XElement XErow = new XElement("WAFARBEN");
-                    // MAINKEY is exported as an empty element, and PHOTO is not exported at all.
+                    // MAINKEY carries the row's key, and PHOTO is not exported at all.
                     XElement XE0 = new XElement("MAINKEY");
+                    XE0.Value = itm.MAINKEY;
                     XErow.Add(XE0);
                     XElement XE1 = new XElement("WAFMANDANT");
                     XE1.Value = itm.WAFMANDANT;

@@ -442,9 +442,9 @@ namespace OBVEZO.DataBase.CE
                     // records
                     XElement xrec = new XElement("WDECK");
 
-                    // MAINKEY is always written as an empty element; the row's key value is not
-                    // exported.
+                    // MAINKEY carries the row's key.
                     XElement MAINKEY = new XElement("MAINKEY");
+                    MAINKEY.Value = clNum.MAINKEY;
                     xrec.Add(MAINKEY);
 
                     XElement _WDMANDANT = new XElement("WDMANDANT");

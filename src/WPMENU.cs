@@ -167,8 +167,9 @@ namespace OBVEZO.DataBase.CE
                     // records
                     XElement xrec = new XElement("WPMENU");
 
-                    // MAINKEY is exported empty. The menu key is not written.
+                    // MAINKEY carries the menu key.
                     XElement MAINKEY = new XElement("MAINKEY");
+                    MAINKEY.Value = clNum.MAINKEY;
                     xrec.Add(MAINKEY);
 
                     XElement _WPMENU = new XElement("MENUID");

@@ -523,6 +523,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     XElement temp = new XElement("VAKOLL");
                     XElement temp1 = new XElement("MAINKEY");
+                    temp1.Value = item.MAINKEY;
                     temp.Add(temp1);
 
                     XElement temp2 = new XElement("VAKMANDANT");

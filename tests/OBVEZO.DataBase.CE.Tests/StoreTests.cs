@@ -40,7 +40,7 @@ namespace OBVEZO.DataBase.CE.Tests
             var store = Store.GetUserStoreForApplication();
             var guid = Guid.NewGuid().ToString();
             var gsdat = new ObservableCollection<GSDAT> { new GSDAT { GSART = "G1" }, new GSDAT { GSART = "G2" } };
-            var kdstamm = new ObservableCollection<KDSTAMM> { new KDSTAMM { KDNAME1 = "Alpha" }, new KDSTAMM { KDNAME1 = "Beta" } };
+            var kdstamm = new ObservableCollection<KDSTAMM> { new KDSTAMM { MAINKEY = "K1", KDNAME1 = "Alpha" }, new KDSTAMM { MAINKEY = "K2", KDNAME1 = "Beta" } };
 
             new GSDAT().ConvertToFile(store, gsdat, "", guid);
             new KDSTAMM().ConvertToFile(store, kdstamm, "", guid);
@@ -50,7 +50,7 @@ namespace OBVEZO.DataBase.CE.Tests
             Assert.Equal(new[] { "G1", "G2" }, root.Elements("GSDAT").Select(e => (string)e.Element("GSART")));
             root = Load("Data", "PhoneDB", "KDSTAMM", "KDSTAMM" + guid + ".xml");
             Assert.Equal("ITX" + guid, root.Name.LocalName);
-            Assert.Equal(new[] { "Alpha", "Beta" }, root.Elements("KDSTAMM").Select(e => (string)e.Element("KDNAME1")));
+            Assert.Equal(new[] { "K1=Alpha", "K2=Beta" }, root.Elements("KDSTAMM").Select(e => e.Element("MAINKEY").Value + "=" + e.Element("KDNAME1").Value));
 
             gsdat.RemoveAt(0);
             new GSDAT().ConvertToFile(store, gsdat, "", guid);
