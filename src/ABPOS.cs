@@ -37,8 +37,9 @@ namespace OBVEZO.DataBase.CE
                 // assigning the same value again raises nothing.
                 if ((value != this._MAINKEY))
                 {
-                    this._MAINKEY = value;
                     this.NotifyPropertyChanging("MAINKEY");
+                    this._MAINKEY = value;
+                    this.NotifyPropertyChanged("MAINKEY");
                 }
             }
         }
@@ -52,8 +53,9 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._Photo))
                 {
-                    this._Photo = value;
                     this.NotifyPropertyChanging("PHOTO");
+                    this._Photo = value;
+                    this.NotifyPropertyChanged("PHOTO");
                 }
             }
         }
@@ -61,7 +63,8 @@ namespace OBVEZO.DataBase.CE
 
         private string _ABPMANDANT = "0";
         /// <summary>
-        /// This and the following columns raise a changed notification after the field is assigned.
+        /// This and the following columns raise a changing notification before the field is
+        /// assigned and a changed notification after it.
         /// Every setter follows the same rule: nothing happens when the value is unchanged.
         /// </summary>
         [Column]
@@ -72,6 +75,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._ABPMANDANT))
                 {
+                    this.NotifyPropertyChanging("ABPMANDANT");
                     this._ABPMANDANT = value;
                     this.NotifyPropertyChanged("ABPMANDANT");
                 }
@@ -87,6 +91,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._ABPAUFKRS))
                 {
+                    this.NotifyPropertyChanging("ABPAUFKRS");
                     this._ABPAUFKRS = value;
                     this.NotifyPropertyChanged("ABPAUFKRS");
                 }
@@ -102,6 +107,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._ABPAUFLFD))
                 {
+                    this.NotifyPropertyChanging("ABPAUFLFD");
                     this._ABPAUFLFD = value;
                     this.NotifyPropertyChanged("ABPAUFLFD");
                 }
@@ -117,6 +123,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._ABPAUFPOS))
                 {
+                    this.NotifyPropertyChanging("ABPAUFPOS");
                     this._ABPAUFPOS = value;
                     this.NotifyPropertyChanged("ABPAUFPOS");
                 }
@@ -132,6 +139,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._ABPWAKZ))
                 {
+                    this.NotifyPropertyChanging("ABPWAKZ");
                     this._ABPWAKZ = value;
                     this.NotifyPropertyChanged("ABPWAKZ");
                 }
@@ -147,6 +155,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._ABPART))
                 {
+                    this.NotifyPropertyChanging("ABPART");
                     this._ABPART = value;
                     this.NotifyPropertyChanged("ABPART");
                 }
@@ -162,6 +171,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._ABPVAR))
                 {
+                    this.NotifyPropertyChanging("ABPVAR");
                     this._ABPVAR = value;
                     this.NotifyPropertyChanged("ABPVAR");
                 }
@@ -177,6 +187,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._ABPFARBE))
                 {
+                    this.NotifyPropertyChanging("ABPFARBE");
                     this._ABPFARBE = value;
                     this.NotifyPropertyChanged("ABPFARBE");
                 }
@@ -192,6 +203,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._ABPSOLLMENGE1))
                 {
+                    this.NotifyPropertyChanging("ABPSOLLMENGE1");
                     this._ABPSOLLMENGE1 = value;
                     this.NotifyPropertyChanged("ABPSOLLMENGE1");
                 }
@@ -207,6 +219,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._ABPSOLLMENGE2))
                 {
+                    this.NotifyPropertyChanging("ABPSOLLMENGE2");
                     this._ABPSOLLMENGE2 = value;
                     this.NotifyPropertyChanged("ABPSOLLMENGE2");
                 }
@@ -222,6 +235,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._ABPSOLLMENGE3))
                 {
+                    this.NotifyPropertyChanging("ABPSOLLMENGE3");
                     this._ABPSOLLMENGE3 = value;
                     this.NotifyPropertyChanged("ABPSOLLMENGE3");
                 }
@@ -237,6 +251,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._ABPSOLLMENGE4))
                 {
+                    this.NotifyPropertyChanging("ABPSOLLMENGE4");
                     this._ABPSOLLMENGE4 = value;
                     this.NotifyPropertyChanged("ABPSOLLMENGE4");
                 }
@@ -252,6 +267,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._ABPSOLLMENGE5))
                 {
+                    this.NotifyPropertyChanging("ABPSOLLMENGE5");
                     this._ABPSOLLMENGE5 = value;
                     this.NotifyPropertyChanged("ABPSOLLMENGE5");
                 }
@@ -267,6 +283,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._ABPSOLLMENGE6))
                 {
+                    this.NotifyPropertyChanging("ABPSOLLMENGE6");
                     this._ABPSOLLMENGE6 = value;
                     this.NotifyPropertyChanged("ABPSOLLMENGE6");
                 }
@@ -282,6 +299,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._ABPSOLLMENGE7))
                 {
+                    this.NotifyPropertyChanging("ABPSOLLMENGE7");
                     this._ABPSOLLMENGE7 = value;
                     this.NotifyPropertyChanged("ABPSOLLMENGE7");
                 }
@@ -297,6 +315,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._ABPSOLLMENGE8))
                 {
+                    this.NotifyPropertyChanging("ABPSOLLMENGE8");
                     this._ABPSOLLMENGE8 = value;
                     this.NotifyPropertyChanged("ABPSOLLMENGE8");
                 }
@@ -312,6 +331,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._ABPLIEFDAT))
                 {
+                    this.NotifyPropertyChanging("ABPLIEFDAT");
                     this._ABPLIEFDAT = value;
                     this.NotifyPropertyChanged("ABPLIEFDAT");
                 }
@@ -327,6 +347,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._ABPSTARTDAT))
                 {
+                    this.NotifyPropertyChanging("ABPSTARTDAT");
                     this._ABPSTARTDAT = value;
                     this.NotifyPropertyChanged("ABPSTARTDAT");
                 }
@@ -342,6 +363,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._ABPNEUDAT))
                 {
+                    this.NotifyPropertyChanging("ABPNEUDAT");
                     this._ABPNEUDAT = value;
                     this.NotifyPropertyChanged("ABPNEUDAT");
                 }

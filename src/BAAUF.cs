@@ -37,8 +37,9 @@ namespace OBVEZO.DataBase.CE
                 // assigning the same value again raises nothing.
                 if ((value != this._MAINKEY))
                 {
-                    this._MAINKEY = value;
                     this.NotifyPropertyChanging("MAINKEY");
+                    this._MAINKEY = value;
+                    this.NotifyPropertyChanged("MAINKEY");
                 }
             }
         }
@@ -52,8 +53,9 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._Photo))
                 {
-                    this._Photo = value;
                     this.NotifyPropertyChanging("PHOTO");
+                    this._Photo = value;
+                    this.NotifyPropertyChanged("PHOTO");
                 }
             }
         }
@@ -61,7 +63,8 @@ namespace OBVEZO.DataBase.CE
 
         private string _BAMANDANT = "0";
         /// <summary>
-        /// This and the following columns raise a changed notification after the field is assigned.
+        /// This and the following columns raise a changing notification before the field is
+        /// assigned and a changed notification after it.
         /// Every setter follows the same rule: nothing happens when the value is unchanged.
         /// </summary>
         [Column]
@@ -72,6 +75,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BAMANDANT))
                 {
+                    this.NotifyPropertyChanging("BAMANDANT");
                     this._BAMANDANT = value;
                     this.NotifyPropertyChanged("BAMANDANT");
                 }
@@ -87,6 +91,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BAAUFTYP))
                 {
+                    this.NotifyPropertyChanging("BAAUFTYP");
                     this._BAAUFTYP = value;
                     this.NotifyPropertyChanged("BAAUFTYP");
                 }
@@ -102,6 +107,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BAAUFKRS))
                 {
+                    this.NotifyPropertyChanging("BAAUFKRS");
                     this._BAAUFKRS = value;
                     this.NotifyPropertyChanged("BAAUFKRS");
                 }
@@ -117,6 +123,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BAAUFLFD))
                 {
+                    this.NotifyPropertyChanging("BAAUFLFD");
                     this._BAAUFLFD = value;
                     this.NotifyPropertyChanged("BAAUFLFD");
                 }
@@ -132,6 +139,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BAAUFPOS))
                 {
+                    this.NotifyPropertyChanging("BAAUFPOS");
                     this._BAAUFPOS = value;
                     this.NotifyPropertyChanged("BAAUFPOS");
                 }
@@ -147,6 +155,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BASA))
                 {
+                    this.NotifyPropertyChanging("BASA");
                     this._BASA = value;
                     this.NotifyPropertyChanged("BASA");
                 }
@@ -162,6 +171,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BAPOS))
                 {
+                    this.NotifyPropertyChanging("BAPOS");
                     this._BAPOS = value;
                     this.NotifyPropertyChanged("BAPOS");
                 }
@@ -177,6 +187,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BAAFOLGE))
                 {
+                    this.NotifyPropertyChanging("BAAFOLGE");
                     this._BAAFOLGE = value;
                     this.NotifyPropertyChanged("BAAFOLGE");
                 }
@@ -192,6 +203,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BADATVON))
                 {
+                    this.NotifyPropertyChanging("BADATVON");
                     this._BADATVON = value;
                     this.NotifyPropertyChanged("BADATVON");
                 }
@@ -207,6 +219,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BAKART))
                 {
+                    this.NotifyPropertyChanging("BAKART");
                     this._BAKART = value;
                     this.NotifyPropertyChanged("BAKART");
                 }
@@ -222,6 +235,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BAKVAR))
                 {
+                    this.NotifyPropertyChanging("BAKVAR");
                     this._BAKVAR = value;
                     this.NotifyPropertyChanged("BAKVAR");
                 }
@@ -237,6 +251,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BAKFARBE))
                 {
+                    this.NotifyPropertyChanging("BAKFARBE");
                     this._BAKFARBE = value;
                     this.NotifyPropertyChanged("BAKFARBE");
                 }
@@ -256,6 +271,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BAMTR1))
                 {
+                    this.NotifyPropertyChanging("BAMTR1");
                     this._BAMTR1 = value;
                     this.NotifyPropertyChanged("BAMTR1");
                 }
@@ -271,6 +287,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BAANZ1))
                 {
+                    this.NotifyPropertyChanging("BAANZ1");
                     this._BAANZ1 = value;
                     this.NotifyPropertyChanged("BAANZ1");
                 }
@@ -286,6 +303,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BAMTR2))
                 {
+                    this.NotifyPropertyChanging("BAMTR2");
                     this._BAMTR2 = value;
                     this.NotifyPropertyChanged("BAMTR2");
                 }
@@ -301,6 +319,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BAANZ2))
                 {
+                    this.NotifyPropertyChanging("BAANZ2");
                     this._BAANZ2 = value;
                     this.NotifyPropertyChanged("BAANZ2");
                 }
@@ -316,6 +335,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BAMTR3))
                 {
+                    this.NotifyPropertyChanging("BAMTR3");
                     this._BAMTR3 = value;
                     this.NotifyPropertyChanged("BAMTR3");
                 }
@@ -331,6 +351,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BAANZ3))
                 {
+                    this.NotifyPropertyChanging("BAANZ3");
                     this._BAANZ3 = value;
                     this.NotifyPropertyChanged("BAANZ3");
                 }
@@ -346,6 +367,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BAMTR4))
                 {
+                    this.NotifyPropertyChanging("BAMTR4");
                     this._BAMTR4 = value;
                     this.NotifyPropertyChanged("BAMTR4");
                 }
@@ -361,6 +383,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BAANZ4))
                 {
+                    this.NotifyPropertyChanging("BAANZ4");
                     this._BAANZ4 = value;
                     this.NotifyPropertyChanged("BAANZ4");
                 }
@@ -376,6 +399,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BAMTR5))
                 {
+                    this.NotifyPropertyChanging("BAMTR5");
                     this._BAMTR5 = value;
                     this.NotifyPropertyChanged("BAMTR5");
                 }
@@ -391,6 +415,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BAANZ5))
                 {
+                    this.NotifyPropertyChanging("BAANZ5");
                     this._BAANZ5 = value;
                     this.NotifyPropertyChanged("BAANZ5");
                 }
@@ -406,6 +431,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BAMTR6))
                 {
+                    this.NotifyPropertyChanging("BAMTR6");
                     this._BAMTR6 = value;
                     this.NotifyPropertyChanged("BAMTR6");
                 }
@@ -421,6 +447,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BAMTR7))
                 {
+                    this.NotifyPropertyChanging("BAMTR7");
                     this._BAMTR7 = value;
                     this.NotifyPropertyChanged("BAMTR7");
                 }
@@ -436,6 +463,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._BAANZ7))
                 {
+                    this.NotifyPropertyChanging("BAANZ7");
                     this._BAANZ7 = value;
                     this.NotifyPropertyChanged("BAANZ7");
                 }

@@ -73,8 +73,9 @@ namespace OBVEZO.DataBase.CE
                 // Assigning the same value raises no event, so listeners see only real changes.
                 if (value != this._MAINKEY)
                 {
-                    this._MAINKEY = value;
                     NotifyPropertyChanging("MAINKEY");
+                    this._MAINKEY = value;
+                    NotifyPropertyChanged("MAINKEY");
                 }
             }
         }
@@ -91,8 +92,9 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._Photo)
                 {
-                    this._Photo = value;
                     NotifyPropertyChanging("PHOTO");
+                    this._Photo = value;
+                    NotifyPropertyChanged("PHOTO");
                 }
             }
         }
@@ -108,6 +110,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._ABAMANDANT)
                 {
+                    NotifyPropertyChanging("ABAMANDANT");
                     this._ABAMANDANT = value;
                     NotifyPropertyChanged("ABAMANDANT");
                 }
@@ -125,6 +128,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._ABAAUFTYP)
                 {
+                    NotifyPropertyChanging("ABAAUFTYP");
                     this._ABAAUFTYP = value;
                     NotifyPropertyChanged("ABAAUFTYP");
                 }
@@ -142,6 +146,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._ABAAUFKRS)
                 {
+                    NotifyPropertyChanging("ABAAUFKRS");
                     this._ABAAUFKRS = value;
                     NotifyPropertyChanged("ABAAUFKRS");
                 }
@@ -159,6 +164,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._ABAAUFLFD)
                 {
+                    NotifyPropertyChanging("ABAAUFLFD");
                     this._ABAAUFLFD = value;
                     NotifyPropertyChanged("ABAAUFLFD");
                 }
@@ -176,6 +182,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._ABAAUFPOS)
                 {
+                    NotifyPropertyChanging("ABAAUFPOS");
                     this._ABAAUFPOS = value;
                     NotifyPropertyChanged("ABAAUFPOS");
                 }
@@ -193,6 +200,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._ABAAPOS)
                 {
+                    NotifyPropertyChanging("ABAAPOS");
                     this._ABAAPOS = value;
                     NotifyPropertyChanged("ABAAPOS");
                 }
@@ -210,6 +218,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._ABAVKAUFTYP)
                 {
+                    NotifyPropertyChanging("ABAVKAUFTYP");
                     this._ABAVKAUFTYP = value;
                     NotifyPropertyChanged("ABAVKAUFTYP");
                 }
@@ -227,6 +236,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._ABAVKAUFKRS)
                 {
+                    NotifyPropertyChanging("ABAVKAUFKRS");
                     this._ABAVKAUFKRS = value;
                     NotifyPropertyChanged("ABAVKAUFKRS");
                 }
@@ -244,6 +254,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._ABAVKAUFLFD)
                 {
+                    NotifyPropertyChanging("ABAVKAUFLFD");
                     this._ABAVKAUFLFD = value;
                     NotifyPropertyChanged("ABAVKAUFLFD");
                 }
@@ -261,6 +272,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._ABAVKAUFPOS)
                 {
+                    NotifyPropertyChanging("ABAVKAUFPOS");
                     this._ABAVKAUFPOS = value;
                     NotifyPropertyChanged("ABAVKAUFPOS");
                 }
@@ -278,6 +290,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._ABAVKUPOS)
                 {
+                    NotifyPropertyChanging("ABAVKUPOS");
                     this._ABAVKUPOS = value;
                     NotifyPropertyChanged("ABAVKUPOS");
                 }
@@ -296,6 +309,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._ABAKUNDNR)
                 {
+                    NotifyPropertyChanging("ABAKUNDNR");
                     this._ABAKUNDNR = value;
                     NotifyPropertyChanged("ABAKUNDNR");
                 }
@@ -438,8 +452,9 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._MAINKEY)
                 {
-                    this._MAINKEY = value;
                     NotifyPropertyChanging("MAINKEY");
+                    this._MAINKEY = value;
+                    NotifyPropertyChanged("MAINKEY");
                 }
             }
         }
@@ -456,8 +471,9 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._Photo)
                 {
-                    this._Photo = value;
                     NotifyPropertyChanging("PHOTO");
+                    this._Photo = value;
+                    NotifyPropertyChanged("PHOTO");
                 }
             }
         }
@@ -473,6 +489,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._ABFMANDANT)
                 {
+                    NotifyPropertyChanging("ABFMANDANT");
                     this._ABFMANDANT = value;
                     NotifyPropertyChanged("ABFMANDANT");
                 }
@@ -490,6 +507,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._ABFAUFKRS)
                 {
+                    NotifyPropertyChanging("ABFAUFKRS");
                     this._ABFAUFKRS = value;
                     NotifyPropertyChanged("ABFAUFKRS");
                 }
@@ -507,6 +525,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._ABFAUFLFD)
                 {
+                    NotifyPropertyChanging("ABFAUFLFD");
                     this._ABFAUFLFD = value;
                     NotifyPropertyChanged("ABFAUFLFD");
                 }
@@ -524,6 +543,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._ABFAUFPOS)
                 {
+                    NotifyPropertyChanging("ABFAUFPOS");
                     this._ABFAUFPOS = value;
                     NotifyPropertyChanged("ABFAUFPOS");
                 }
@@ -541,6 +561,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._ABFAFOLGE)
                 {
+                    NotifyPropertyChanging("ABFAFOLGE");
                     this._ABFAFOLGE = value;
                     NotifyPropertyChanged("ABFAFOLGE");
                 }
@@ -558,6 +579,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._ABFAGANG)
                 {
+                    NotifyPropertyChanging("ABFAGANG");
                     this._ABFAGANG = value;
                     NotifyPropertyChanged("ABFAGANG");
                 }
@@ -575,6 +597,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._ABFBZAGANG)
                 {
+                    NotifyPropertyChanging("ABFBZAGANG");
                     this._ABFBZAGANG = value;
                     NotifyPropertyChanged("ABFBZAGANG");
                 }
@@ -592,6 +615,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._ABFSOLLSTART)
                 {
+                    NotifyPropertyChanging("ABFSOLLSTART");
                     this._ABFSOLLSTART = value;
                     NotifyPropertyChanged("ABFSOLLSTART");
                 }
@@ -609,6 +633,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._ABFSOLLDAT)
                 {
+                    NotifyPropertyChanging("ABFSOLLDAT");
                     this._ABFSOLLDAT = value;
                     NotifyPropertyChanged("ABFSOLLDAT");
                 }

@@ -352,10 +352,11 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._MAINKEY)
                 {
                     
-                    // The field is set before NotifyPropertyChanging is raised, so listeners get
-                    // the new value, and no PropertyChanged is raised for this key.
-                    this._MAINKEY = value;
+                    // NotifyPropertyChanging is raised before the field is set, so listeners get
+                    // the old value, and PropertyChanged after it.
                     this.NotifyPropertyChanging("MAINKEY");
+                    this._MAINKEY = value;
+                    this.NotifyPropertyChanged("MAINKEY");
                 }
             }
         }
@@ -380,10 +381,11 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._Photo)
                 {
                     
-                    // PHOTO raises only the changing notice, after the field is set, and no
-                    // changed notice.
-                    this._Photo = value;
+                    // PHOTO raises the changing notice before the field is set and the changed
+                    // notice after it.
                     this.NotifyPropertyChanging("PHOTO");
+                    this._Photo = value;
+                    this.NotifyPropertyChanged("PHOTO");
                 }
             }
         }
@@ -402,9 +404,8 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._VAAMANDANT)
                 {
                     
+                    this.NotifyPropertyChanging("VAAMANDANT");
                     this._VAAMANDANT = value;
-                    // Only PropertyChanged is raised for this column; no changing notice comes
-                    // before the value is set.
                     this.NotifyPropertyChanged("VAAMANDANT");
                 }
             }
@@ -423,6 +424,7 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._VAAKOLL)
                 {
                     
+                    this.NotifyPropertyChanging("VAAKOLL");
                     this._VAAKOLL = value;
                     this.NotifyPropertyChanged("VAAKOLL");
                 }
@@ -442,6 +444,7 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._VAAART)
                 {
                     
+                    this.NotifyPropertyChanging("VAAART");
                     this._VAAART = value;
                     this.NotifyPropertyChanged("VAAART");
                 }
@@ -461,6 +464,7 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._VAABEZ)
                 {
                     
+                    this.NotifyPropertyChanging("VAABEZ");
                     this._VAABEZ = value;
                     this.NotifyPropertyChanged("VAABEZ");
                 }
@@ -480,6 +484,7 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._VAAMEBRT)
                 {
                     
+                    this.NotifyPropertyChanging("VAAMEBRT");
                     this._VAAMEBRT = value;
                     this.NotifyPropertyChanged("VAAMEBRT");
                 }
@@ -499,6 +504,7 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._VAABRTVON)
                 {
                     
+                    this.NotifyPropertyChanging("VAABRTVON");
                     this._VAABRTVON = value;
                     this.NotifyPropertyChanged("VAABRTVON");
                 }
@@ -518,6 +524,7 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._VAADART)
                 {
                     
+                    this.NotifyPropertyChanging("VAADART");
                     this._VAADART = value;
                     this.NotifyPropertyChanged("VAADART");
                 }
@@ -537,6 +544,7 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._VAADVAR)
                 {
                     
+                    this.NotifyPropertyChanging("VAADVAR");
                     this._VAADVAR = value;
                     this.NotifyPropertyChanged("VAADVAR");
                 }
@@ -556,6 +564,7 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._VAAARTST)
                 {
                     
+                    this.NotifyPropertyChanging("VAAARTST");
                     this._VAAARTST = value;
                     this.NotifyPropertyChanged("VAAARTST");
                 }
@@ -648,8 +657,9 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._MAINKEY)
                 {
                     
-                    this._MAINKEY = value;
                     this.NotifyPropertyChanging("MAINKEY");
+                    this._MAINKEY = value;
+                    this.NotifyPropertyChanged("MAINKEY");
                 }
             }
         }
@@ -674,8 +684,9 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._Photo)
                 {
                     
-                    this._Photo = value;
                     this.NotifyPropertyChanging("PHOTO");
+                    this._Photo = value;
+                    this.NotifyPropertyChanged("PHOTO");
                 }
             }
         }
@@ -694,6 +705,7 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._VAFMANDANT)
                 {
                     
+                    this.NotifyPropertyChanging("VAFMANDANT");
                     this._VAFMANDANT = value;
                     this.NotifyPropertyChanged("VAFMANDANT");
                 }
@@ -713,6 +725,7 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._VAFKOLL)
                 {
                     
+                    this.NotifyPropertyChanging("VAFKOLL");
                     this._VAFKOLL = value;
                     this.NotifyPropertyChanged("VAFKOLL");
                 }
@@ -732,6 +745,7 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._VAFART)
                 {
                     
+                    this.NotifyPropertyChanging("VAFART");
                     this._VAFART = value;
                     this.NotifyPropertyChanged("VAFART");
                 }
@@ -751,6 +765,7 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._VAFFARBE)
                 {
                     
+                    this.NotifyPropertyChanging("VAFFARBE");
                     this._VAFFARBE = value;
                     this.NotifyPropertyChanged("VAFFARBE");
                 }
@@ -770,6 +785,7 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._VAFBEZ)
                 {
                     
+                    this.NotifyPropertyChanging("VAFBEZ");
                     this._VAFBEZ = value;
                     this.NotifyPropertyChanged("VAFBEZ");
                 }
@@ -789,6 +805,7 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._VAFFFARBE)
                 {
                     
+                    this.NotifyPropertyChanging("VAFFFARBE");
                     this._VAFFFARBE = value;
                     this.NotifyPropertyChanged("VAFFFARBE");
                 }
@@ -808,6 +825,7 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._VAFCOLORIT)
                 {
                     
+                    this.NotifyPropertyChanging("VAFCOLORIT");
                     this._VAFCOLORIT = value;
                     this.NotifyPropertyChanged("VAFCOLORIT");
                 }
@@ -827,6 +845,7 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._VAFBESCHICH)
                 {
                     
+                    this.NotifyPropertyChanging("VAFBESCHICH");
                     this._VAFBESCHICH = value;
                     this.NotifyPropertyChanged("VAFBESCHICH");
                 }
@@ -915,8 +934,9 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._MAINKEY)
                 {
                     
-                    this._MAINKEY = value;
                     this.NotifyPropertyChanging("MAINKEY");
+                    this._MAINKEY = value;
+                    this.NotifyPropertyChanged("MAINKEY");
                 }
             }
         }
@@ -941,8 +961,9 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._Photo)
                 {
                     
-                    this._Photo = value;
                     this.NotifyPropertyChanging("PHOTO");
+                    this._Photo = value;
+                    this.NotifyPropertyChanged("PHOTO");
                 }
             }
         }
@@ -961,6 +982,7 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._VKKMANDANT)
                 {
                     
+                    this.NotifyPropertyChanging("VKKMANDANT");
                     this._VKKMANDANT = value;
                     this.NotifyPropertyChanged("VKKMANDANT");
                 }
@@ -980,6 +1002,7 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._VKKAUFKRS)
                 {
                     
+                    this.NotifyPropertyChanging("VKKAUFKRS");
                     this._VKKAUFKRS = value;
                     this.NotifyPropertyChanged("VKKAUFKRS");
                 }
@@ -999,6 +1022,7 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._VKKAUFLFD)
                 {
                     
+                    this.NotifyPropertyChanging("VKKAUFLFD");
                     this._VKKAUFLFD = value;
                     this.NotifyPropertyChanged("VKKAUFLFD");
                 }
@@ -1018,6 +1042,7 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._VKKNEUDAT)
                 {
                     
+                    this.NotifyPropertyChanging("VKKNEUDAT");
                     this._VKKNEUDAT = value;
                     this.NotifyPropertyChanged("VKKNEUDAT");
                 }
@@ -1037,6 +1062,7 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._VKKKUNDNR)
                 {
                     
+                    this.NotifyPropertyChanging("VKKKUNDNR");
                     this._VKKKUNDNR = value;
                     this.NotifyPropertyChanged("VKKKUNDNR");
                 }
@@ -1056,6 +1082,7 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._VKKSACHBE)
                 {
                     
+                    this.NotifyPropertyChanging("VKKSACHBE");
                     this._VKKSACHBE = value;
                     this.NotifyPropertyChanged("VKKSACHBE");
                 }

@@ -42,8 +42,9 @@ namespace OBVEZO.DataBase.CE
                 // and raises no notification.
                 if ((value != this._MAINKEY))
                 {
-                    this._MAINKEY = value;
                     this.NotifyPropertyChanging("MAINKEY");
+                    this._MAINKEY = value;
+                    this.NotifyPropertyChanged("MAINKEY");
                 }
             }
         }
@@ -63,15 +64,16 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((this._Photo != value))
                 {
-                    this._Photo = value;
                     this.NotifyPropertyChanging("PHOTO");
+                    this._Photo = value;
+                    this.NotifyPropertyChanged("PHOTO");
                 }
             }
         }        
 
         /// <summary>
         /// The remaining columns all follow one pattern. The setter stores the value only when it
-        /// differs, then calls NotifyPropertyChanged with the property name.
+        /// differs, between NotifyPropertyChanging and NotifyPropertyChanged with the property name.
         /// </summary>
         private string _GAMANDANT = "0";
 
@@ -86,6 +88,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._GAMANDANT))
                 {
+                    this.NotifyPropertyChanging("GAMANDANT");
                     this._GAMANDANT = value;
                     this.NotifyPropertyChanged("GAMANDANT");
                 }
@@ -105,6 +108,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._GAAUFKRS))
                 {
+                    this.NotifyPropertyChanging("GAAUFKRS");
                     this._GAAUFKRS = value;
                     this.NotifyPropertyChanged("GAAUFKRS");
                 }
@@ -124,6 +128,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._GAAUFLFD))
                 {
+                    this.NotifyPropertyChanging("GAAUFLFD");
                     this._GAAUFLFD = value;
                     this.NotifyPropertyChanged("GAAUFLFD");
                 }
@@ -143,6 +148,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._GAAUFPOS))
                 {
+                    this.NotifyPropertyChanging("GAAUFPOS");
                     this._GAAUFPOS = value;
                     this.NotifyPropertyChanged("GAAUFPOS");
                 }
@@ -162,6 +168,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._GASA))
                 {
+                    this.NotifyPropertyChanging("GASA");
                     this._GASA = value;
                     this.NotifyPropertyChanged("GASA");
                 }
@@ -181,6 +188,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._GAPOS))
                 {
+                    this.NotifyPropertyChanging("GAPOS");
                     this._GAPOS = value;
                     this.NotifyPropertyChanged("GAPOS");
                 }
@@ -200,6 +208,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._GAART))
                 {
+                    this.NotifyPropertyChanging("GAART");
                     this._GAART = value;
                     this.NotifyPropertyChanged("GAART");
                 }
@@ -219,6 +228,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._GAVAR))
                 {
+                    this.NotifyPropertyChanging("GAVAR");
                     this._GAVAR = value;
                     this.NotifyPropertyChanged("GAVAR");
                 }
@@ -238,6 +248,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._GAFARBE))
                 {
+                    this.NotifyPropertyChanging("GAFARBE");
                     this._GAFARBE = value;
                     this.NotifyPropertyChanged("GAFARBE");
                 }
@@ -257,6 +268,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._GAKG1))
                 {
+                    this.NotifyPropertyChanging("GAKG1");
                     this._GAKG1 = value;
                     this.NotifyPropertyChanged("GAKG1");
                 }
@@ -276,6 +288,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._GAKG2))
                 {
+                    this.NotifyPropertyChanging("GAKG2");
                     this._GAKG2 = value;
                     this.NotifyPropertyChanged("GAKG2");
                 }
@@ -295,6 +308,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._GAKG3))
                 {
+                    this.NotifyPropertyChanging("GAKG3");
                     this._GAKG3 = value;
                     this.NotifyPropertyChanged("GAKG3");
                 }
@@ -314,6 +328,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._GAKG4))
                 {
+                    this.NotifyPropertyChanging("GAKG4");
                     this._GAKG4 = value;
                     this.NotifyPropertyChanged("GAKG4");
                 }
@@ -333,6 +348,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._GAKG5))
                 {
+                    this.NotifyPropertyChanging("GAKG5");
                     this._GAKG5 = value;
                     this.NotifyPropertyChanged("GAKG5");
                 }
@@ -352,6 +368,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._GAKG6))
                 {
+                    this.NotifyPropertyChanging("GAKG6");
                     this._GAKG6 = value;
                     this.NotifyPropertyChanged("GAKG6");
                 }
@@ -371,6 +388,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._GAKG7))
                 {
+                    this.NotifyPropertyChanging("GAKG7");
                     this._GAKG7 = value;
                     this.NotifyPropertyChanged("GAKG7");
                 }

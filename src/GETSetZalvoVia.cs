@@ -71,8 +71,9 @@ namespace OBVEZO.DataBase.CE
                     // Assigning the same value again changes nothing and raises no notification.
                     if (value != this._MAINKEY)
                     {
-                        this._MAINKEY = value;
                         this.NotifyPropertyChanging("MAINKEY");
+                        this._MAINKEY = value;
+                        this.NotifyPropertyChanged("MAINKEY");
                     }
                 }
             }
@@ -87,8 +88,9 @@ namespace OBVEZO.DataBase.CE
                 {
                     if (value != this._Photo)
                     {
-                        this._Photo = value;
                         this.NotifyPropertyChanging("PHOTO");
+                        this._Photo = value;
+                        this.NotifyPropertyChanged("PHOTO");
                     }
                 }
             }
@@ -106,6 +108,7 @@ namespace OBVEZO.DataBase.CE
                     // raises no change event, so listeners see only real changes.
                     if ((_WAMANDANT != value))
                     {
+                        this.NotifyPropertyChanging("WAMANDANT");
                         _WAMANDANT = value;
                         // The property name passed here must match the property exactly, or bound
                         // listeners will not pick up the change.
@@ -124,6 +127,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WAART != value))
                     {
+                        this.NotifyPropertyChanging("WAART");
                         _WAART = value;
                         this.NotifyPropertyChanged("WAART");
                     }
@@ -140,6 +144,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WAVAR != value))
                     {
+                        this.NotifyPropertyChanging("WAVAR");
                         _WAVAR = value;
                         this.NotifyPropertyChanged("WAVAR");
                     }
@@ -156,6 +161,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WANEUB != value))
                     {
+                        this.NotifyPropertyChanging("WANEUB");
                         _WANEUB = value;
                         this.NotifyPropertyChanged("WANEUB");
                     }
@@ -172,6 +178,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WANEUD != value))
                     {
+                        this.NotifyPropertyChanging("WANEUD");
                         _WANEUD = value;
                         this.NotifyPropertyChanged("WANEUD");
                     }
@@ -188,6 +195,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WABEZ != value))
                     {
+                        this.NotifyPropertyChanging("WABEZ");
                         _WABEZ = value;
                         this.NotifyPropertyChanged("WABEZ");
                     }
@@ -204,6 +212,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WAFDDIM != value))
                     {
+                        this.NotifyPropertyChanging("WAFDDIM");
                         _WAFDDIM = value;
                         this.NotifyPropertyChanged("WAFDDIM");
                     }
@@ -220,6 +229,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WARGRQM != value))
                     {
+                        this.NotifyPropertyChanging("WARGRQM");
                         _WARGRQM = value;
                         this.NotifyPropertyChanged("WARGRQM");
                     }
@@ -236,6 +246,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WABIND != value))
                     {
+                        this.NotifyPropertyChanging("WABIND");
                         _WABIND = value;
                         this.NotifyPropertyChanged("WABIND");
                     }
@@ -252,6 +263,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WAFBEM != value))
                     {
+                        this.NotifyPropertyChanging("WAFBEM");
                         _WAFBEM = value;
                         this.NotifyPropertyChanged("WAFBEM");
                     }
@@ -268,6 +280,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WAFBRTL != value))
                     {
+                        this.NotifyPropertyChanging("WAFBRTL");
                         _WAFBRTL = value;
                         this.NotifyPropertyChanged("WAFBRTL");
                     }
@@ -284,6 +297,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WAFGRQM != value))
                     {
+                        this.NotifyPropertyChanging("WAFGRQM");
                         _WAFGRQM = value;
                         this.NotifyPropertyChanged("WAFGRQM");
                     }
@@ -300,6 +314,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WAFFDDIK != value))
                     {
+                        this.NotifyPropertyChanging("WAFFDDIK");
                         _WAFFDDIK = value;
                         this.NotifyPropertyChanged("WAFFDDIK");
                     }
@@ -316,6 +331,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WAFFDDIS != value))
                     {
+                        this.NotifyPropertyChanging("WAFFDDIS");
                         _WAFFDDIS = value;
                         this.NotifyPropertyChanged("WAFFDDIS");
                     }
@@ -332,6 +348,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WADART != value))
                     {
+                        this.NotifyPropertyChanging("WADART");
                         _WADART = value;
                         this.NotifyPropertyChanged("WADART");
                     }
@@ -348,6 +365,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WADVAR != value))
                     {
+                        this.NotifyPropertyChanging("WADVAR");
                         _WADVAR = value;
                         this.NotifyPropertyChanged("WADVAR");
                     }
@@ -364,6 +382,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WAFILLER2 != value))
                     {
+                        this.NotifyPropertyChanging("WAFILLER2");
                         _WAFILLER2 = value;
                         this.NotifyPropertyChanged("WAFILLER2");
                     }
@@ -570,8 +589,9 @@ namespace OBVEZO.DataBase.CE
                 {
                     if (value != this._MAINKEY)
                     {
-                        this._MAINKEY = value;
                         this.NotifyPropertyChanging("MAINKEY");
+                        this._MAINKEY = value;
+                        this.NotifyPropertyChanged("MAINKEY");
                     }
                 }
             }
@@ -586,8 +606,9 @@ namespace OBVEZO.DataBase.CE
                 {
                     if (value != this._Photo)
                     {
-                        this._Photo = value;
                         this.NotifyPropertyChanging("PHOTO");
+                        this._Photo = value;
+                        this.NotifyPropertyChanged("PHOTO");
                     }
                 }
             }
@@ -605,6 +626,7 @@ namespace OBVEZO.DataBase.CE
                     // one.
                     if ((_WBMANDANT != value))
                     {
+                        this.NotifyPropertyChanging("WBMANDANT");
                         _WBMANDANT = value;
                         // The name string must match the property name so that change listeners
                         // resolve it.
@@ -623,6 +645,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WBRWKRS != value))
                     {
+                        this.NotifyPropertyChanging("WBRWKRS");
                         _WBRWKRS = value;
                         this.NotifyPropertyChanged("WBRWKRS");
                     }
@@ -639,6 +662,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WBRWLFD != value))
                     {
+                        this.NotifyPropertyChanging("WBRWLFD");
                         _WBRWLFD = value;
                         this.NotifyPropertyChanged("WBRWLFD");
                     }
@@ -655,6 +679,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WBWAKZ != value))
                     {
+                        this.NotifyPropertyChanging("WBWAKZ");
                         _WBWAKZ = value;
                         this.NotifyPropertyChanged("WBWAKZ");
                     }
@@ -671,6 +696,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WBART != value))
                     {
+                        this.NotifyPropertyChanging("WBART");
                         _WBART = value;
                         this.NotifyPropertyChanged("WBART");
                     }
@@ -687,6 +713,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WBVAR != value))
                     {
+                        this.NotifyPropertyChanging("WBVAR");
                         _WBVAR = value;
                         this.NotifyPropertyChanged("WBVAR");
                     }
@@ -703,6 +730,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WBCOLORIT != value))
                     {
+                        this.NotifyPropertyChanging("WBCOLORIT");
                         _WBCOLORIT = value;
                         this.NotifyPropertyChanged("WBCOLORIT");
                     }
@@ -719,6 +747,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WBFARBE != value))
                     {
+                        this.NotifyPropertyChanging("WBFARBE");
                         _WBFARBE = value;
                         this.NotifyPropertyChanged("WBFARBE");
                     }
@@ -735,6 +764,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WBBESCHICH != value))
                     {
+                        this.NotifyPropertyChanging("WBBESCHICH");
                         _WBBESCHICH = value;
                         this.NotifyPropertyChanged("WBBESCHICH");
                     }
@@ -751,6 +781,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WBZUSTAND != value))
                     {
+                        this.NotifyPropertyChanging("WBZUSTAND");
                         _WBZUSTAND = value;
                         this.NotifyPropertyChanged("WBZUSTAND");
                     }
@@ -767,6 +798,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WBEINLO != value))
                     {
+                        this.NotifyPropertyChanging("WBEINLO");
                         _WBEINLO = value;
                         this.NotifyPropertyChanged("WBEINLO");
                     }
@@ -783,6 +815,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WBSTK != value))
                     {
+                        this.NotifyPropertyChanging("WBSTK");
                         _WBSTK = value;
                         this.NotifyPropertyChanged("WBSTK");
                     }
@@ -799,6 +832,7 @@ namespace OBVEZO.DataBase.CE
                 {
                     if ((_WBMTR != value))
                     {
+                        this.NotifyPropertyChanging("WBMTR");
                         _WBMTR = value;
                         this.NotifyPropertyChanged("WBMTR");
                     }

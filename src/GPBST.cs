@@ -42,8 +42,9 @@ namespace OBVEZO.DataBase.CE
                 // and raises no notification.
                 if ((value != this._MAINKEY))
                 {
-                    this._MAINKEY = value;
                     this.NotifyPropertyChanging("MAINKEY");
+                    this._MAINKEY = value;
+                    this.NotifyPropertyChanged("MAINKEY");
                 }
             }
         }
@@ -62,14 +63,15 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((this._Photo != value))
 						{
-							this._Photo = value;
 							this.NotifyPropertyChanging("PHOTO");
+							this._Photo = value;
+							this.NotifyPropertyChanged("PHOTO");
 						}
 					}
 				}
 				/// <summary>
-				/// Each following column stores a new value only when it differs, then calls
-				/// NotifyPropertyChanged with its own name.
+				/// Each following column stores a new value only when it differs, between
+				/// NotifyPropertyChanging and NotifyPropertyChanged with its own name.
 				/// </summary>
 				private string _GPBMANDANT = "0";
 
@@ -84,6 +86,7 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((value != this._GPBMANDANT))
 						{
+							this.NotifyPropertyChanging("GPBMANDANT");
 							this._GPBMANDANT = value;
 							this.NotifyPropertyChanged("GPBMANDANT");
 						}
@@ -102,6 +105,7 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((value != this._GPBPARTIE))
 						{
+							this.NotifyPropertyChanging("GPBPARTIE");
 							this._GPBPARTIE = value;
 							this.NotifyPropertyChanged("GPBPARTIE");
 						}
@@ -120,6 +124,7 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((value != this._GPBPARTIEKZ))
 						{
+							this.NotifyPropertyChanging("GPBPARTIEKZ");
 							this._GPBPARTIEKZ = value;
 							this.NotifyPropertyChanged("GPBPARTIEKZ");
 						}
@@ -138,6 +143,7 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((value != this._GPBLO))
 						{
+							this.NotifyPropertyChanging("GPBLO");
 							this._GPBLO = value;
 							this.NotifyPropertyChanged("GPBLO");
 						}
@@ -156,6 +162,7 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((value != this._GPBLB))
 						{
+							this.NotifyPropertyChanging("GPBLB");
 							this._GPBLB = value;
 							this.NotifyPropertyChanged("GPBLB");
 						}
@@ -174,6 +181,7 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((value != this._GPBART))
 						{
+							this.NotifyPropertyChanging("GPBART");
 							this._GPBART = value;
 							this.NotifyPropertyChanged("GPBART");
 						}
@@ -192,6 +200,7 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((value != this._GPBVAR))
 						{
+							this.NotifyPropertyChanging("GPBVAR");
 							this._GPBVAR = value;
 							this.NotifyPropertyChanged("GPBVAR");
 						}
@@ -210,6 +219,7 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((value != this._GPBFARBE))
 						{
+							this.NotifyPropertyChanging("GPBFARBE");
 							this._GPBFARBE = value;
 							this.NotifyPropertyChanged("GPBFARBE");
 						}
@@ -228,6 +238,7 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((value != this._GPBBSTKGG))
 						{
+							this.NotifyPropertyChanging("GPBBSTKGG");
 							this._GPBBSTKGG = value;
 							this.NotifyPropertyChanged("GPBBSTKGG");
 						}

@@ -39,8 +39,9 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._MAINKEY))
                 {
-                    this._MAINKEY = value;
                     this.NotifyPropertyChanging("MAINKEY");
+                    this._MAINKEY = value;
+                    this.NotifyPropertyChanged("MAINKEY");
                 }
             }
         }
@@ -59,14 +60,15 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((this._Photo != value))
 						{
-							this._Photo = value;
 							this.NotifyPropertyChanging("PHOTO");
+							this._Photo = value;
+							this.NotifyPropertyChanged("PHOTO");
 						}
 					}
 				}
 				/// <summary>
-				/// Each column setter stores the value only when it differs by string value, then
-				/// raises NotifyPropertyChanged with its name.
+				/// Each column setter stores the value only when it differs by string value, between
+				/// NotifyPropertyChanging and NotifyPropertyChanged with its name.
 				/// </summary>
 				private string _GSCMANDANT = "0";
 
@@ -81,6 +83,7 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((value != this._GSCMANDANT))
 						{
+							this.NotifyPropertyChanging("GSCMANDANT");
 							this._GSCMANDANT = value;
 							this.NotifyPropertyChanged("GSCMANDANT");
 						}
@@ -99,6 +102,7 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((value != this._GSCART))
 						{
+							this.NotifyPropertyChanging("GSCART");
 							this._GSCART = value;
 							this.NotifyPropertyChanged("GSCART");
 						}
@@ -117,6 +121,7 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((value != this._GSCVAR))
 						{
+							this.NotifyPropertyChanging("GSCVAR");
 							this._GSCVAR = value;
 							this.NotifyPropertyChanged("GSCVAR");
 						}
@@ -135,6 +140,7 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((value != this._GSCFARBE))
 						{
+							this.NotifyPropertyChanging("GSCFARBE");
 							this._GSCFARBE = value;
 							this.NotifyPropertyChanged("GSCFARBE");
 						}
@@ -153,6 +159,7 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((value != this._GSCBEZ))
 						{
+							this.NotifyPropertyChanging("GSCBEZ");
 							this._GSCBEZ = value;
 							this.NotifyPropertyChanged("GSCBEZ");
 						}

@@ -39,8 +39,9 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._MAINKEY))
                 {
-                    this._MAINKEY = value;
                     this.NotifyPropertyChanging("MAINKEY");
+                    this._MAINKEY = value;
+                    this.NotifyPropertyChanged("MAINKEY");
                 }
             }
         }
@@ -59,14 +60,15 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((this._Photo != value))
 						{
-							this._Photo = value;
 							this.NotifyPropertyChanging("PHOTO");
+							this._Photo = value;
+							this.NotifyPropertyChanged("PHOTO");
 						}
 					}
 				}
 				/// <summary>
-				/// Setters below store a value only when it differs by string value, then call
-				/// NotifyPropertyChanged with the property name.
+				/// Setters below store a value only when it differs by string value, between
+				/// NotifyPropertyChanging and NotifyPropertyChanged with the property name.
 				/// </summary>
 				private string _GSMANDANT = "0";
 
@@ -81,6 +83,7 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((value != this._GSMANDANT))
 						{
+							this.NotifyPropertyChanging("GSMANDANT");
 							this._GSMANDANT = value;
 							this.NotifyPropertyChanged("GSMANDANT");
 						}
@@ -99,6 +102,7 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((value != this._GSART))
 						{
+							this.NotifyPropertyChanging("GSART");
 							this._GSART = value;
 							this.NotifyPropertyChanged("GSART");
 						}
@@ -117,6 +121,7 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((value != this._GSVAR))
 						{
+							this.NotifyPropertyChanging("GSVAR");
 							this._GSVAR = value;
 							this.NotifyPropertyChanged("GSVAR");
 						}
@@ -135,6 +140,7 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((value != this._GSHANDLNR))
 						{
+							this.NotifyPropertyChanging("GSHANDLNR");
 							this._GSHANDLNR = value;
 							this.NotifyPropertyChanged("GSHANDLNR");
 						}
@@ -153,6 +159,7 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((value != this._GSGARNBEZ))
 						{
+							this.NotifyPropertyChanging("GSGARNBEZ");
 							this._GSGARNBEZ = value;
 							this.NotifyPropertyChanged("GSGARNBEZ");
 						}
@@ -171,6 +178,7 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((value != this._GSNUMART))
 						{
+							this.NotifyPropertyChanging("GSNUMART");
 							this._GSNUMART = value;
 							this.NotifyPropertyChanged("GSNUMART");
 						}
@@ -189,6 +197,7 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((value != this._GSGARNNR))
 						{
+							this.NotifyPropertyChanging("GSGARNNR");
 							this._GSGARNNR = value;
 							this.NotifyPropertyChanged("GSGARNNR");
 						}
@@ -207,6 +216,7 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((value != this._GSFACH))
 						{
+							this.NotifyPropertyChanging("GSFACH");
 							this._GSFACH = value;
 							this.NotifyPropertyChanged("GSFACH");
 						}
@@ -225,6 +235,7 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((value != this._GSRECHNUM))
 						{
+							this.NotifyPropertyChanging("GSRECHNUM");
 							this._GSRECHNUM = value;
 							this.NotifyPropertyChanged("GSRECHNUM");
 						}
@@ -243,6 +254,7 @@ namespace OBVEZO.DataBase.CE
 					{
 						if ((value != this._GSRECHNR))
 						{
+							this.NotifyPropertyChanging("GSRECHNR");
 							this._GSRECHNR = value;
 							this.NotifyPropertyChanged("GSRECHNR");
 						}

@@ -41,9 +41,10 @@ namespace OBVEZO.DataBase.CE
                 // marks nothing as changed.
                 if (value != this._MAINKEY)
                 {
+                    NotifyPropertyChanging("MAINKEY");
                     this._MAINKEY = value;
 
-                    NotifyPropertyChanging("MAINKEY");
+                    NotifyPropertyChanged("MAINKEY");
                 }
             }
         }
@@ -64,9 +65,10 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._Photo)
                 {
+                    NotifyPropertyChanging("PHOTO");
                     this._Photo = value;
 
-                    NotifyPropertyChanging("PHOTO");
+                    NotifyPropertyChanged("PHOTO");
                 }
             }
         }
@@ -84,6 +86,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._KDMANDANT)
                 {
+                    NotifyPropertyChanging("KDMANDANT");
                     _KDMANDANT = value;
 
                     NotifyPropertyChanged("KDMANDANT");
@@ -104,6 +107,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._KDKUNDNR)
                 {
+                    NotifyPropertyChanging("KDKUNDNR");
                     _KDKUNDNR = value;
 
                     NotifyPropertyChanged("KDKUNDNR");
@@ -124,6 +128,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._KDKUNDNA)
                 {
+                    NotifyPropertyChanging("KDKUNDNA");
                     _KDKUNDNA = value;
 
                     NotifyPropertyChanged("KDKUNDNA");
@@ -144,6 +149,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._KDABCKL)
                 {
+                    NotifyPropertyChanging("KDABCKL");
                     _KDABCKL = value;
 
                     NotifyPropertyChanged("KDABCKL");
@@ -164,6 +170,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._KDNAME1)
                 {
+                    NotifyPropertyChanging("KDNAME1");
                     _KDNAME1 = value;
 
                     NotifyPropertyChanged("KDNAME1");
@@ -184,6 +191,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._KDKNAME)
                 {
+                    NotifyPropertyChanging("KDKNAME");
                     _KDKNAME = value;
 
                     NotifyPropertyChanged("KDKNAME");
@@ -204,6 +212,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._KDNAME2)
                 {
+                    NotifyPropertyChanging("KDNAME2");
                     _KDNAME2 = value;
 
                     NotifyPropertyChanged("KDNAME2");
@@ -224,6 +233,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._KDSTRASSE1)
                 {
+                    NotifyPropertyChanging("KDSTRASSE1");
                     _KDSTRASSE1 = value;
 
                     NotifyPropertyChanged("KDSTRASSE1");
@@ -244,6 +254,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._KDSTRASSE2)
                 {
+                    NotifyPropertyChanging("KDSTRASSE2");
                     _KDSTRASSE2 = value;
 
                     NotifyPropertyChanged("KDSTRASSE2");
@@ -264,6 +275,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._KDTEL)
                 {
+                    NotifyPropertyChanging("KDTEL");
                     _KDTEL = value;
 
                     NotifyPropertyChanged("KDTEL");
@@ -284,6 +296,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._KDMAILADR)
                 {
+                    NotifyPropertyChanging("KDMAILADR");
                     _KDMAILADR = value;
 
                     NotifyPropertyChanged("KDMAILADR");

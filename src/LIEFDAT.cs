@@ -38,9 +38,10 @@ namespace OBVEZO.DataBase.CE
                 // A notification is raised only when the value actually differs.
                 if (value != this._MAINKEY)
                 {
+                    NotifyPropertyChanging("MAINKEY");
                     this._MAINKEY = value;
 
-                    NotifyPropertyChanging("MAINKEY");
+                    NotifyPropertyChanged("MAINKEY");
                 }
             }
         }
@@ -58,9 +59,10 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._Photo)
                 {
+                    NotifyPropertyChanging("PHOTO");
                     this._Photo = value;
 
-                    NotifyPropertyChanging("PHOTO");
+                    NotifyPropertyChanged("PHOTO");
                 }
             }
         }
@@ -78,6 +80,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._LSMANDANT)
                 {
+                    NotifyPropertyChanging("LSMANDANT");
                     _LSMANDANT = value;
 
                     NotifyPropertyChanged("LSMANDANT");
@@ -98,6 +101,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._LSLIEFNR)
                 {
+                    NotifyPropertyChanging("LSLIEFNR");
                     _LSLIEFNR = value;
 
                     NotifyPropertyChanged("LSLIEFNR");
@@ -118,6 +122,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._LSLIEFNA)
                 {
+                    NotifyPropertyChanging("LSLIEFNA");
                     _LSLIEFNA = value;
 
                     NotifyPropertyChanged("LSLIEFNA");
@@ -138,6 +143,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._LSNAME1)
                 {
+                    NotifyPropertyChanging("LSNAME1");
                     _LSNAME1 = value;
 
                     NotifyPropertyChanged("LSNAME1");
@@ -158,6 +164,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._LSNAME2)
                 {
+                    NotifyPropertyChanging("LSNAME2");
                     _LSNAME2 = value;
 
                     NotifyPropertyChanged("LSNAME2");
@@ -178,6 +185,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._LSSTRASSE1)
                 {
+                    NotifyPropertyChanging("LSSTRASSE1");
                     _LSSTRASSE1 = value;
 
                     NotifyPropertyChanged("LSSTRASSE1");
@@ -198,6 +206,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._LSLAND)
                 {
+                    NotifyPropertyChanging("LSLAND");
                     _LSLAND = value;
 
                     NotifyPropertyChanged("LSLAND");
@@ -218,6 +227,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._LSPLZ)
                 {
+                    NotifyPropertyChanging("LSPLZ");
                     _LSPLZ = value;
 
                     NotifyPropertyChanged("LSPLZ");
@@ -238,6 +248,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._LSORT)
                 {
+                    NotifyPropertyChanging("LSORT");
                     _LSORT = value;
 
                     NotifyPropertyChanged("LSORT");
@@ -258,6 +269,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._LSTELEX)
                 {
+                    NotifyPropertyChanging("LSTELEX");
                     _LSTELEX = value;
 
                     NotifyPropertyChanged("LSTELEX");
@@ -278,6 +290,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != this._LSMAILADR)
                 {
+                    NotifyPropertyChanging("LSMAILADR");
                     _LSMAILADR = value;
 
                     NotifyPropertyChanged("LSMAILADR");

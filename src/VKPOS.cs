@@ -233,8 +233,9 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._MAINKEY))
                 {
-                    this._MAINKEY = value;
                     this.NotifyPropertyChanging("MAINKEY");
+                    this._MAINKEY = value;
+                    this.NotifyPropertyChanged("MAINKEY");
                 }
             }
         }
@@ -250,8 +251,9 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._Photo))
                 {
-                    this._Photo = value;
                     this.NotifyPropertyChanging("PHOTO");
+                    this._Photo = value;
+                    this.NotifyPropertyChanged("PHOTO");
                 }
             }
         }
@@ -269,6 +271,7 @@ namespace OBVEZO.DataBase.CE
                 // no change notification.
                 if ((value != this._VKPMANDANT))
                 {
+                    this.NotifyPropertyChanging("VKPMANDANT");
                     this._VKPMANDANT = value;
                     this.NotifyPropertyChanged("VKPMANDANT");
                 }
@@ -286,6 +289,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VKPAUFKRS))
                 {
+                    this.NotifyPropertyChanging("VKPAUFKRS");
                     this._VKPAUFKRS = value;
                     this.NotifyPropertyChanged("VKPAUFKRS");
                 }
@@ -303,6 +307,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VKPAUFLFD))
                 {
+                    this.NotifyPropertyChanging("VKPAUFLFD");
                     this._VKPAUFLFD = value;
                     this.NotifyPropertyChanged("VKPAUFLFD");
                 }
@@ -320,6 +325,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VKPAUFPOS))
                 {
+                    this.NotifyPropertyChanging("VKPAUFPOS");
                     this._VKPAUFPOS = value;
                     this.NotifyPropertyChanged("VKPAUFPOS");
                 }
@@ -337,6 +343,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VKPNEUDAT))
                 {
+                    this.NotifyPropertyChanging("VKPNEUDAT");
                     this._VKPNEUDAT = value;
                     this.NotifyPropertyChanged("VKPNEUDAT");
                 }
@@ -354,6 +361,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VKPKUNDNR))
                 {
+                    this.NotifyPropertyChanging("VKPKUNDNR");
                     this._VKPKUNDNR = value;
                     this.NotifyPropertyChanged("VKPKUNDNR");
                 }
@@ -371,6 +379,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VKPARTST))
                 {
+                    this.NotifyPropertyChanging("VKPARTST");
                     this._VKPARTST = value;
                     this.NotifyPropertyChanged("VKPARTST");
                 }
@@ -388,6 +397,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VKPKOLL))
                 {
+                    this.NotifyPropertyChanging("VKPKOLL");
                     this._VKPKOLL = value;
                     this.NotifyPropertyChanged("VKPKOLL");
                 }
@@ -405,6 +415,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VKPART))
                 {
+                    this.NotifyPropertyChanging("VKPART");
                     this._VKPART = value;
                     this.NotifyPropertyChanged("VKPART");
                 }
@@ -422,6 +433,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VKPFARBE))
                 {
+                    this.NotifyPropertyChanging("VKPFARBE");
                     this._VKPFARBE = value;
                     this.NotifyPropertyChanged("VKPFARBE");
                 }
@@ -439,6 +451,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VKPMENGE1))
                 {
+                    this.NotifyPropertyChanging("VKPMENGE1");
                     this._VKPMENGE1 = value;
                     this.NotifyPropertyChanged("VKPMENGE1");
                 }
@@ -456,6 +469,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VKPMENGE2))
                 {
+                    this.NotifyPropertyChanging("VKPMENGE2");
                     this._VKPMENGE2 = value;
                     this.NotifyPropertyChanged("VKPMENGE2");
                 }
@@ -473,6 +487,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VKPRESERV))
                 {
+                    this.NotifyPropertyChanging("VKPRESERV");
                     this._VKPRESERV = value;
                     this.NotifyPropertyChanged("VKPRESERV");
                 }
@@ -490,6 +505,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VKPZUGET))
                 {
+                    this.NotifyPropertyChanging("VKPZUGET");
                     this._VKPZUGET = value;
                     this.NotifyPropertyChanged("VKPZUGET");
                 }
@@ -507,6 +523,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VKPFREIGE))
                 {
+                    this.NotifyPropertyChanging("VKPFREIGE");
                     this._VKPFREIGE = value;
                     this.NotifyPropertyChanged("VKPFREIGE");
                 }
@@ -524,6 +541,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VKPGAUFBEST))
                 {
+                    this.NotifyPropertyChanging("VKPGAUFBEST");
                     this._VKPGAUFBEST = value;
                     this.NotifyPropertyChanged("VKPGAUFBEST");
                 }
@@ -541,6 +559,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VKPKOMMISS))
                 {
+                    this.NotifyPropertyChanging("VKPKOMMISS");
                     this._VKPKOMMISS = value;
                     this.NotifyPropertyChanged("VKPKOMMISS");
                 }
@@ -558,6 +577,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VKPFAKT))
                 {
+                    this.NotifyPropertyChanging("VKPFAKT");
                     this._VKPFAKT = value;
                     this.NotifyPropertyChanged("VKPFAKT");
                 }
@@ -575,6 +595,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VKPVERS))
                 {
+                    this.NotifyPropertyChanging("VKPVERS");
                     this._VKPVERS = value;
                     this.NotifyPropertyChanged("VKPVERS");
                 }
@@ -592,6 +613,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VKPEINGET))
                 {
+                    this.NotifyPropertyChanging("VKPEINGET");
                     this._VKPEINGET = value;
                     this.NotifyPropertyChanged("VKPEINGET");
                 }
@@ -609,6 +631,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VKPOFFEN))
                 {
+                    this.NotifyPropertyChanging("VKPOFFEN");
                     this._VKPOFFEN = value;
                     this.NotifyPropertyChanged("VKPOFFEN");
                 }
@@ -626,6 +649,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VKPMEEH))
                 {
+                    this.NotifyPropertyChanging("VKPMEEH");
                     this._VKPMEEH = value;
                     this.NotifyPropertyChanged("VKPMEEH");
                 }
@@ -643,6 +667,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VKPLIEFTERM))
                 {
+                    this.NotifyPropertyChanging("VKPLIEFTERM");
                     this._VKPLIEFTERM = value;
                     this.NotifyPropertyChanged("VKPLIEFTERM");
                 }

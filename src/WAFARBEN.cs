@@ -47,14 +47,13 @@ namespace OBVEZO.DataBase.CE
             }
             set
             {
-                // These setters store the new value first and raise the notification afterwards,
-                // which is the reverse of the order used in VKPOS_EXT.
+                // As in VKPOS_EXT, the changing notification comes before the new value is stored
+                // and the changed notification after it.
                 if ((value != this._MAINKEY))
                 {
-                    this._MAINKEY = value;
-                    // For MAINKEY and PHOTO only NotifyPropertyChanging is called, after the field
-                    // has already been assigned.
                     this.NotifyPropertyChanging("MAINKEY");
+                    this._MAINKEY = value;
+                    this.NotifyPropertyChanged("MAINKEY");
                 }
             }
         }
@@ -72,8 +71,9 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._Photo))
                 {
-                    this._Photo = value;
                     this.NotifyPropertyChanging("PHOTO");
+                    this._Photo = value;
+                    this.NotifyPropertyChanged("PHOTO");
                 }
             }
         }
@@ -89,6 +89,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._WAFMANDANT))
                 {
+                    this.NotifyPropertyChanging("WAFMANDANT");
                     this._WAFMANDANT = value;
                     this.NotifyPropertyChanged("WAFMANDANT");
                 }
@@ -107,6 +108,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._WAFKUNDNR))
                 {
+                    this.NotifyPropertyChanging("WAFKUNDNR");
                     this._WAFKUNDNR = value;
                     this.NotifyPropertyChanged("WAFKUNDNR");
                 }
@@ -124,6 +126,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._WAFART))
                 {
+                    this.NotifyPropertyChanging("WAFART");
                     this._WAFART = value;
                     this.NotifyPropertyChanged("WAFART");
                 }
@@ -141,6 +144,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._WAFVAR))
                 {
+                    this.NotifyPropertyChanging("WAFVAR");
                     this._WAFVAR = value;
                     this.NotifyPropertyChanged("WAFVAR");
                 }
@@ -158,6 +162,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._WAFZUART))
                 {
+                    this.NotifyPropertyChanging("WAFZUART");
                     this._WAFZUART = value;
                     this.NotifyPropertyChanged("WAFZUART");
                 }
@@ -175,6 +180,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._WAFZUSATZ))
                 {
+                    this.NotifyPropertyChanging("WAFZUSATZ");
                     this._WAFZUSATZ = value;
                     this.NotifyPropertyChanged("WAFZUSATZ");
                 }
@@ -192,6 +198,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._WAFCOLORIT))
                 {
+                    this.NotifyPropertyChanging("WAFCOLORIT");
                     this._WAFCOLORIT = value;
                     this.NotifyPropertyChanged("WAFCOLORIT");
                 }
@@ -209,6 +216,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._WAFBEZ))
                 {
+                    this.NotifyPropertyChanging("WAFBEZ");
                     this._WAFBEZ = value;
                     this.NotifyPropertyChanged("WAFBEZ");
                 }

@@ -44,11 +44,9 @@ namespace OBVEZO.DataBase.CE
                 // marked dirty.
                 if (value != _MAINKEY)
                 {
-                    _MAINKEY = value;
-                    // MAINKEY and PHOTO raise the changing notice after the field has already been
-                    // assigned. They raise no changed notice at all, so bound views do not refresh
-                    // when these two properties change.
                     NotifyPropertyChanging("MAINKEY");
+                    _MAINKEY = value;
+                    NotifyPropertyChanged("MAINKEY");
                 }
             }
         }
@@ -64,8 +62,9 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != _Photo)
                 {
-                    _Photo = value;
                     NotifyPropertyChanging("PHOTO");
+                    _Photo = value;
+                    NotifyPropertyChanged("PHOTO");
                 }
             }
         }
@@ -79,9 +78,8 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != _WDMANDANT)
                 {
+                    NotifyPropertyChanging("WDMANDANT");
                     _WDMANDANT = value;
-                    // The remaining columns raise only the changed notice, after the field is
-                    // assigned. They never raise a changing notice.
                     NotifyPropertyChanged("WDMANDANT");
                 }
             }
@@ -96,6 +94,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != _WDSA)
                 {
+                    NotifyPropertyChanging("WDSA");
                     _WDSA = value;
                     NotifyPropertyChanged("WDSA");
                 }
@@ -111,6 +110,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != _WDAUFKRS)
                 {
+                    NotifyPropertyChanging("WDAUFKRS");
                     _WDAUFKRS = value;
                     NotifyPropertyChanged("WDAUFKRS");
                 }
@@ -126,6 +126,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != _WDAUFLFD)
                 {
+                    NotifyPropertyChanging("WDAUFLFD");
                     _WDAUFLFD = value;
                     NotifyPropertyChanged("WDAUFLFD");
                 }
@@ -141,6 +142,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != _WDAUFPOS)
                 {
+                    NotifyPropertyChanging("WDAUFPOS");
                     _WDAUFPOS = value;
                     NotifyPropertyChanged("WDAUFPOS");
                 }
@@ -156,6 +158,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != _WDTYP)
                 {
+                    NotifyPropertyChanging("WDTYP");
                     _WDTYP = value;
                     NotifyPropertyChanged("WDTYP");
                 }
@@ -171,6 +174,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != _WDUPOS)
                 {
+                    NotifyPropertyChanging("WDUPOS");
                     _WDUPOS = value;
                     NotifyPropertyChanged("WDUPOS");
                 }
@@ -186,6 +190,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != _WDWAKZ)
                 {
+                    NotifyPropertyChanging("WDWAKZ");
                     _WDWAKZ = value;
                     NotifyPropertyChanged("WDWAKZ");
                 }
@@ -201,6 +206,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != _WDART)
                 {
+                    NotifyPropertyChanging("WDART");
                     _WDART = value;
                     NotifyPropertyChanged("WDART");
                 }
@@ -216,6 +222,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != _WDDESS)
                 {
+                    NotifyPropertyChanging("WDDESS");
                     _WDDESS = value;
                     NotifyPropertyChanged("WDDESS");
                 }
@@ -231,6 +238,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != _WDCOLORIT)
                 {
+                    NotifyPropertyChanging("WDCOLORIT");
                     _WDCOLORIT = value;
                     NotifyPropertyChanged("WDCOLORIT");
                 }
@@ -246,6 +254,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != _WDFARBE)
                 {
+                    NotifyPropertyChanging("WDFARBE");
                     _WDFARBE = value;
                     NotifyPropertyChanged("WDFARBE");
                 }
@@ -261,6 +270,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != _WDBESCHICH)
                 {
+                    NotifyPropertyChanging("WDBESCHICH");
                     _WDBESCHICH = value;
                     NotifyPropertyChanged("WDBESCHICH");
                 }
@@ -276,6 +286,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != _WDVAR)
                 {
+                    NotifyPropertyChanging("WDVAR");
                     _WDVAR = value;
                     NotifyPropertyChanged("WDVAR");
                 }
@@ -291,6 +302,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != _WDDAT)
                 {
+                    NotifyPropertyChanging("WDDAT");
                     _WDDAT = value;
                     NotifyPropertyChanged("WDDAT");
                 }
@@ -306,6 +318,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != _WDLO)
                 {
+                    NotifyPropertyChanging("WDLO");
                     _WDLO = value;
                     NotifyPropertyChanged("WDLO");
                 }
@@ -321,6 +334,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != _WDBEDARF)
                 {
+                    NotifyPropertyChanging("WDBEDARF");
                     _WDBEDARF = value;
                     NotifyPropertyChanged("WDBEDARF");
                 }
@@ -336,6 +350,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != _WDZUGET)
                 {
+                    NotifyPropertyChanging("WDZUGET");
                     _WDZUGET = value;
                     NotifyPropertyChanged("WDZUGET");
                 }
@@ -351,6 +366,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != _WDRESERV)
                 {
+                    NotifyPropertyChanging("WDRESERV");
                     _WDRESERV = value;
                     NotifyPropertyChanged("WDRESERV");
                 }
@@ -366,6 +382,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != _WDPRART)
                 {
+                    NotifyPropertyChanging("WDPRART");
                     _WDPRART = value;
                     NotifyPropertyChanged("WDPRART");
                 }
@@ -381,6 +398,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if (value != _WDPRVAR)
                 {
+                    NotifyPropertyChanging("WDPRVAR");
                     _WDPRVAR = value;
                     NotifyPropertyChanged("WDPRVAR");
                 }

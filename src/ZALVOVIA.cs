@@ -399,8 +399,9 @@ namespace OBVEZO.DataBase.CE
                 // assigning the same value is a no-op.
                 if ((value != this._MAINKEY))
                 {
-                    this._MAINKEY = value;
                     this.NotifyPropertyChanging("MAINKEY");
+                    this._MAINKEY = value;
+                    this.NotifyPropertyChanged("MAINKEY");
                 }
             }
         }
@@ -416,8 +417,9 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._Photo))
                 {
-                    this._Photo = value;
                     this.NotifyPropertyChanging("PHOTO");
+                    this._Photo = value;
+                    this.NotifyPropertyChanged("PHOTO");
                 }
             }
         }
@@ -433,6 +435,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VAKMANDANT))
                 {
+                    this.NotifyPropertyChanging("VAKMANDANT");
                     this._VAKMANDANT = value;
                     this.NotifyPropertyChanged("VAKMANDANT");
                 }
@@ -450,6 +453,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VAKKOLL))
                 {
+                    this.NotifyPropertyChanging("VAKKOLL");
                     this._VAKKOLL = value;
                     this.NotifyPropertyChanged("VAKKOLL");
                 }
@@ -467,6 +471,7 @@ namespace OBVEZO.DataBase.CE
             {
                 if ((value != this._VAKBEZ))
                 {
+                    this.NotifyPropertyChanging("VAKBEZ");
                     this._VAKBEZ = value;
                     this.NotifyPropertyChanged("VAKBEZ");
                 }

@@ -30,6 +30,17 @@ namespace OBVEZO.DataBase.CE.Tests
 
             var stored = new ZALVOVIA(Local).KDSTAMM.OrderBy(k => k.MAINKEY).ToList();
             Assert.Equal(new[] { "K1=Gamma", "K2=Beta" }, stored.Select(k => k.MAINKEY + "=" + k.KDNAME1));
+
+            var db = new ZALVOVIA(Local);
+            var edited = db.KDSTAMM.Single(k => k.MAINKEY == "K2");
+            var changed = new List<string>();
+            edited.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+            edited.KDNAME1 = "Delta";
+            edited.PHOTO = "k2";
+            db.SubmitChanges();
+            var saved = new ZALVOVIA(Local).KDSTAMM.Single(k => k.MAINKEY == "K2");
+            Assert.Equal("Delta k2", saved.KDNAME1 + " " + saved.PHOTO);
+            Assert.Equal(new[] { "KDNAME1", "PHOTO" }, changed);
         }
 
         [Fact]
