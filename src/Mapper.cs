@@ -50,11 +50,12 @@ namespace OBVEZO.DataBase.CE
             IsolatedStorageFile fs = IsolatedStorageFile.GetUserStoreForApplication();
             if (fs.FileExists(file))
             {
-                rstream = new StreamReader(fs.OpenFile(file, FileMode.Open, FileAccess.Read));
+                XDocument xdoc;
                 // DTDs are skipped and the resolver is null, so the load never fetches external
                 // entities or documents. Malformed XML still throws here, before any database work
-                // is done.
-                XDocument xdoc = XDocument.Load(XmlReader.Create(rstream, new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null }));
+                // is done, and the using block closes the file.
+                using (rstream = new StreamReader(fs.OpenFile(file, FileMode.Open, FileAccess.Read)))
+                    xdoc = XDocument.Load(XmlReader.Create(rstream, new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null }));
                 // The stream is closed as soon as the document is in memory. This means the file
                 // is not held open during the database merge that follows.
                 if (rstream != null)
