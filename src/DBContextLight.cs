@@ -352,8 +352,8 @@ namespace OBVEZO.DataBase.CE
                 if (value != this._MAINKEY)
                 {
                     
-                    // NotifyPropertyChanging is raised before the field is set, so listeners get
-                    // the old value, and PropertyChanged after it.
+                    // The changing notice is raised before the field is set and the changed
+                    // notice after it.
                     this.NotifyPropertyChanging("MAINKEY");
                     this._MAINKEY = value;
                     this.NotifyPropertyChanged("MAINKEY");

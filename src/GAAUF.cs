@@ -73,7 +73,8 @@ namespace OBVEZO.DataBase.CE
 
         /// <summary>
         /// The remaining columns all follow one pattern. The setter stores the value only when it
-        /// differs, between NotifyPropertyChanging and NotifyPropertyChanged with the property name.
+        /// differs, between NotifyPropertyChanging and NotifyPropertyChanged with the property
+        /// name.
         /// </summary>
         private string _GAMANDANT = "0";
 
@@ -398,8 +399,8 @@ namespace OBVEZO.DataBase.CE
         /// <summary>
         /// Writes every record in ListInput to one XML file in isolated storage. The root element
         /// holds one GAAUF element per record, in list order. An empty list still produces a file
-        /// with an empty root element. Any exception, including a null filep or setguid on Trim, closes
-        /// the file and is passed on to the caller.
+        /// with an empty root element. Any exception, including a null filep or setguid on Trim,
+        /// closes the file and is passed on to the caller.
         /// </summary>
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<GAAUF> ListInput, string filep = "", string setguid = "")
         {
