@@ -43,7 +43,6 @@ namespace OBVEZO.DataBase.CE
         public object Map(String file,Boolean mergedb, String dbstr = "Data Source=isostore:Data/PhoneDB/zalvovia.sdf")
         {
             object Result = null;
-            StreamReader rstream = null;
             DBStr = dbstr;
             // The path is looked up in the per-application user store, not on the general file
             // system.
@@ -53,16 +52,10 @@ namespace OBVEZO.DataBase.CE
                 XDocument xdoc;
                 // DTDs are skipped and the resolver is null, so the load never fetches external
                 // entities or documents. Malformed XML still throws here, before any database work
-                // is done, and the using block closes the file.
-                using (rstream = new StreamReader(fs.OpenFile(file, FileMode.Open, FileAccess.Read)))
+                // is done, and the using block closes the file. The stream is closed as soon as the
+                // document is in memory, so the file is not held open during the merge that follows.
+                using (StreamReader rstream = new StreamReader(fs.OpenFile(file, FileMode.Open, FileAccess.Read)))
                     xdoc = XDocument.Load(XmlReader.Create(rstream, new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null }));
-                // The stream is closed as soon as the document is in memory. This means the file
-                // is not held open during the database merge that follows.
-                if (rstream != null)
-                {
-                    rstream.Close();
-                    rstream.Dispose();
-                }
                 // Parsing and merging happen only after the reader is released. If the merge
                 // throws, the file has already been closed.
                 Result = MapFinal(xdoc, mergedb);
@@ -80,97 +73,92 @@ namespace OBVEZO.DataBase.CE
             object Result = null;
             if (xdoc != null)
             {
+                String TableName = "";
 
                 // For an XDocument, Elements() yields only the root element. The loop below
                 // therefore runs at most once, and the result comes from that single root.
-                IEnumerable<XElement> MainItems = from item in xdoc.Elements() select item;
-
-                List<XElement> m1 = MainItems.ToList();
-
-                String TableName = "";
-
-                foreach (XElement item2 in m1)
+                foreach (XElement table in xdoc.Elements())
                 {
                     // ToUpper makes the match case-insensitive, so a root element in any letter
                     // case reaches the same table.
-                    TableName = item2.Name.ToString();
+                    TableName = table.Name.ToString();
                     switch (TableName.ToUpper())
                     {
                         case "LOGINFO":
-                            Result = MapLOGINFO(item2, mergedb);
+                            Result = MapLOGINFO(table, mergedb);
                             break;
                         case "SKYFILE":
-                            Result = MapSKYFILE(item2, mergedb);
+                            Result = MapSKYFILE(table, mergedb);
                             break;
                         // Two root names lead to the same table and the same merge.
                         case "SKYDRIVEFOLDER":
-                            Result = MapSKYFILE(item2, mergedb);
+                            Result = MapSKYFILE(table, mergedb);
                             break;
                         case "GSDAT":
-                            Result = MapGSDAT(item2, mergedb);
+                            Result = MapGSDAT(table, mergedb);
                             break;
                         case "LIEFDAT":
-                            Result = MapLIEFDAT(item2, mergedb);
+                            Result = MapLIEFDAT(table, mergedb);
                             break;
                         case "WASTAMM":
-                            Result = MapWASTAMM(item2, mergedb);
+                            Result = MapWASTAMM(table, mergedb);
                             break;
                         case "GPBST":
-                            Result = MapGPBST(item2, mergedb);
+                            Result = MapGPBST(table, mergedb);
                             break;
                         case "WBDAT":
-                            Result = MapWBDAT(item2, mergedb);
+                            Result = MapWBDAT(table, mergedb);
                             break;
                         case "VAFARBEN":
-                            Result = MapVAFARBEN(item2, mergedb);
+                            Result = MapVAFARBEN(table, mergedb);
                             break;
                         case "VAART":
-                            Result = MapVAART(item2, mergedb);
+                            Result = MapVAART(table, mergedb);
                             break;
                         case "VAKOLL":
-                            Result = MapVAKOLL(item2, mergedb);
+                            Result = MapVAKOLL(table, mergedb);
                             break;
                         case "VKKOPF":
-                            Result = MapVKKOPF(item2, mergedb);
+                            Result = MapVKKOPF(table, mergedb);
                             break;
                         case "WAFARBEN":
-                            Result = MapWAFARBEN(item2, mergedb);
+                            Result = MapWAFARBEN(table, mergedb);
                             break;
                         case "WDECK":
-                            Result = MapWDECK(item2, mergedb);
+                            Result = MapWDECK(table, mergedb);
                             break;
                         case "ABAUFM":
-                            Result = MapABAUFM(item2, mergedb);
+                            Result = MapABAUFM(table, mergedb);
                             break;
                         case "ABFOLGE":
-                            Result = MapABFOLGE(item2, mergedb);
+                            Result = MapABFOLGE(table, mergedb);
                             break;
                         case "BAAUF":
-                            Result = MapBAAUF(item2, mergedb);
+                            Result = MapBAAUF(table, mergedb);
                             break;
                         case "GAAUF":
-                            Result = MapGAAUF(item2, mergedb);
+                            Result = MapGAAUF(table, mergedb);
                             break;
                         case "GSCOLOR":
-                            Result = MapGSCOLOR(item2, mergedb);
+                            Result = MapGSCOLOR(table, mergedb);
                             break;
                         case "ABPOS":
-                            Result = MapABPOS(item2, mergedb);
+                            Result = MapABPOS(table, mergedb);
                             break;
                         case "VKPOS":
-                            Result = MapVKPOS(item2, mergedb);
+                            Result = MapVKPOS(table, mergedb);
                             break;
                         case "KDSTAMM":
-                            Result = MapKDSTAMM(item2, mergedb);
+                            Result = MapKDSTAMM(table, mergedb);
                             break;
                         case "WPMENU":
-                            Result = MapWPMENU(item2, mergedb);
+                            Result = MapWPMENU(table, mergedb);
                             break;
                         case "VKPOS_EXT":
-                            Result = MapVKPOS_EXT(item2, mergedb);
+                            Result = MapVKPOS_EXT(table, mergedb);
                             break;
                         case "VKKOPF_EXT":
-                            Result = MapVKKOPF_EXT(item2, mergedb);
+                            Result = MapVKKOPF_EXT(table, mergedb);
                             break;
                         // Unknown table names are skipped silently, leaving Result null. Callers
                         // cannot tell this apart from a missing file.
@@ -188,76 +176,73 @@ namespace OBVEZO.DataBase.CE
         /// Builds one VAART per child element of the table element. It then merges the list when
         /// mergedb is set and returns the list either way.
         /// </summary>
-        public List<VAART> MapVAART(XElement item2, Boolean mergedb)
+        public List<VAART> MapVAART(XElement table, Boolean mergedb)
         {
-            List<VAART> Result = new List<VAART>();
-            IEnumerable<VAART> b1 = from item3 in item2.Elements()
-                                    select new VAART
-                                    {
-                                        // Casting a missing XElement to String gives null, not an
-                                        // exception. A row that lacks a column element is kept
-                                        // with that field null, MAINKEY included.
-                                        MAINKEY = (String)item3.Element("MAINKEY"),
-                                        VAAMANDANT = (String)item3.Element("VAAMANDANT"),
-                                        VAAKOLL = (String)item3.Element("VAAKOLL"),
-                                        VAAART = (String)item3.Element("VAAART"),
-                                        VAABEZ = (String)item3.Element("VAABEZ"),
-                                        VAAMEBRT = (String)item3.Element("VAAMEBRT"),
-                                        VAABRTVON = (String)item3.Element("VAABRTVON"),
-                                        VAADART = (String)item3.Element("VAADART"),
-                                        VAADVAR = (String)item3.Element("VAADVAR"),
-                                        VAAARTST = (String)item3.Element("VAAARTST"),
-                                        PHOTO = (String)item3.Element("PHOTO"),
+            IEnumerable<VAART> rows = from row in table.Elements()
+                                      select new VAART
+                                      {
+                                          // Casting a missing XElement to String gives null, not an
+                                          // exception. A row that lacks a column element is kept
+                                          // with that field null, MAINKEY included.
+                                          MAINKEY = (String)row.Element("MAINKEY"),
+                                          VAAMANDANT = (String)row.Element("VAAMANDANT"),
+                                          VAAKOLL = (String)row.Element("VAAKOLL"),
+                                          VAAART = (String)row.Element("VAAART"),
+                                          VAABEZ = (String)row.Element("VAABEZ"),
+                                          VAAMEBRT = (String)row.Element("VAAMEBRT"),
+                                          VAABRTVON = (String)row.Element("VAABRTVON"),
+                                          VAADART = (String)row.Element("VAADART"),
+                                          VAADVAR = (String)row.Element("VAADVAR"),
+                                          VAAARTST = (String)row.Element("VAAARTST"),
+                                          PHOTO = (String)row.Element("PHOTO"),
 
-                                    };
+                                      };
             // ToList runs the query once, so the batches below work on a fixed list. Re-reading
             // the lazy query would build fresh objects each time.
-            Result = b1.ToList();
+            List<VAART> Result = rows.ToList();
             // Resolves to the List overload, which does the batched merge. The list is returned
             // whether or not it was merged.
             MapVAART(Result, mergedb);
             return Result;
         }
 
-        public List<VAKOLL> MapVAKOLL(XElement item2, Boolean mergedb)
+        public List<VAKOLL> MapVAKOLL(XElement table, Boolean mergedb)
         {
-            List<VAKOLL> Result = new List<VAKOLL>();
-            IEnumerable<VAKOLL> b1 = from item3 in item2.Elements()
-                                     select new VAKOLL
-                                     {
-                                         MAINKEY = (String)item3.Element("MAINKEY"),
-                                         VAKMANDANT = (String)item3.Element("VAKMANDANT"),
-                                         VAKKOLL = (String)item3.Element("VAKKOLL"),
-                                         VAKBEZ = (String)item3.Element("VAKBEZ"),
+            IEnumerable<VAKOLL> rows = from row in table.Elements()
+                                       select new VAKOLL
+                                       {
+                                           MAINKEY = (String)row.Element("MAINKEY"),
+                                           VAKMANDANT = (String)row.Element("VAKMANDANT"),
+                                           VAKKOLL = (String)row.Element("VAKKOLL"),
+                                           VAKBEZ = (String)row.Element("VAKBEZ"),
 
 
-                                         PHOTO = (String)item3.Element("PHOTO"),
+                                           PHOTO = (String)row.Element("PHOTO"),
 
-                                     };
-            Result = b1.ToList();
+                                       };
+            List<VAKOLL> Result = rows.ToList();
             MapVAKOLL(Result, mergedb);
             return Result;
         }
 
-        public List<VKKOPF> MapVKKOPF(XElement item2, Boolean mergedb)
+        public List<VKKOPF> MapVKKOPF(XElement table, Boolean mergedb)
         {
-            List<VKKOPF> Result = new List<VKKOPF>();
-            IEnumerable<VKKOPF> b1 = from item3 in item2.Elements()
-                                     select new VKKOPF
-                                     {
-                                         MAINKEY = (String)item3.Element("MAINKEY"),
-                                         VKKMANDANT = (String)item3.Element("VKKMANDANT"),
-                                         VKKAUFKRS = (String)item3.Element("VKKAUFKRS"),
-                                         VKKAUFLFD = (String)item3.Element("VKKAUFLFD"),
-                                         VKKNEUDAT = (String)item3.Element("VKKNEUDAT"),
-                                         VKKKUNDNR = (String)item3.Element("VKKKUNDNR"),
-                                         VKKSACHBE = (String)item3.Element("VKKSACHBE"),
+            IEnumerable<VKKOPF> rows = from row in table.Elements()
+                                       select new VKKOPF
+                                       {
+                                           MAINKEY = (String)row.Element("MAINKEY"),
+                                           VKKMANDANT = (String)row.Element("VKKMANDANT"),
+                                           VKKAUFKRS = (String)row.Element("VKKAUFKRS"),
+                                           VKKAUFLFD = (String)row.Element("VKKAUFLFD"),
+                                           VKKNEUDAT = (String)row.Element("VKKNEUDAT"),
+                                           VKKKUNDNR = (String)row.Element("VKKKUNDNR"),
+                                           VKKSACHBE = (String)row.Element("VKKSACHBE"),
 
 
-                                         PHOTO = (String)item3.Element("PHOTO")
+                                           PHOTO = (String)row.Element("PHOTO")
                                          
-                                     };
-            Result = b1.ToList();
+                                       };
+            List<VKKOPF> Result = rows.ToList();
             MapVKKOPF(Result, mergedb);
             return Result;
         }
@@ -266,26 +251,25 @@ namespace OBVEZO.DataBase.CE
         /// The extension header table is merged in one step, not in batches. The whole file's rows
         /// are deleted and inserted in a single pair of submits.
         /// </summary>
-        private List<VKKOPF_EXT> MapVKKOPF_EXT(XElement item2, Boolean mergedb)
+        private List<VKKOPF_EXT> MapVKKOPF_EXT(XElement table, Boolean mergedb)
         {
-            List<VKKOPF_EXT> Result = new List<VKKOPF_EXT>();
-            IEnumerable<VKKOPF_EXT> b1 = from item3 in item2.Elements()
-                                         select new VKKOPF_EXT
-                                         {
-                                             MAINKEY = (String)item3.Element("MAINKEY"),
-                                             VKKMANDANT = (String)item3.Element("VKKMANDANT"),
-                                             VKKAUFKRS = (String)item3.Element("VKKAUFKRS"),
-                                             VKKAUFLFD = (String)item3.Element("VKKAUFLFD"),
-                                             VKKNEUBEN = (String)item3.Element("VKKNEUBEN"),
-                                             VKKNEUDAT = (String)item3.Element("VKKNEUDAT"),
-                                             VKKKUNDNR = (String)item3.Element("VKKKUNDNR"),
-                                             KUNDNAME = (String)item3.Element("KUNDNAME"),
-                                             VKKVB = (String)item3.Element("VKKVB"),
-                                             VKKAENDZL = (String)item3.Element("VKKAENDZL"),
-                                             VKKSACHBE = (String)item3.Element("VKKSACHBE"),
-                                             Photo = (String)item3.Element("Photo")
-                                         };
-            Result = b1.ToList();
+            IEnumerable<VKKOPF_EXT> rows = from row in table.Elements()
+                                           select new VKKOPF_EXT
+                                           {
+                                               MAINKEY = (String)row.Element("MAINKEY"),
+                                               VKKMANDANT = (String)row.Element("VKKMANDANT"),
+                                               VKKAUFKRS = (String)row.Element("VKKAUFKRS"),
+                                               VKKAUFLFD = (String)row.Element("VKKAUFLFD"),
+                                               VKKNEUBEN = (String)row.Element("VKKNEUBEN"),
+                                               VKKNEUDAT = (String)row.Element("VKKNEUDAT"),
+                                               VKKKUNDNR = (String)row.Element("VKKKUNDNR"),
+                                               KUNDNAME = (String)row.Element("KUNDNAME"),
+                                               VKKVB = (String)row.Element("VKKVB"),
+                                               VKKAENDZL = (String)row.Element("VKKAENDZL"),
+                                               VKKSACHBE = (String)row.Element("VKKSACHBE"),
+                                               Photo = (String)row.Element("Photo")
+                                           };
+            List<VKKOPF_EXT> Result = rows.ToList();
             if (mergedb)
             {
                 // Loads the entire local table into memory and keeps every stored row whose
@@ -304,211 +288,203 @@ namespace OBVEZO.DataBase.CE
             return Result;
         }
 
-        public List<WAFARBEN> MapWAFARBEN(XElement item2, Boolean mergedb)
+        public List<WAFARBEN> MapWAFARBEN(XElement table, Boolean mergedb)
         {
-            List<WAFARBEN> Result = new List<WAFARBEN>();
-            IEnumerable<WAFARBEN> b1 = from item3 in item2.Elements()
-                                       select new WAFARBEN
-                                       {
-                                           MAINKEY = (String)item3.Element("MAINKEY"),
-                                           WAFMANDANT = (String)item3.Element("WAFMANDANT"),
-                                           WAFKUNDNR = (String)item3.Element("WAFKUNDNR"),
-                                           WAFART = (String)item3.Element("WAFART"),
-                                           WAFVAR = (String)item3.Element("WAFVAR"),
-                                           WAFZUART = (String)item3.Element("WAFZUART"),
-                                           WAFZUSATZ = (String)item3.Element("WAFZUSATZ"),
-                                           WAFCOLORIT = (String)item3.Element("WAFCOLORIT"),
-                                           WAFBEZ = (String)item3.Element("WAFBEZ"),
+            IEnumerable<WAFARBEN> rows = from row in table.Elements()
+                                         select new WAFARBEN
+                                         {
+                                             MAINKEY = (String)row.Element("MAINKEY"),
+                                             WAFMANDANT = (String)row.Element("WAFMANDANT"),
+                                             WAFKUNDNR = (String)row.Element("WAFKUNDNR"),
+                                             WAFART = (String)row.Element("WAFART"),
+                                             WAFVAR = (String)row.Element("WAFVAR"),
+                                             WAFZUART = (String)row.Element("WAFZUART"),
+                                             WAFZUSATZ = (String)row.Element("WAFZUSATZ"),
+                                             WAFCOLORIT = (String)row.Element("WAFCOLORIT"),
+                                             WAFBEZ = (String)row.Element("WAFBEZ"),
 
 
-                                           PHOTO = (String)item3.Element("PHOTO")
+                                             PHOTO = (String)row.Element("PHOTO")
                                            
-                                       };
-            Result = b1.ToList();
+                                         };
+            List<WAFARBEN> Result = rows.ToList();
             MapWAFARBEN(Result, mergedb);
             return Result;
         }
 
-        public List<VAFARBEN> MapVAFARBEN(XElement item2, Boolean mergedb)
+        public List<VAFARBEN> MapVAFARBEN(XElement table, Boolean mergedb)
         {
-            List<VAFARBEN> Result = new List<VAFARBEN>();
-            IEnumerable<VAFARBEN> b1 = from item3 in item2.Elements()
-                                       select new VAFARBEN
-                                       {
-                                           MAINKEY = (String)item3.Element("MAINKEY"),
-                                           VAFMANDANT = (String)item3.Element("VAFMANDANT"),
-                                           VAFKOLL = (String)item3.Element("VAFKOLL"),
-                                           VAFART = (String)item3.Element("VAFART"),
-                                           VAFFARBE = (String)item3.Element("VAFFARBE"),
-                                           VAFBEZ = (String)item3.Element("VAFBEZ"),
-                                           VAFFFARBE = (String)item3.Element("VAFFFARBE"),
-                                           VAFCOLORIT = (String)item3.Element("VAFCOLORIT"),
-                                           VAFBESCHICH = (String)item3.Element("VAFBESCHICH"),
-                                           PHOTO = (String)item3.Element("PHOTO")
+            IEnumerable<VAFARBEN> rows = from row in table.Elements()
+                                         select new VAFARBEN
+                                         {
+                                             MAINKEY = (String)row.Element("MAINKEY"),
+                                             VAFMANDANT = (String)row.Element("VAFMANDANT"),
+                                             VAFKOLL = (String)row.Element("VAFKOLL"),
+                                             VAFART = (String)row.Element("VAFART"),
+                                             VAFFARBE = (String)row.Element("VAFFARBE"),
+                                             VAFBEZ = (String)row.Element("VAFBEZ"),
+                                             VAFFFARBE = (String)row.Element("VAFFFARBE"),
+                                             VAFCOLORIT = (String)row.Element("VAFCOLORIT"),
+                                             VAFBESCHICH = (String)row.Element("VAFBESCHICH"),
+                                             PHOTO = (String)row.Element("PHOTO")
                                            
-                                       };
-            Result = b1.ToList();
+                                         };
+            List<VAFARBEN> Result = rows.ToList();
             MapVAFARBEN(Result, mergedb);
             return Result;
         }
 
-        public List<WASTAMM> MapWASTAMM(XElement item2, Boolean mergedb)
+        public List<WASTAMM> MapWASTAMM(XElement table, Boolean mergedb)
         {
-            List<WASTAMM> Result = new List<WASTAMM>();
-            IEnumerable<WASTAMM> b1 = from item3 in item2.Elements()
-                                      select new WASTAMM
-                                      {
-                                          MAINKEY = (String)item3.Element("MAINKEY"),
-                                          WAMANDANT = (String)item3.Element("WAMANDANT"),
-                                          WAART = (String)item3.Element("WAART"),
-                                          WAVAR = (String)item3.Element("WAVAR"),
-                                          WANEUB = (String)item3.Element("WANEUB"),
-                                          WANEUD = (String)item3.Element("WANEUD"),
-                                          WABEZ = (String)item3.Element("WABEZ"),
-                                          WAFDDIM = (String)item3.Element("WAFDDIM"),
-                                          WARGRQM = (String)item3.Element("WARGRQM"),
-                                          WABIND = (String)item3.Element("WABIND"),
-                                          WAFBEM = (String)item3.Element("WAFBEM"),
-                                          WAFBRTL = (String)item3.Element("WAFBRTL"),
-                                          WAFGRQM = (String)item3.Element("WAFGRQM"),
-                                          WAFFDDIK = (String)item3.Element("WAFFDDIK"),
-                                          WAFFDDIS = (String)item3.Element("WAFFDDIS"),
-                                          WADART = (String)item3.Element("WADART"),
-                                          WADVAR = (String)item3.Element("WADVAR"),
-                                          WAFILLER2 = (String)item3.Element("WAFILLER2"),
+            IEnumerable<WASTAMM> rows = from row in table.Elements()
+                                        select new WASTAMM
+                                        {
+                                            MAINKEY = (String)row.Element("MAINKEY"),
+                                            WAMANDANT = (String)row.Element("WAMANDANT"),
+                                            WAART = (String)row.Element("WAART"),
+                                            WAVAR = (String)row.Element("WAVAR"),
+                                            WANEUB = (String)row.Element("WANEUB"),
+                                            WANEUD = (String)row.Element("WANEUD"),
+                                            WABEZ = (String)row.Element("WABEZ"),
+                                            WAFDDIM = (String)row.Element("WAFDDIM"),
+                                            WARGRQM = (String)row.Element("WARGRQM"),
+                                            WABIND = (String)row.Element("WABIND"),
+                                            WAFBEM = (String)row.Element("WAFBEM"),
+                                            WAFBRTL = (String)row.Element("WAFBRTL"),
+                                            WAFGRQM = (String)row.Element("WAFGRQM"),
+                                            WAFFDDIK = (String)row.Element("WAFFDDIK"),
+                                            WAFFDDIS = (String)row.Element("WAFFDDIS"),
+                                            WADART = (String)row.Element("WADART"),
+                                            WADVAR = (String)row.Element("WADVAR"),
+                                            WAFILLER2 = (String)row.Element("WAFILLER2"),
 
-                                          PHOTO = (String)item3.Element("PHOTO")
+                                            PHOTO = (String)row.Element("PHOTO")
 
-                                      };
-            Result = b1.ToList();
+                                        };
+            List<WASTAMM> Result = rows.ToList();
             MapWASTAMM(Result, mergedb);
             return Result;
         }
-        public List<WBDAT> MapWBDAT(XElement item2, Boolean mergedb)
+        public List<WBDAT> MapWBDAT(XElement table, Boolean mergedb)
         {
-            List<WBDAT> Result = new List<WBDAT>();
-            IEnumerable<WBDAT> b1 = from item3 in item2.Elements()
-                                    select new WBDAT
-                                    {
-                                        MAINKEY = (String)item3.Element("MAINKEY"),
-                                        WBMANDANT = (String)item3.Element("WBMANDANT"),
-                                        WBRWKRS = (String)item3.Element("WBRWKRS"),
-                                        WBRWLFD = (String)item3.Element("WBRWLFD"),
-                                        WBWAKZ = (String)item3.Element("WBWAKZ"),
-                                        WBART = (String)item3.Element("WBART"),
-                                        WBVAR = (String)item3.Element("WBVAR"),
-                                        WBCOLORIT = (String)item3.Element("WBCOLORIT"),
-                                        WBFARBE = (String)item3.Element("WBFARBE"),
-                                        WBBESCHICH = (String)item3.Element("WBBESCHICH"),
-                                        WBZUSTAND = (String)item3.Element("WBZUSTAND"),
-                                        WBEINLO = (String)item3.Element("WBEINLO"),
-                                        WBSTK = (String)item3.Element("WBSTK"),
-                                        WBMTR = (String)item3.Element("WBMTR"),
-                                        PHOTO = (String)item3.Element("PHOTO")
+            IEnumerable<WBDAT> rows = from row in table.Elements()
+                                      select new WBDAT
+                                      {
+                                          MAINKEY = (String)row.Element("MAINKEY"),
+                                          WBMANDANT = (String)row.Element("WBMANDANT"),
+                                          WBRWKRS = (String)row.Element("WBRWKRS"),
+                                          WBRWLFD = (String)row.Element("WBRWLFD"),
+                                          WBWAKZ = (String)row.Element("WBWAKZ"),
+                                          WBART = (String)row.Element("WBART"),
+                                          WBVAR = (String)row.Element("WBVAR"),
+                                          WBCOLORIT = (String)row.Element("WBCOLORIT"),
+                                          WBFARBE = (String)row.Element("WBFARBE"),
+                                          WBBESCHICH = (String)row.Element("WBBESCHICH"),
+                                          WBZUSTAND = (String)row.Element("WBZUSTAND"),
+                                          WBEINLO = (String)row.Element("WBEINLO"),
+                                          WBSTK = (String)row.Element("WBSTK"),
+                                          WBMTR = (String)row.Element("WBMTR"),
+                                          PHOTO = (String)row.Element("PHOTO")
                                         
-                                    };
-            Result = b1.ToList();
+                                      };
+            List<WBDAT> Result = rows.ToList();
             MapWBDAT(Result, mergedb);
             return Result;
         }
 
-        public List<GPBST> MapGPBST(XElement item2, Boolean mergedb)
+        public List<GPBST> MapGPBST(XElement table, Boolean mergedb)
         {
-            List<GPBST> Result = new List<GPBST>();
-            IEnumerable<GPBST> b1 = from item3 in item2.Elements()
-                                    select new GPBST
-                                    {
-                                        MAINKEY = (String)item3.Element("MAINKEY"),
-                                        GPBMANDANT = (String)item3.Element("GPBMANDANT"),
-                                        GPBPARTIE = (String)item3.Element("GPBPARTIE"),
-                                        GPBPARTIEKZ = (String)item3.Element("GPBPARTIEKZ"),
-                                        GPBLO = (String)item3.Element("GPBLO"),
-                                        GPBLB = (String)item3.Element("GPBLB"),
-                                        GPBART = (String)item3.Element("GPBART"),
-                                        GPBVAR = (String)item3.Element("GPBVAR"),
-                                        GPBFARBE = (String)item3.Element("GPBFARBE"),
-                                        GPBBSTKGG = (String)item3.Element("GPBBSTKGG"),
-                                        PHOTO = (String)item3.Element("PHOTO")
+            IEnumerable<GPBST> rows = from row in table.Elements()
+                                      select new GPBST
+                                      {
+                                          MAINKEY = (String)row.Element("MAINKEY"),
+                                          GPBMANDANT = (String)row.Element("GPBMANDANT"),
+                                          GPBPARTIE = (String)row.Element("GPBPARTIE"),
+                                          GPBPARTIEKZ = (String)row.Element("GPBPARTIEKZ"),
+                                          GPBLO = (String)row.Element("GPBLO"),
+                                          GPBLB = (String)row.Element("GPBLB"),
+                                          GPBART = (String)row.Element("GPBART"),
+                                          GPBVAR = (String)row.Element("GPBVAR"),
+                                          GPBFARBE = (String)row.Element("GPBFARBE"),
+                                          GPBBSTKGG = (String)row.Element("GPBBSTKGG"),
+                                          PHOTO = (String)row.Element("PHOTO")
                                         
-                                    };
-            Result = b1.ToList();
+                                      };
+            List<GPBST> Result = rows.ToList();
             MapGPBST(Result, mergedb);
             return Result;
         }
 
-        public List<LIEFDAT> MapLIEFDAT(XElement item2, Boolean mergedb)
+        public List<LIEFDAT> MapLIEFDAT(XElement table, Boolean mergedb)
         {
-            List<LIEFDAT> Result = new List<LIEFDAT>();
-            IEnumerable<LIEFDAT> b1 = from item3 in item2.Elements()
-                                      select new LIEFDAT
-                                      {
-                                          MAINKEY = (String)item3.Element("MAINKEY"),
-                                          LSMANDANT = (String)item3.Element("LSMANDANT"),
-                                          LSLIEFNR = (String)item3.Element("LSLIEFNR"),
-                                          LSLIEFNA = (String)item3.Element("LSLIEFNA"),
-                                          LSNAME1 = (String)item3.Element("LSNAME1"),
-                                          LSNAME2 = (String)item3.Element("LSNAME2"),
-                                          LSSTRASSE1 = (String)item3.Element("LSSTRASSE1"),
-                                          LSLAND = (String)item3.Element("LSLAND"),
-                                          LSPLZ = (String)item3.Element("LSPLZ"),
-                                          LSORT = (String)item3.Element("LSORT"),
-                                          LSTELEX = (String)item3.Element("LSTELEX"),
-                                          LSMAILADR = (String)item3.Element("LSMAILADR"),
-                                          PHOTO = (String)item3.Element("PHOTO")
+            IEnumerable<LIEFDAT> rows = from row in table.Elements()
+                                        select new LIEFDAT
+                                        {
+                                            MAINKEY = (String)row.Element("MAINKEY"),
+                                            LSMANDANT = (String)row.Element("LSMANDANT"),
+                                            LSLIEFNR = (String)row.Element("LSLIEFNR"),
+                                            LSLIEFNA = (String)row.Element("LSLIEFNA"),
+                                            LSNAME1 = (String)row.Element("LSNAME1"),
+                                            LSNAME2 = (String)row.Element("LSNAME2"),
+                                            LSSTRASSE1 = (String)row.Element("LSSTRASSE1"),
+                                            LSLAND = (String)row.Element("LSLAND"),
+                                            LSPLZ = (String)row.Element("LSPLZ"),
+                                            LSORT = (String)row.Element("LSORT"),
+                                            LSTELEX = (String)row.Element("LSTELEX"),
+                                            LSMAILADR = (String)row.Element("LSMAILADR"),
+                                            PHOTO = (String)row.Element("PHOTO")
 
-                                      };
-            Result = b1.ToList();
+                                        };
+            List<LIEFDAT> Result = rows.ToList();
             MapLIEFDAT(Result, mergedb);
             return Result;
         }
 
-        public List<GSDAT> MapGSDAT(XElement item2, Boolean mergedb)
+        public List<GSDAT> MapGSDAT(XElement table, Boolean mergedb)
         {
-            List<GSDAT> Result = new List<GSDAT>();
-            IEnumerable<GSDAT> b1 = from item3 in item2.Elements()
-                                    select new GSDAT
-                                    {
-                                        MAINKEY = (String)item3.Element("MAINKEY"),
-                                        GSMANDANT = (String)item3.Element("GSMANDANT"),
-                                        GSART = (String)item3.Element("GSART"),
-                                        GSVAR = (String)item3.Element("GSVAR"),
-                                        GSHANDLNR = (String)item3.Element("GSHANDLNR"),
-                                        GSGARNBEZ = (String)item3.Element("GSGARNBEZ"),
-                                        GSNUMART = (String)item3.Element("GSNUMART"),
-                                        GSGARNNR = (String)item3.Element("GSGARNNR"),
-                                        GSFACH = (String)item3.Element("GSFACH"),
-                                        GSRECHNUM = (String)item3.Element("GSRECHNUM"),
-                                        GSRECHNR = (String)item3.Element("GSRECHNR"),
-                                        PHOTO = (String)item3.Element("PHOTO")
+            IEnumerable<GSDAT> rows = from row in table.Elements()
+                                      select new GSDAT
+                                      {
+                                          MAINKEY = (String)row.Element("MAINKEY"),
+                                          GSMANDANT = (String)row.Element("GSMANDANT"),
+                                          GSART = (String)row.Element("GSART"),
+                                          GSVAR = (String)row.Element("GSVAR"),
+                                          GSHANDLNR = (String)row.Element("GSHANDLNR"),
+                                          GSGARNBEZ = (String)row.Element("GSGARNBEZ"),
+                                          GSNUMART = (String)row.Element("GSNUMART"),
+                                          GSGARNNR = (String)row.Element("GSGARNNR"),
+                                          GSFACH = (String)row.Element("GSFACH"),
+                                          GSRECHNUM = (String)row.Element("GSRECHNUM"),
+                                          GSRECHNR = (String)row.Element("GSRECHNR"),
+                                          PHOTO = (String)row.Element("PHOTO")
                                         
-                                    };
-            Result = b1.ToList();
+                                      };
+            List<GSDAT> Result = rows.ToList();
             MapGSDAT(Result, mergedb);
             return Result;
         }
 
-        public List<KDSTAMM> MapKDSTAMM(XElement item2, Boolean mergedb)
+        public List<KDSTAMM> MapKDSTAMM(XElement table, Boolean mergedb)
         {
-            List<KDSTAMM> Result = new List<KDSTAMM>();
-            IEnumerable<KDSTAMM> b1 = from item3 in item2.Elements()
-                                      select new KDSTAMM
-                                      {
-                                          MAINKEY = (String)item3.Element("MAINKEY"),
-                                          KDMANDANT = (String)item3.Element("KDMANDANT"),
-                                          KDKUNDNR = (String)item3.Element("KDKUNDNR"),
-                                          KDKUNDNA = (String)item3.Element("KDKUNDNA"),
-                                          KDABCKL = (String)item3.Element("KDABCKL"),
-                                          KDNAME1 = (String)item3.Element("KDNAME1"),
-                                          KDKNAME = (String)item3.Element("KDKNAME"),
-                                          KDNAME2 = (String)item3.Element("KDNAME2"),
-                                          KDSTRASSE1 = (String)item3.Element("KDSTRASSE1"),
-                                          KDSTRASSE2 = (String)item3.Element("KDSTRASSE2"),
-                                          KDTEL = (String)item3.Element("KDTEL"),
-                                          KDMAILADR = (String)item3.Element("KDMAILADR"),
-                                          PHOTO = (String)item3.Element("PHOTO")
+            IEnumerable<KDSTAMM> rows = from row in table.Elements()
+                                        select new KDSTAMM
+                                        {
+                                            MAINKEY = (String)row.Element("MAINKEY"),
+                                            KDMANDANT = (String)row.Element("KDMANDANT"),
+                                            KDKUNDNR = (String)row.Element("KDKUNDNR"),
+                                            KDKUNDNA = (String)row.Element("KDKUNDNA"),
+                                            KDABCKL = (String)row.Element("KDABCKL"),
+                                            KDNAME1 = (String)row.Element("KDNAME1"),
+                                            KDKNAME = (String)row.Element("KDKNAME"),
+                                            KDNAME2 = (String)row.Element("KDNAME2"),
+                                            KDSTRASSE1 = (String)row.Element("KDSTRASSE1"),
+                                            KDSTRASSE2 = (String)row.Element("KDSTRASSE2"),
+                                            KDTEL = (String)row.Element("KDTEL"),
+                                            KDMAILADR = (String)row.Element("KDMAILADR"),
+                                            PHOTO = (String)row.Element("PHOTO")
                                           
-                                      };
-            Result = b1.ToList();
+                                        };
+            List<KDSTAMM> Result = rows.ToList();
             MapKDSTAMM(Result, mergedb);
             return Result;
         }
@@ -517,29 +493,28 @@ namespace OBVEZO.DataBase.CE
         /// <summary>
         /// Parses the production order link rows. The merge is done by the batched overload below.
         /// </summary>
-        public List<ABAUFM> MapABAUFM(XElement item2, Boolean mergedb)
+        public List<ABAUFM> MapABAUFM(XElement table, Boolean mergedb)
         {
-            List<ABAUFM> Result = new List<ABAUFM>();
-            IEnumerable<ABAUFM> b1 = from item3 in item2.Elements()
-                                     select new ABAUFM
-                                     {
-                                         MAINKEY = (String)item3.Element("MAINKEY"),
-                                         ABAMANDANT = (String)item3.Element("ABAMANDANT"),
-                                         ABAAUFTYP = (String)item3.Element("ABAAUFTYP"),
-                                         ABAAUFKRS = (String)item3.Element("ABAAUFKRS"),
-                                         ABAAUFLFD = (String)item3.Element("ABAAUFLFD"),
-                                         ABAAUFPOS = (String)item3.Element("ABAAUFPOS"),
-                                         ABAAPOS = (String)item3.Element("ABAAPOS"),
-                                         ABAVKAUFTYP = (String)item3.Element("ABAVKAUFTYP"),
-                                         ABAVKAUFKRS = (String)item3.Element("ABAVKAUFKRS"),
-                                         ABAVKAUFLFD = (String)item3.Element("ABAVKAUFLFD"),
-                                         ABAVKAUFPOS = (String)item3.Element("ABAVKAUFPOS"),
-                                         ABAVKUPOS = (String)item3.Element("ABAVKUPOS"),
-                                         ABAKUNDNR = (String)item3.Element("ABAKUNDNR"),
+            IEnumerable<ABAUFM> rows = from row in table.Elements()
+                                       select new ABAUFM
+                                       {
+                                           MAINKEY = (String)row.Element("MAINKEY"),
+                                           ABAMANDANT = (String)row.Element("ABAMANDANT"),
+                                           ABAAUFTYP = (String)row.Element("ABAAUFTYP"),
+                                           ABAAUFKRS = (String)row.Element("ABAAUFKRS"),
+                                           ABAAUFLFD = (String)row.Element("ABAAUFLFD"),
+                                           ABAAUFPOS = (String)row.Element("ABAAUFPOS"),
+                                           ABAAPOS = (String)row.Element("ABAAPOS"),
+                                           ABAVKAUFTYP = (String)row.Element("ABAVKAUFTYP"),
+                                           ABAVKAUFKRS = (String)row.Element("ABAVKAUFKRS"),
+                                           ABAVKAUFLFD = (String)row.Element("ABAVKAUFLFD"),
+                                           ABAVKAUFPOS = (String)row.Element("ABAVKAUFPOS"),
+                                           ABAVKUPOS = (String)row.Element("ABAVKUPOS"),
+                                           ABAKUNDNR = (String)row.Element("ABAKUNDNR"),
 
-                                         PHOTO = (String)item3.Element("PHOTO")
-                                     };
-            Result = b1.ToList();
+                                           PHOTO = (String)row.Element("PHOTO")
+                                       };
+            List<ABAUFM> Result = rows.ToList();
             MapABAUFM(Result, mergedb);
             return Result;
         }
@@ -572,7 +547,7 @@ namespace OBVEZO.DataBase.CE
                     // Lazy window over the fixed list. It is enumerated by the join and again by
                     // the insert, and both see the same rows because the list is not changed in
                     // between.
-                    IEnumerable<ABAUFM> outlist = result.Select(row => row).Skip(start).Take(take);
+                    IEnumerable<ABAUFM> outlist = result.Skip(start).Take(take);
                     // The whole table is read into memory for every batch. The cost therefore
                     // grows with table size multiplied by the number of batches, not with batch
                     // size alone.
@@ -600,26 +575,25 @@ namespace OBVEZO.DataBase.CE
         /// <summary>
         /// Parses the operation sequence rows. The merge is done by the batched overload below.
         /// </summary>
-        public List<ABFOLGE> MapABFOLGE(XElement item2, Boolean mergedb)
+        public List<ABFOLGE> MapABFOLGE(XElement table, Boolean mergedb)
         {
-            List<ABFOLGE> Result = new List<ABFOLGE>();
-            IEnumerable<ABFOLGE> b1 = from item3 in item2.Elements()
-                                      select new ABFOLGE
-                                      {
-                                          MAINKEY = (String)item3.Element("MAINKEY"),
-                                          ABFMANDANT = (String)item3.Element("ABFMANDANT"),
-                                          ABFAUFKRS = (String)item3.Element("ABFAUFKRS"),
-                                          ABFAUFLFD = (String)item3.Element("ABFAUFLFD"),
-                                          ABFAUFPOS = (String)item3.Element("ABFAUFPOS"),
-                                          ABFAFOLGE = (String)item3.Element("ABFAFOLGE"),
-                                          ABFAGANG = (String)item3.Element("ABFAGANG"),
-                                          ABFBZAGANG = (String)item3.Element("ABFBZAGANG"),
-                                          ABFSOLLSTART = (String)item3.Element("ABFSOLLSTART"),
-                                          ABFSOLLDAT = (String)item3.Element("ABFSOLLDAT"),
+            IEnumerable<ABFOLGE> rows = from row in table.Elements()
+                                        select new ABFOLGE
+                                        {
+                                            MAINKEY = (String)row.Element("MAINKEY"),
+                                            ABFMANDANT = (String)row.Element("ABFMANDANT"),
+                                            ABFAUFKRS = (String)row.Element("ABFAUFKRS"),
+                                            ABFAUFLFD = (String)row.Element("ABFAUFLFD"),
+                                            ABFAUFPOS = (String)row.Element("ABFAUFPOS"),
+                                            ABFAFOLGE = (String)row.Element("ABFAFOLGE"),
+                                            ABFAGANG = (String)row.Element("ABFAGANG"),
+                                            ABFBZAGANG = (String)row.Element("ABFBZAGANG"),
+                                            ABFSOLLSTART = (String)row.Element("ABFSOLLSTART"),
+                                            ABFSOLLDAT = (String)row.Element("ABFSOLLDAT"),
 
-                                          PHOTO = (String)item3.Element("PHOTO")
-                                      };
-            Result = b1.ToList();
+                                            PHOTO = (String)row.Element("PHOTO")
+                                        };
+            List<ABFOLGE> Result = rows.ToList();
             MapABFOLGE(Result, mergedb);
             return Result;
         }
@@ -641,7 +615,7 @@ namespace OBVEZO.DataBase.CE
                     {
                         take = rcnt - start;
                     }
-                    IEnumerable<ABFOLGE> outlist = result.Select(row => row).Skip(start).Take(take);
+                    IEnumerable<ABFOLGE> outlist = result.Skip(start).Take(take);
                     IEnumerable<ABFOLGE> ToBeDeleted = from u in LocalDB.ABFOLGE.ToList() join uc in outlist on u.MAINKEY equals uc.MAINKEY select u;
                     LocalDB.ABFOLGE.DeleteAllOnSubmit(ToBeDeleted);
                     LocalDB.SubmitChanges();
@@ -660,42 +634,41 @@ namespace OBVEZO.DataBase.CE
         /// Parses the BAAUF rows. The element list follows the entity exactly, so there is no
         /// BAANZ6.
         /// </summary>
-        public List<BAAUF> MapBAAUF(XElement item2, Boolean mergedb)
+        public List<BAAUF> MapBAAUF(XElement table, Boolean mergedb)
         {
-            List<BAAUF> Result = new List<BAAUF>();
-            IEnumerable<BAAUF> b1 = from item3 in item2.Elements()
-                                    select new BAAUF
-                                    {
-                                        MAINKEY = (String)item3.Element("MAINKEY"),
-                                        BAMANDANT = (String)item3.Element("BAMANDANT"),
-                                        BAAUFTYP = (String)item3.Element("BAAUFTYP"),
-                                        BAAUFKRS = (String)item3.Element("BAAUFKRS"),
-                                        BAAUFLFD = (String)item3.Element("BAAUFLFD"),
-                                        BAAUFPOS = (String)item3.Element("BAAUFPOS"),
-                                        BASA = (String)item3.Element("BASA"),
-                                        BAPOS = (String)item3.Element("BAPOS"),
-                                        BAAFOLGE = (String)item3.Element("BAAFOLGE"),
-                                        BADATVON = (String)item3.Element("BADATVON"),
-                                        BAKART = (String)item3.Element("BAKART"),
-                                        BAKVAR = (String)item3.Element("BAKVAR"),
-                                        BAKFARBE = (String)item3.Element("BAKFARBE"),
-                                        BAMTR1 = (String)item3.Element("BAMTR1"),
-                                        BAANZ1 = (String)item3.Element("BAANZ1"),
-                                        BAMTR2 = (String)item3.Element("BAMTR2"),
-                                        BAANZ2 = (String)item3.Element("BAANZ2"),
-                                        BAMTR3 = (String)item3.Element("BAMTR3"),
-                                        BAANZ3 = (String)item3.Element("BAANZ3"),
-                                        BAMTR4 = (String)item3.Element("BAMTR4"),
-                                        BAANZ4 = (String)item3.Element("BAANZ4"),
-                                        BAMTR5 = (String)item3.Element("BAMTR5"),
-                                        BAANZ5 = (String)item3.Element("BAANZ5"),
-                                        BAMTR6 = (String)item3.Element("BAMTR6"),
-                                        BAMTR7 = (String)item3.Element("BAMTR7"),
-                                        BAANZ7 = (String)item3.Element("BAANZ7"),
+            IEnumerable<BAAUF> rows = from row in table.Elements()
+                                      select new BAAUF
+                                      {
+                                          MAINKEY = (String)row.Element("MAINKEY"),
+                                          BAMANDANT = (String)row.Element("BAMANDANT"),
+                                          BAAUFTYP = (String)row.Element("BAAUFTYP"),
+                                          BAAUFKRS = (String)row.Element("BAAUFKRS"),
+                                          BAAUFLFD = (String)row.Element("BAAUFLFD"),
+                                          BAAUFPOS = (String)row.Element("BAAUFPOS"),
+                                          BASA = (String)row.Element("BASA"),
+                                          BAPOS = (String)row.Element("BAPOS"),
+                                          BAAFOLGE = (String)row.Element("BAAFOLGE"),
+                                          BADATVON = (String)row.Element("BADATVON"),
+                                          BAKART = (String)row.Element("BAKART"),
+                                          BAKVAR = (String)row.Element("BAKVAR"),
+                                          BAKFARBE = (String)row.Element("BAKFARBE"),
+                                          BAMTR1 = (String)row.Element("BAMTR1"),
+                                          BAANZ1 = (String)row.Element("BAANZ1"),
+                                          BAMTR2 = (String)row.Element("BAMTR2"),
+                                          BAANZ2 = (String)row.Element("BAANZ2"),
+                                          BAMTR3 = (String)row.Element("BAMTR3"),
+                                          BAANZ3 = (String)row.Element("BAANZ3"),
+                                          BAMTR4 = (String)row.Element("BAMTR4"),
+                                          BAANZ4 = (String)row.Element("BAANZ4"),
+                                          BAMTR5 = (String)row.Element("BAMTR5"),
+                                          BAANZ5 = (String)row.Element("BAANZ5"),
+                                          BAMTR6 = (String)row.Element("BAMTR6"),
+                                          BAMTR7 = (String)row.Element("BAMTR7"),
+                                          BAANZ7 = (String)row.Element("BAANZ7"),
 
-                                        PHOTO = (String)item3.Element("PHOTO")
-                                    };
-            Result = b1.ToList();
+                                          PHOTO = (String)row.Element("PHOTO")
+                                      };
+            List<BAAUF> Result = rows.ToList();
             MapBAAUF(Result, mergedb);
             return Result;
         }
@@ -716,7 +689,7 @@ namespace OBVEZO.DataBase.CE
                     {
                         take = rcnt - start;
                     }
-                    IEnumerable<BAAUF> outlist = result.Select(row => row).Skip(start).Take(take);
+                    IEnumerable<BAAUF> outlist = result.Skip(start).Take(take);
                     IEnumerable<BAAUF> ToBeDeleted = from u in LocalDB.BAAUF.ToList() join uc in outlist on u.MAINKEY equals uc.MAINKEY select u;
                     LocalDB.BAAUF.DeleteAllOnSubmit(ToBeDeleted);
                     LocalDB.SubmitChanges();
@@ -734,33 +707,32 @@ namespace OBVEZO.DataBase.CE
         /// <summary>
         /// Parses the GAAUF rows, with all seven weight fields kept as text.
         /// </summary>
-        public List<GAAUF> MapGAAUF(XElement item2, Boolean mergedb)
+        public List<GAAUF> MapGAAUF(XElement table, Boolean mergedb)
         {
-            List<GAAUF> Result = new List<GAAUF>();
-            IEnumerable<GAAUF> b1 = from item3 in item2.Elements()
-                                    select new GAAUF
-                                    {
-                                        MAINKEY = (String)item3.Element("MAINKEY"),
-                                        GAMANDANT = (String)item3.Element("GAMANDANT"),
-                                        GAAUFKRS = (String)item3.Element("GAAUFKRS"),
-                                        GAAUFLFD = (String)item3.Element("GAAUFLFD"),
-                                        GAAUFPOS = (String)item3.Element("GAAUFPOS"),
-                                        GASA = (String)item3.Element("GASA"),
-                                        GAPOS = (String)item3.Element("GAPOS"),
-                                        GAART = (String)item3.Element("GAART"),
-                                        GAVAR = (String)item3.Element("GAVAR"),
-                                        GAFARBE = (String)item3.Element("GAFARBE"),
-                                        GAKG1 = (String)item3.Element("GAKG1"),
-                                        GAKG2 = (String)item3.Element("GAKG2"),
-                                        GAKG3 = (String)item3.Element("GAKG3"),
-                                        GAKG4 = (String)item3.Element("GAKG4"),
-                                        GAKG5 = (String)item3.Element("GAKG5"),
-                                        GAKG6 = (String)item3.Element("GAKG6"),
-                                        GAKG7 = (String)item3.Element("GAKG7"),
+            IEnumerable<GAAUF> rows = from row in table.Elements()
+                                      select new GAAUF
+                                      {
+                                          MAINKEY = (String)row.Element("MAINKEY"),
+                                          GAMANDANT = (String)row.Element("GAMANDANT"),
+                                          GAAUFKRS = (String)row.Element("GAAUFKRS"),
+                                          GAAUFLFD = (String)row.Element("GAAUFLFD"),
+                                          GAAUFPOS = (String)row.Element("GAAUFPOS"),
+                                          GASA = (String)row.Element("GASA"),
+                                          GAPOS = (String)row.Element("GAPOS"),
+                                          GAART = (String)row.Element("GAART"),
+                                          GAVAR = (String)row.Element("GAVAR"),
+                                          GAFARBE = (String)row.Element("GAFARBE"),
+                                          GAKG1 = (String)row.Element("GAKG1"),
+                                          GAKG2 = (String)row.Element("GAKG2"),
+                                          GAKG3 = (String)row.Element("GAKG3"),
+                                          GAKG4 = (String)row.Element("GAKG4"),
+                                          GAKG5 = (String)row.Element("GAKG5"),
+                                          GAKG6 = (String)row.Element("GAKG6"),
+                                          GAKG7 = (String)row.Element("GAKG7"),
 
-                                        PHOTO = (String)item3.Element("PHOTO")
-                                    };
-            Result = b1.ToList();
+                                          PHOTO = (String)row.Element("PHOTO")
+                                      };
+            List<GAAUF> Result = rows.ToList();
             MapGAAUF(Result, mergedb);
             return Result;
         }
@@ -781,7 +753,7 @@ namespace OBVEZO.DataBase.CE
                     {
                         take = rcnt - start;
                     }
-                    IEnumerable<GAAUF> outlist = result.Select(row => row).Skip(start).Take(take);
+                    IEnumerable<GAAUF> outlist = result.Skip(start).Take(take);
                     IEnumerable<GAAUF> ToBeDeleted = from u in LocalDB.GAAUF.ToList() join uc in outlist on u.MAINKEY equals uc.MAINKEY select u;
                     LocalDB.GAAUF.DeleteAllOnSubmit(ToBeDeleted);
                     LocalDB.SubmitChanges();
@@ -801,22 +773,21 @@ namespace OBVEZO.DataBase.CE
         /// <summary>
         /// Parses the GSCOLOR rows. The merge is done by the batched overload below.
         /// </summary>
-        public List<GSCOLOR> MapGSCOLOR(XElement item2, Boolean mergedb)
+        public List<GSCOLOR> MapGSCOLOR(XElement table, Boolean mergedb)
         {
-            List<GSCOLOR> Result = new List<GSCOLOR>();
-            IEnumerable<GSCOLOR> b1 = from item3 in item2.Elements()
-                                      select new GSCOLOR
-                                      {
-                                          MAINKEY = (String)item3.Element("MAINKEY"),
-                                          GSCMANDANT = (String)item3.Element("GSCMANDANT"),
-                                          GSCART = (String)item3.Element("GSCART"),
-                                          GSCVAR = (String)item3.Element("GSCVAR"),
-                                          GSCFARBE = (String)item3.Element("GSCFARBE"),
-                                          GSCBEZ = (String)item3.Element("GSCBEZ"),
+            IEnumerable<GSCOLOR> rows = from row in table.Elements()
+                                        select new GSCOLOR
+                                        {
+                                            MAINKEY = (String)row.Element("MAINKEY"),
+                                            GSCMANDANT = (String)row.Element("GSCMANDANT"),
+                                            GSCART = (String)row.Element("GSCART"),
+                                            GSCVAR = (String)row.Element("GSCVAR"),
+                                            GSCFARBE = (String)row.Element("GSCFARBE"),
+                                            GSCBEZ = (String)row.Element("GSCBEZ"),
 
-                                          PHOTO = (String)item3.Element("PHOTO")
-                                      };
-            Result = b1.ToList();
+                                            PHOTO = (String)row.Element("PHOTO")
+                                        };
+            List<GSCOLOR> Result = rows.ToList();
             MapGSCOLOR(Result, mergedb);
             return Result;
         }
@@ -838,7 +809,7 @@ namespace OBVEZO.DataBase.CE
                     {
                         take = rcnt - start;
                     }
-                    IEnumerable<GSCOLOR> outlist = result.Select(row => row).Skip(start).Take(take);
+                    IEnumerable<GSCOLOR> outlist = result.Skip(start).Take(take);
                     IEnumerable<GSCOLOR> ToBeDeleted = from u in LocalDB.GSCOLOR.ToList() join uc in outlist on u.MAINKEY equals uc.MAINKEY select u;
                     LocalDB.GSCOLOR.DeleteAllOnSubmit(ToBeDeleted);
                     LocalDB.SubmitChanges();
@@ -856,39 +827,38 @@ namespace OBVEZO.DataBase.CE
         /// <summary>
         /// Parses the WDECK rows. Each of the 22 data columns is read by its exact element name.
         /// </summary>
-        public List<WDECK> MapWDECK(XElement item2, Boolean mergedb)
+        public List<WDECK> MapWDECK(XElement table, Boolean mergedb)
         {
-            List<WDECK> Result = new List<WDECK>();
-            IEnumerable<WDECK> b1 = from item3 in item2.Elements()
-                                    select new WDECK
-                                    {
-                                        MAINKEY = (String)item3.Element("MAINKEY"),
-                                        WDMANDANT = (String)item3.Element("WDMANDANT"),
-                                        WDSA = (String)item3.Element("WDSA"),
-                                        WDAUFKRS = (String)item3.Element("WDAUFKRS"),
-                                        WDAUFLFD = (String)item3.Element("WDAUFLFD"),
-                                        WDAUFPOS = (String)item3.Element("WDAUFPOS"),
-                                        WDTYP = (String)item3.Element("WDTYP"),
-                                        WDUPOS = (String)item3.Element("WDUPOS"),
-                                        WDWAKZ = (String)item3.Element("WDWAKZ"),
-                                        WDART = (String)item3.Element("WDART"),
-                                        WDDESS = (String)item3.Element("WDDESS"),
-                                        WDCOLORIT = (String)item3.Element("WDCOLORIT"),
-                                        WDFARBE = (String)item3.Element("WDFARBE"),
-                                        WDBESCHICH = (String)item3.Element("WDBESCHICH"),
-                                        WDVAR = (String)item3.Element("WDVAR"),
-                                        WDDAT = (String)item3.Element("WDDAT"),
-                                        WDLO = (String)item3.Element("WDLO"),
-                                        WDBEDARF = (String)item3.Element("WDBEDARF"),
-                                        WDZUGET = (String)item3.Element("WDZUGET"),
-                                        WDRESERV = (String)item3.Element("WDRESERV"),
-                                        WDPRART = (String)item3.Element("WDPRART"),
-                                        WDPRVAR = (String)item3.Element("WDPRVAR"),
+            IEnumerable<WDECK> rows = from row in table.Elements()
+                                      select new WDECK
+                                      {
+                                          MAINKEY = (String)row.Element("MAINKEY"),
+                                          WDMANDANT = (String)row.Element("WDMANDANT"),
+                                          WDSA = (String)row.Element("WDSA"),
+                                          WDAUFKRS = (String)row.Element("WDAUFKRS"),
+                                          WDAUFLFD = (String)row.Element("WDAUFLFD"),
+                                          WDAUFPOS = (String)row.Element("WDAUFPOS"),
+                                          WDTYP = (String)row.Element("WDTYP"),
+                                          WDUPOS = (String)row.Element("WDUPOS"),
+                                          WDWAKZ = (String)row.Element("WDWAKZ"),
+                                          WDART = (String)row.Element("WDART"),
+                                          WDDESS = (String)row.Element("WDDESS"),
+                                          WDCOLORIT = (String)row.Element("WDCOLORIT"),
+                                          WDFARBE = (String)row.Element("WDFARBE"),
+                                          WDBESCHICH = (String)row.Element("WDBESCHICH"),
+                                          WDVAR = (String)row.Element("WDVAR"),
+                                          WDDAT = (String)row.Element("WDDAT"),
+                                          WDLO = (String)row.Element("WDLO"),
+                                          WDBEDARF = (String)row.Element("WDBEDARF"),
+                                          WDZUGET = (String)row.Element("WDZUGET"),
+                                          WDRESERV = (String)row.Element("WDRESERV"),
+                                          WDPRART = (String)row.Element("WDPRART"),
+                                          WDPRVAR = (String)row.Element("WDPRVAR"),
 
-                                        PHOTO = (String)item3.Element("PHOTO")
-                                    };
+                                          PHOTO = (String)row.Element("PHOTO")
+                                      };
             
-            Result = b1.ToList();
+            List<WDECK> Result = rows.ToList();
             MapWDECK(Result, mergedb);
             return Result;
         }
@@ -910,7 +880,7 @@ namespace OBVEZO.DataBase.CE
                     {
                         take = rcnt - start;
                     }
-                    IEnumerable<WDECK> outlist = result.Select(row => row).Skip(start).Take(take);
+                    IEnumerable<WDECK> outlist = result.Skip(start).Take(take);
                     IEnumerable<WDECK> ToBeDeleted = from u in LocalDB.WDECK.ToList() join uc in outlist on u.MAINKEY equals uc.MAINKEY select u;
                     LocalDB.WDECK.DeleteAllOnSubmit(ToBeDeleted);
                     LocalDB.SubmitChanges();
@@ -929,36 +899,35 @@ namespace OBVEZO.DataBase.CE
         /// Parses the production order position rows, with all eight target quantities kept as
         /// text.
         /// </summary>
-        public List<ABPOS> MapABPOS(XElement item2, Boolean mergedb)
+        public List<ABPOS> MapABPOS(XElement table, Boolean mergedb)
         {
-            List<ABPOS> Result = new List<ABPOS>();
-            IEnumerable<ABPOS> b1 = from item3 in item2.Elements()
-                                    select new ABPOS
-                                    {
-                                        MAINKEY = (String)item3.Element("MAINKEY"),
-                                        ABPMANDANT = (String)item3.Element("ABPMANDANT"),
-                                        ABPAUFKRS = (String)item3.Element("ABPAUFKRS"),
-                                        ABPAUFLFD = (String)item3.Element("ABPAUFLFD"),
-                                        ABPAUFPOS = (String)item3.Element("ABPAUFPOS"),
-                                        ABPWAKZ = (String)item3.Element("ABPWAKZ"),
-                                        ABPART = (String)item3.Element("ABPART"),
-                                        ABPVAR = (String)item3.Element("ABPVAR"),
-                                        ABPFARBE = (String)item3.Element("ABPFARBE"),
-                                        ABPSOLLMENGE1 = (String)item3.Element("ABPSOLLMENGE1"),
-                                        ABPSOLLMENGE2 = (String)item3.Element("ABPSOLLMENGE2"),
-                                        ABPSOLLMENGE3 = (String)item3.Element("ABPSOLLMENGE3"),
-                                        ABPSOLLMENGE4 = (String)item3.Element("ABPSOLLMENGE4"),
-                                        ABPSOLLMENGE5 = (String)item3.Element("ABPSOLLMENGE5"),
-                                        ABPSOLLMENGE6 = (String)item3.Element("ABPSOLLMENGE6"),
-                                        ABPSOLLMENGE7 = (String)item3.Element("ABPSOLLMENGE7"),
-                                        ABPSOLLMENGE8 = (String)item3.Element("ABPSOLLMENGE8"),
-                                        ABPLIEFDAT = (String)item3.Element("ABPLIEFDAT"),
-                                        ABPSTARTDAT = (String)item3.Element("ABPSTARTDAT"),
-                                        ABPNEUDAT = (String)item3.Element("ABPNEUDAT"),
+            IEnumerable<ABPOS> rows = from row in table.Elements()
+                                      select new ABPOS
+                                      {
+                                          MAINKEY = (String)row.Element("MAINKEY"),
+                                          ABPMANDANT = (String)row.Element("ABPMANDANT"),
+                                          ABPAUFKRS = (String)row.Element("ABPAUFKRS"),
+                                          ABPAUFLFD = (String)row.Element("ABPAUFLFD"),
+                                          ABPAUFPOS = (String)row.Element("ABPAUFPOS"),
+                                          ABPWAKZ = (String)row.Element("ABPWAKZ"),
+                                          ABPART = (String)row.Element("ABPART"),
+                                          ABPVAR = (String)row.Element("ABPVAR"),
+                                          ABPFARBE = (String)row.Element("ABPFARBE"),
+                                          ABPSOLLMENGE1 = (String)row.Element("ABPSOLLMENGE1"),
+                                          ABPSOLLMENGE2 = (String)row.Element("ABPSOLLMENGE2"),
+                                          ABPSOLLMENGE3 = (String)row.Element("ABPSOLLMENGE3"),
+                                          ABPSOLLMENGE4 = (String)row.Element("ABPSOLLMENGE4"),
+                                          ABPSOLLMENGE5 = (String)row.Element("ABPSOLLMENGE5"),
+                                          ABPSOLLMENGE6 = (String)row.Element("ABPSOLLMENGE6"),
+                                          ABPSOLLMENGE7 = (String)row.Element("ABPSOLLMENGE7"),
+                                          ABPSOLLMENGE8 = (String)row.Element("ABPSOLLMENGE8"),
+                                          ABPLIEFDAT = (String)row.Element("ABPLIEFDAT"),
+                                          ABPSTARTDAT = (String)row.Element("ABPSTARTDAT"),
+                                          ABPNEUDAT = (String)row.Element("ABPNEUDAT"),
 
-                                        PHOTO = (String)item3.Element("PHOTO")
-                                    };
-            Result = b1.ToList();
+                                          PHOTO = (String)row.Element("PHOTO")
+                                      };
+            List<ABPOS> Result = rows.ToList();
             MapABPOS(Result, mergedb);
             return Result;
         }
@@ -980,7 +949,7 @@ namespace OBVEZO.DataBase.CE
                     {
                         take = rcnt - start;
                     }
-                    IEnumerable<ABPOS> outlist = result.Select(row => row).Skip(start).Take(take);
+                    IEnumerable<ABPOS> outlist = result.Skip(start).Take(take);
                     IEnumerable<ABPOS> ToBeDeleted = from u in LocalDB.ABPOS.ToList() join uc in outlist on u.MAINKEY equals uc.MAINKEY select u;
                     LocalDB.ABPOS.DeleteAllOnSubmit(ToBeDeleted);
                     LocalDB.SubmitChanges();
@@ -997,41 +966,40 @@ namespace OBVEZO.DataBase.CE
         /// <summary>
         /// Parses the sales position rows. The merge is done by the batched overload below.
         /// </summary>
-        public List<VKPOS> MapVKPOS(XElement item2, Boolean mergedb)
+        public List<VKPOS> MapVKPOS(XElement table, Boolean mergedb)
         {
-            List<VKPOS> Result = new List<VKPOS>();
-            IEnumerable<VKPOS> b1 = from item3 in item2.Elements()
-                                    select new VKPOS
-                                    {
-                                        MAINKEY = (String)item3.Element("MAINKEY"),
-                                        VKPMANDANT = (String)item3.Element("VKPMANDANT"),
-                                        VKPAUFKRS = (String)item3.Element("VKPAUFKRS"),
-                                        VKPAUFLFD = (String)item3.Element("VKPAUFLFD"),
-                                        VKPAUFPOS = (String)item3.Element("VKPAUFPOS"),
-                                        VKPNEUDAT = (String)item3.Element("VKPNEUDAT"),
-                                        VKPKUNDNR = (String)item3.Element("VKPKUNDNR"),
-                                        VKPARTST = (String)item3.Element("VKPARTST"),
-                                        VKPKOLL = (String)item3.Element("VKPKOLL"),
-                                        VKPART = (String)item3.Element("VKPART"),
-                                        VKPFARBE = (String)item3.Element("VKPFARBE"),
-                                        VKPMENGE1 = (String)item3.Element("VKPMENGE1"),
-                                        VKPMENGE2 = (String)item3.Element("VKPMENGE2"),
-                                        VKPRESERV = (String)item3.Element("VKPRESERV"),
-                                        VKPZUGET = (String)item3.Element("VKPZUGET"),
-                                        VKPFREIGE = (String)item3.Element("VKPFREIGE"),
-                                        VKPGAUFBEST = (String)item3.Element("VKPGAUFBEST"),
-                                        VKPKOMMISS = (String)item3.Element("VKPKOMMISS"),
-                                        VKPFAKT = (String)item3.Element("VKPFAKT"),
-                                        VKPVERS = (String)item3.Element("VKPVERS"),
-                                        VKPEINGET = (String)item3.Element("VKPEINGET"),
-                                        VKPOFFEN = (String)item3.Element("VKPOFFEN"),
-                                        VKPMEEH = (String)item3.Element("VKPMEEH"),
-                                        VKPLIEFTERM = (String)item3.Element("VKPLIEFTERM"),
+            IEnumerable<VKPOS> rows = from row in table.Elements()
+                                      select new VKPOS
+                                      {
+                                          MAINKEY = (String)row.Element("MAINKEY"),
+                                          VKPMANDANT = (String)row.Element("VKPMANDANT"),
+                                          VKPAUFKRS = (String)row.Element("VKPAUFKRS"),
+                                          VKPAUFLFD = (String)row.Element("VKPAUFLFD"),
+                                          VKPAUFPOS = (String)row.Element("VKPAUFPOS"),
+                                          VKPNEUDAT = (String)row.Element("VKPNEUDAT"),
+                                          VKPKUNDNR = (String)row.Element("VKPKUNDNR"),
+                                          VKPARTST = (String)row.Element("VKPARTST"),
+                                          VKPKOLL = (String)row.Element("VKPKOLL"),
+                                          VKPART = (String)row.Element("VKPART"),
+                                          VKPFARBE = (String)row.Element("VKPFARBE"),
+                                          VKPMENGE1 = (String)row.Element("VKPMENGE1"),
+                                          VKPMENGE2 = (String)row.Element("VKPMENGE2"),
+                                          VKPRESERV = (String)row.Element("VKPRESERV"),
+                                          VKPZUGET = (String)row.Element("VKPZUGET"),
+                                          VKPFREIGE = (String)row.Element("VKPFREIGE"),
+                                          VKPGAUFBEST = (String)row.Element("VKPGAUFBEST"),
+                                          VKPKOMMISS = (String)row.Element("VKPKOMMISS"),
+                                          VKPFAKT = (String)row.Element("VKPFAKT"),
+                                          VKPVERS = (String)row.Element("VKPVERS"),
+                                          VKPEINGET = (String)row.Element("VKPEINGET"),
+                                          VKPOFFEN = (String)row.Element("VKPOFFEN"),
+                                          VKPMEEH = (String)row.Element("VKPMEEH"),
+                                          VKPLIEFTERM = (String)row.Element("VKPLIEFTERM"),
 
 
-                                        PHOTO = (String)item3.Element("PHOTO")
-                                    };
-            Result = b1.ToList();
+                                          PHOTO = (String)row.Element("PHOTO")
+                                      };
+            List<VKPOS> Result = rows.ToList();
             MapVKPOS(Result, mergedb);
             return Result;
         }
@@ -1052,7 +1020,7 @@ namespace OBVEZO.DataBase.CE
                     {
                         take = rcnt - start;
                     }
-                    IEnumerable<VKPOS> outlist = result.Select(row => row).Skip(start).Take(take);
+                    IEnumerable<VKPOS> outlist = result.Skip(start).Take(take);
                     IEnumerable<VKPOS> ToBeDeleted = from u in LocalDB.VKPOS.ToList() join uc in outlist on u.MAINKEY equals uc.MAINKEY select u;
                     LocalDB.VKPOS.DeleteAllOnSubmit(ToBeDeleted);
                     LocalDB.SubmitChanges();
@@ -1070,32 +1038,31 @@ namespace OBVEZO.DataBase.CE
         /// The extension position table is merged in one step, not in batches, with a single delete
         /// submit followed by a single insert submit.
         /// </summary>
-        private List<VKPOS_EXT> MapVKPOS_EXT(XElement item2, Boolean mergedb)
+        private List<VKPOS_EXT> MapVKPOS_EXT(XElement table, Boolean mergedb)
         {
-            List<VKPOS_EXT> Result = new List<VKPOS_EXT>();
-            IEnumerable<VKPOS_EXT> b1 = from item3 in item2.Elements()
-                                        select new VKPOS_EXT
-                                        {
-                                            MAINKEY = (String)item3.Element("MAINKEY"),
-                                            VKPMANDANT = (String)item3.Element("VKPMANDANT"),
-                                            VKPAUFKRS = (String)item3.Element("VKPAUFKRS"),
-                                            VKPAUFLFD = (String)item3.Element("VKPAUFLFD"),
-                                            VKPAUFPOS = (String)item3.Element("VKPAUFPOS"),
-                                            VKPNEUBEN = (String)item3.Element("VKPNEUBEN"),
-                                            VKPNEUDAT = (String)item3.Element("VKPNEUDAT"),
-                                            VKPKUNDNR = (String)item3.Element("VKPKUNDNR"),
-                                            VKPARTST = (String)item3.Element("VKPARTST"),
-                                            VKPKOLL = (String)item3.Element("VKPKOLL"),
-                                            VKPART = (String)item3.Element("VKPART"),
-                                            VKPFARBE = (String)item3.Element("VKPFARBE"),
-                                            VKPPREIS = (String)item3.Element("VKPPREIS"),
-                                            VKPMEEH = (String)item3.Element("VKPMEEH"),
-                                            VKPLIEFTERM = (String)item3.Element("VKPLIEFTERM"),
-                                            VKPMENGE1 = (String)item3.Element("VKPMENGE1"),
-                                            VKPPOSWERT = (String)item3.Element("VKPPOSWERT"),
-                                            Photo = (String)item3.Element("Photo")
-                                        };
-            Result = b1.ToList();
+            IEnumerable<VKPOS_EXT> rows = from row in table.Elements()
+                                          select new VKPOS_EXT
+                                          {
+                                              MAINKEY = (String)row.Element("MAINKEY"),
+                                              VKPMANDANT = (String)row.Element("VKPMANDANT"),
+                                              VKPAUFKRS = (String)row.Element("VKPAUFKRS"),
+                                              VKPAUFLFD = (String)row.Element("VKPAUFLFD"),
+                                              VKPAUFPOS = (String)row.Element("VKPAUFPOS"),
+                                              VKPNEUBEN = (String)row.Element("VKPNEUBEN"),
+                                              VKPNEUDAT = (String)row.Element("VKPNEUDAT"),
+                                              VKPKUNDNR = (String)row.Element("VKPKUNDNR"),
+                                              VKPARTST = (String)row.Element("VKPARTST"),
+                                              VKPKOLL = (String)row.Element("VKPKOLL"),
+                                              VKPART = (String)row.Element("VKPART"),
+                                              VKPFARBE = (String)row.Element("VKPFARBE"),
+                                              VKPPREIS = (String)row.Element("VKPPREIS"),
+                                              VKPMEEH = (String)row.Element("VKPMEEH"),
+                                              VKPLIEFTERM = (String)row.Element("VKPLIEFTERM"),
+                                              VKPMENGE1 = (String)row.Element("VKPMENGE1"),
+                                              VKPPOSWERT = (String)row.Element("VKPPOSWERT"),
+                                              Photo = (String)row.Element("Photo")
+                                          };
+            List<VKPOS_EXT> Result = rows.ToList();
             if (mergedb)
             {
                 // Loads the whole local table once and compares it against the full new list.
@@ -1113,20 +1080,19 @@ namespace OBVEZO.DataBase.CE
         /// <summary>
         /// Parses the menu rows. The second key column comes from the Photo element.
         /// </summary>
-        private List<WPMENU> MapWPMENU(XElement item2, Boolean mergedb)
+        private List<WPMENU> MapWPMENU(XElement table, Boolean mergedb)
         {
-            List<WPMENU> Result = new List<WPMENU>();
-            IEnumerable<WPMENU> b1 = from item3 in item2.Elements()
-                                     select new WPMENU
-                                     {
-                                         MAINKEY = (String)item3.Element("MAINKEY"),
-                                         MENUID = (String)item3.Element("MENUID"),
-                                         MENUNAME = (String)item3.Element("MENUNAME"),
-                                         MENUTAG = (String)item3.Element("MENUTAG"),
-                                         MENUPAGE = (String)item3.Element("MENUPAGE"),
-                                         Photo = (String)item3.Element("Photo"),
-                                     };
-            Result = b1.ToList();
+            IEnumerable<WPMENU> rows = from row in table.Elements()
+                                       select new WPMENU
+                                       {
+                                           MAINKEY = (String)row.Element("MAINKEY"),
+                                           MENUID = (String)row.Element("MENUID"),
+                                           MENUNAME = (String)row.Element("MENUNAME"),
+                                           MENUTAG = (String)row.Element("MENUTAG"),
+                                           MENUPAGE = (String)row.Element("MENUPAGE"),
+                                           Photo = (String)row.Element("Photo"),
+                                       };
+            List<WPMENU> Result = rows.ToList();
             MapWPMENU(Result, mergedb);
             return Result;
         }
@@ -1164,7 +1130,7 @@ namespace OBVEZO.DataBase.CE
                     {
                         take = rcnt - start;
                     }
-                    IEnumerable<WBDAT> outlist = result.Select(row => row).Skip(start).Take(take);
+                    IEnumerable<WBDAT> outlist = result.Skip(start).Take(take);
                     IEnumerable<WBDAT> ToBeDeleted = from u in LocalDB.WBDAT.ToList() join uc in outlist on u.MAINKEY equals uc.MAINKEY select u;
                     LocalDB.WBDAT.DeleteAllOnSubmit(ToBeDeleted);
                     LocalDB.SubmitChanges();
@@ -1196,7 +1162,7 @@ namespace OBVEZO.DataBase.CE
                     {
                         take = rcnt - start;
                     }
-                    IEnumerable<KDSTAMM> outlist = result.Select(row => row).Skip(start).Take(take);
+                    IEnumerable<KDSTAMM> outlist = result.Skip(start).Take(take);
                     IEnumerable<KDSTAMM> ToBeDeleted = from u in LocalDB.KDSTAMM.ToList() join uc in outlist on u.MAINKEY equals uc.MAINKEY select u;
                     LocalDB.KDSTAMM.DeleteAllOnSubmit(ToBeDeleted);
                     LocalDB.SubmitChanges();
@@ -1227,7 +1193,7 @@ namespace OBVEZO.DataBase.CE
                     {
                         take = rcnt - start;
                     }
-                    IEnumerable<GPBST> outlist = result.Select(row => row).Skip(start).Take(take);
+                    IEnumerable<GPBST> outlist = result.Skip(start).Take(take);
                     IEnumerable<GPBST> ToBeDeleted = from u in LocalDB.GPBST.ToList() join uc in outlist on u.MAINKEY equals uc.MAINKEY select u;
                     LocalDB.GPBST.DeleteAllOnSubmit(ToBeDeleted);
                     LocalDB.SubmitChanges();
@@ -1258,7 +1224,7 @@ namespace OBVEZO.DataBase.CE
                     {
                         take = rcnt - start;
                     }
-                    IEnumerable<LIEFDAT> outlist = result.Select(row => row).Skip(start).Take(take);
+                    IEnumerable<LIEFDAT> outlist = result.Skip(start).Take(take);
                     IEnumerable<LIEFDAT> ToBeDeleted = from u in LocalDB.LIEFDAT.ToList() join uc in outlist on u.MAINKEY equals uc.MAINKEY select u;
                     LocalDB.LIEFDAT.DeleteAllOnSubmit(ToBeDeleted);
                     LocalDB.SubmitChanges();
@@ -1290,7 +1256,7 @@ namespace OBVEZO.DataBase.CE
                     {
                         take = rcnt - start;
                     }
-                    IEnumerable<GSDAT> outlist = result.Select(row => row).Skip(start).Take(take);
+                    IEnumerable<GSDAT> outlist = result.Skip(start).Take(take);
                     IEnumerable<GSDAT> ToBeDeleted = from u in LocalDB.GSDAT.ToList() join uc in outlist on u.MAINKEY equals uc.MAINKEY select u;
                     LocalDB.GSDAT.DeleteAllOnSubmit(ToBeDeleted);
                     LocalDB.SubmitChanges();
@@ -1321,7 +1287,7 @@ namespace OBVEZO.DataBase.CE
                     {
                         take = rcnt - start;
                     }
-                    IEnumerable<VKKOPF> outlist = result.Select(row => row).Skip(start).Take(take);
+                    IEnumerable<VKKOPF> outlist = result.Skip(start).Take(take);
                     IEnumerable<VKKOPF> ToBeDeleted = from u in LocalDB.VKKOPF.ToList() join uc in outlist on u.MAINKEY equals uc.MAINKEY select u;
                     LocalDB.VKKOPF.DeleteAllOnSubmit(ToBeDeleted);
                     LocalDB.SubmitChanges();
@@ -1356,7 +1322,7 @@ namespace OBVEZO.DataBase.CE
                     {
                         take = rcnt - start;
                     }
-                    IEnumerable<VAFARBEN> outlist = result.Select(row => row).Skip(start).Take(take);
+                    IEnumerable<VAFARBEN> outlist = result.Skip(start).Take(take);
                     IEnumerable<VAFARBEN> ToBeDeleted = from u in LocalDB.VAFARBEN.ToList() join uc in outlist on u.MAINKEY equals uc.MAINKEY select u;
                     LocalDB.VAFARBEN.DeleteAllOnSubmit(ToBeDeleted);
                     LocalDB.SubmitChanges();
@@ -1387,7 +1353,7 @@ namespace OBVEZO.DataBase.CE
                     {
                         take = rcnt - start;
                     }
-                    IEnumerable<VAKOLL> outlist = result.Select(row => row).Skip(start).Take(take);
+                    IEnumerable<VAKOLL> outlist = result.Skip(start).Take(take);
                     IEnumerable<VAKOLL> ToBeDeleted = from u in LocalDB.VAKOLL.ToList() join uc in outlist on u.MAINKEY equals uc.MAINKEY select u;
                     LocalDB.VAKOLL.DeleteAllOnSubmit(ToBeDeleted);
                     LocalDB.SubmitChanges();
@@ -1418,7 +1384,7 @@ namespace OBVEZO.DataBase.CE
                     {
                         take = rcnt - start;
                     }
-                    IEnumerable<VAART> outlist = result.Select(row => row).Skip(start).Take(take);
+                    IEnumerable<VAART> outlist = result.Skip(start).Take(take);
                     IEnumerable<VAART> ToBeDeleted = from u in LocalDB.VAART.ToList() join uc in outlist on u.MAINKEY equals uc.MAINKEY select u;
                     LocalDB.VAART.DeleteAllOnSubmit(ToBeDeleted);
                     LocalDB.SubmitChanges();
@@ -1449,7 +1415,7 @@ namespace OBVEZO.DataBase.CE
                     {
                         take = rcnt - start;
                     }
-                    IEnumerable<WASTAMM> outlist = result.Select(row => row).Skip(start).Take(take);
+                    IEnumerable<WASTAMM> outlist = result.Skip(start).Take(take);
                     IEnumerable<WASTAMM> ToBeDeleted = from u in LocalDB.WASTAMM.ToList() join uc in outlist on u.MAINKEY equals uc.MAINKEY select u;
                     LocalDB.WASTAMM.DeleteAllOnSubmit(ToBeDeleted);
                     LocalDB.SubmitChanges();
@@ -1481,7 +1447,7 @@ namespace OBVEZO.DataBase.CE
                     {
                         take = rcnt - start;
                     }
-                    IEnumerable<WAFARBEN> outlist = result.Select(row => row).Skip(start).Take(take);
+                    IEnumerable<WAFARBEN> outlist = result.Skip(start).Take(take);
                     IEnumerable<WAFARBEN> ToBeDeleted = from u in LocalDB.WAFARBEN.ToList() join uc in outlist on u.MAINKEY equals uc.MAINKEY select u;
                     LocalDB.WAFARBEN.DeleteAllOnSubmit(ToBeDeleted);
                     LocalDB.SubmitChanges();
@@ -1499,19 +1465,18 @@ namespace OBVEZO.DataBase.CE
         /// <summary>
         /// Parses log entry rows. The second key column comes from the Photo element.
         /// </summary>
-        private List<LOGINFO> MapLOGINFO(XElement item2, Boolean mergedb)
+        private List<LOGINFO> MapLOGINFO(XElement table, Boolean mergedb)
         {
-            List<LOGINFO> Result = new List<LOGINFO>();
-            IEnumerable<LOGINFO> b1 = from item3 in item2.Elements()
-                                      select new LOGINFO
-                                      {
-                                          MAINKEY = (String)item3.Element("MAINKEY"),
-                                          TIMESTAMP = (String)item3.Element("TIMESTAMP"),
-                                          STACK = (String)item3.Element("STACK"),
-                                          LOGTEXT = (String)item3.Element("LOGTEXT"),
-                                          Photo = (String)item3.Element("Photo")
-                                      };
-            Result = b1.ToList();
+            IEnumerable<LOGINFO> rows = from row in table.Elements()
+                                        select new LOGINFO
+                                        {
+                                            MAINKEY = (String)row.Element("MAINKEY"),
+                                            TIMESTAMP = (String)row.Element("TIMESTAMP"),
+                                            STACK = (String)row.Element("STACK"),
+                                            LOGTEXT = (String)row.Element("LOGTEXT"),
+                                            Photo = (String)row.Element("Photo")
+                                        };
+            List<LOGINFO> Result = rows.ToList();
             MapLOGINFO(Result, mergedb);
             return Result;
         }
@@ -1539,24 +1504,23 @@ namespace OBVEZO.DataBase.CE
         /// Handles both the SKYFILE root and the SKYDRIVEFOLDER root. The rows are merged in one
         /// step, with no batching.
         /// </summary>
-        private List<SKYFILE> MapSKYFILE(XElement item2, Boolean mergedb)
+        private List<SKYFILE> MapSKYFILE(XElement table, Boolean mergedb)
         {
-            List<SKYFILE> Result = new List<SKYFILE>();
-            IEnumerable<SKYFILE> b1 = from item3 in item2.Elements()
-                                      select new SKYFILE
-                                      {
-                                          MAINKEY = (String)item3.Element("MAINKEY"),
-                                          STBNAME = (String)item3.Element("STBNAME"),
-                                          SFILENAME = (String)item3.Element("SFILENAME"),
-                                          SFILEID = (String)item3.Element("SFILEID"),
-                                          SLOCAL = (String)item3.Element("SLOCAL"),
-                                          DOWNLOADED = (String)item3.Element("DOWNLOADED"),
-                                          SINDB = (String)item3.Element("SINDB"),
+            IEnumerable<SKYFILE> rows = from row in table.Elements()
+                                        select new SKYFILE
+                                        {
+                                            MAINKEY = (String)row.Element("MAINKEY"),
+                                            STBNAME = (String)row.Element("STBNAME"),
+                                            SFILENAME = (String)row.Element("SFILENAME"),
+                                            SFILEID = (String)row.Element("SFILEID"),
+                                            SLOCAL = (String)row.Element("SLOCAL"),
+                                            DOWNLOADED = (String)row.Element("DOWNLOADED"),
+                                            SINDB = (String)row.Element("SINDB"),
 
-                                          PHOTO = (String)item3.Element("PHOTO")
+                                            PHOTO = (String)row.Element("PHOTO")
 
-                                      };
-            Result = b1.ToList();
+                                        };
+            List<SKYFILE> Result = rows.ToList();
             if (mergedb)
             {
                 // Loads the whole local file list and selects the stored rows that share a MAINKEY
