@@ -391,11 +391,11 @@ namespace OBVEZO.DataBase.CE
 
                 // This fixed folder is created whatever filep says. A caller-given filep in a
                 // different folder must point to a folder that already exists.
-                string path = "Data\\PhoneDB\\ABPOS";
+                string folder = "Data\\PhoneDB\\ABPOS";
 
-                if (!ISO.DirectoryExists(path))
+                if (!ISO.DirectoryExists(folder))
                 {
-                    ISO.CreateDirectory(path);
+                    ISO.CreateDirectory(folder);
                 }
 
                 // Removing an earlier file first means the new document never mixes with content
@@ -418,74 +418,74 @@ namespace OBVEZO.DataBase.CE
                 {
                     // Each record becomes one ABPOS element. Its children follow the order of the
                     // mapped properties, and readers of this file see that order.
-                    XElement LV1 = new XElement("ABPOS");
+                    XElement row = new XElement("ABPOS");
 
-                    XElement NEW_ = new XElement("MAINKEY");
-                    NEW_.Value = Entry.MAINKEY;
-                    LV1.Add(NEW_);
+                    XElement MAINKEY = new XElement("MAINKEY");
+                    MAINKEY.Value = Entry.MAINKEY;
+                    row.Add(MAINKEY);
                     XElement ABPMANDANT = new XElement("ABPMANDANT");
                     // Assigning Value stores the text escaped as XML, so characters such as '<' or
                     // '&' in a field are kept as data.
                     ABPMANDANT.Value = Entry.ABPMANDANT;
-                    LV1.Add(ABPMANDANT);
+                    row.Add(ABPMANDANT);
                     XElement ABPAUFKRS = new XElement("ABPAUFKRS");
                     ABPAUFKRS.Value = Entry.ABPAUFKRS;
-                    LV1.Add(ABPAUFKRS);
+                    row.Add(ABPAUFKRS);
                     XElement ABPAUFLFD = new XElement("ABPAUFLFD");
                     ABPAUFLFD.Value = Entry.ABPAUFLFD;
-                    LV1.Add(ABPAUFLFD);
+                    row.Add(ABPAUFLFD);
                     XElement ABPAUFPOS = new XElement("ABPAUFPOS");
                     ABPAUFPOS.Value = Entry.ABPAUFPOS;
-                    LV1.Add(ABPAUFPOS);
+                    row.Add(ABPAUFPOS);
                     XElement ABPWAKZ = new XElement("ABPWAKZ");
                     ABPWAKZ.Value = Entry.ABPWAKZ;
-                    LV1.Add(ABPWAKZ);
+                    row.Add(ABPWAKZ);
                     XElement ABPART = new XElement("ABPART");
                     ABPART.Value = Entry.ABPART;
-                    LV1.Add(ABPART);
+                    row.Add(ABPART);
                     XElement ABPVAR = new XElement("ABPVAR");
                     ABPVAR.Value = Entry.ABPVAR;
-                    LV1.Add(ABPVAR);
+                    row.Add(ABPVAR);
                     XElement ABPFARBE = new XElement("ABPFARBE");
                     ABPFARBE.Value = Entry.ABPFARBE;
-                    LV1.Add(ABPFARBE);
+                    row.Add(ABPFARBE);
                     XElement ABPSOLLMENGE1 = new XElement("ABPSOLLMENGE1");
                     ABPSOLLMENGE1.Value = Entry.ABPSOLLMENGE1;
-                    LV1.Add(ABPSOLLMENGE1);
+                    row.Add(ABPSOLLMENGE1);
                     XElement ABPSOLLMENGE2 = new XElement("ABPSOLLMENGE2");
                     ABPSOLLMENGE2.Value = Entry.ABPSOLLMENGE2;
-                    LV1.Add(ABPSOLLMENGE2);
+                    row.Add(ABPSOLLMENGE2);
                     XElement ABPSOLLMENGE3 = new XElement("ABPSOLLMENGE3");
                     ABPSOLLMENGE3.Value = Entry.ABPSOLLMENGE3;
-                    LV1.Add(ABPSOLLMENGE3);
+                    row.Add(ABPSOLLMENGE3);
                     XElement ABPSOLLMENGE4 = new XElement("ABPSOLLMENGE4");
                     ABPSOLLMENGE4.Value = Entry.ABPSOLLMENGE4;
-                    LV1.Add(ABPSOLLMENGE4);
+                    row.Add(ABPSOLLMENGE4);
                     XElement ABPSOLLMENGE5 = new XElement("ABPSOLLMENGE5");
                     ABPSOLLMENGE5.Value = Entry.ABPSOLLMENGE5;
-                    LV1.Add(ABPSOLLMENGE5);
+                    row.Add(ABPSOLLMENGE5);
                     XElement ABPSOLLMENGE6 = new XElement("ABPSOLLMENGE6");
                     ABPSOLLMENGE6.Value = Entry.ABPSOLLMENGE6;
-                    LV1.Add(ABPSOLLMENGE6);
+                    row.Add(ABPSOLLMENGE6);
                     XElement ABPSOLLMENGE7 = new XElement("ABPSOLLMENGE7");
                     ABPSOLLMENGE7.Value = Entry.ABPSOLLMENGE7;
-                    LV1.Add(ABPSOLLMENGE7);
+                    row.Add(ABPSOLLMENGE7);
                     XElement ABPSOLLMENGE8 = new XElement("ABPSOLLMENGE8");
                     ABPSOLLMENGE8.Value = Entry.ABPSOLLMENGE8;
-                    LV1.Add(ABPSOLLMENGE8);
+                    row.Add(ABPSOLLMENGE8);
                     XElement ABPLIEFDAT = new XElement("ABPLIEFDAT");
                     ABPLIEFDAT.Value = Entry.ABPLIEFDAT;
-                    LV1.Add(ABPLIEFDAT);
+                    row.Add(ABPLIEFDAT);
                     XElement ABPSTARTDAT = new XElement("ABPSTARTDAT");
                     ABPSTARTDAT.Value = Entry.ABPSTARTDAT;
-                    LV1.Add(ABPSTARTDAT);
+                    row.Add(ABPSTARTDAT);
                     XElement ABPNEUDAT = new XElement("ABPNEUDAT");
                     ABPNEUDAT.Value = Entry.ABPNEUDAT;
-                    LV1.Add(ABPNEUDAT);
+                    row.Add(ABPNEUDAT);
 
                     // Records are added in the order of the collection, so the file keeps the list
                     // order. An empty collection gives a root with no children.
-                    top.Add(LV1);
+                    top.Add(row);
 
                 }
 

@@ -491,11 +491,11 @@ namespace OBVEZO.DataBase.CE
 
                 // This fixed folder is created whatever filep says. A caller-given filep in a
                 // different folder must point to a folder that already exists.
-                string path = "Data\\PhoneDB\\BAAUF";
+                string folder = "Data\\PhoneDB\\BAAUF";
 
-                if (!ISO.DirectoryExists(path))
+                if (!ISO.DirectoryExists(folder))
                 {
-                    ISO.CreateDirectory(path);
+                    ISO.CreateDirectory(folder);
                 }
 
                 // Removing an earlier file first means the new document never mixes with content
@@ -518,92 +518,92 @@ namespace OBVEZO.DataBase.CE
                 {
                     // Each record becomes one BAAUF element. Its children follow the order of the
                     // mapped properties, and readers of this file see that order.
-                    XElement LV1 = new XElement("BAAUF");
+                    XElement row = new XElement("BAAUF");
 
-                    XElement NEW_ = new XElement("MAINKEY");
-                    NEW_.Value = Entry.MAINKEY;
-                    LV1.Add(NEW_);
+                    XElement MAINKEY = new XElement("MAINKEY");
+                    MAINKEY.Value = Entry.MAINKEY;
+                    row.Add(MAINKEY);
                     XElement BAMANDANT = new XElement("BAMANDANT");
                     // Assigning Value stores the text escaped as XML, so characters such as '<' or
                     // '&' in a field are kept as data.
                     BAMANDANT.Value = Entry.BAMANDANT;
-                    LV1.Add(BAMANDANT);
+                    row.Add(BAMANDANT);
                     XElement BAAUFTYP = new XElement("BAAUFTYP");
                     BAAUFTYP.Value = Entry.BAAUFTYP;
-                    LV1.Add(BAAUFTYP);
+                    row.Add(BAAUFTYP);
                     XElement BAAUFKRS = new XElement("BAAUFKRS");
                     BAAUFKRS.Value = Entry.BAAUFKRS;
-                    LV1.Add(BAAUFKRS);
+                    row.Add(BAAUFKRS);
                     XElement BAAUFLFD = new XElement("BAAUFLFD");
                     BAAUFLFD.Value = Entry.BAAUFLFD;
-                    LV1.Add(BAAUFLFD);
+                    row.Add(BAAUFLFD);
                     XElement BAAUFPOS = new XElement("BAAUFPOS");
                     BAAUFPOS.Value = Entry.BAAUFPOS;
-                    LV1.Add(BAAUFPOS);
+                    row.Add(BAAUFPOS);
                     XElement BASA = new XElement("BASA");
                     BASA.Value = Entry.BASA;
-                    LV1.Add(BASA);
+                    row.Add(BASA);
                     XElement BAPOS = new XElement("BAPOS");
                     BAPOS.Value = Entry.BAPOS;
-                    LV1.Add(BAPOS);
+                    row.Add(BAPOS);
                     XElement BAAFOLGE = new XElement("BAAFOLGE");
                     BAAFOLGE.Value = Entry.BAAFOLGE;
-                    LV1.Add(BAAFOLGE);
+                    row.Add(BAAFOLGE);
                     XElement BADATVON = new XElement("BADATVON");
                     BADATVON.Value = Entry.BADATVON;
-                    LV1.Add(BADATVON);
+                    row.Add(BADATVON);
                     XElement BAKART = new XElement("BAKART");
                     BAKART.Value = Entry.BAKART;
-                    LV1.Add(BAKART);
+                    row.Add(BAKART);
                     XElement BAKVAR = new XElement("BAKVAR");
                     BAKVAR.Value = Entry.BAKVAR;
-                    LV1.Add(BAKVAR);
+                    row.Add(BAKVAR);
                     XElement BAKFARBE = new XElement("BAKFARBE");
                     BAKFARBE.Value = Entry.BAKFARBE;
-                    LV1.Add(BAKFARBE);
+                    row.Add(BAKFARBE);
                     XElement BAMTR1 = new XElement("BAMTR1");
                     BAMTR1.Value = Entry.BAMTR1;
-                    LV1.Add(BAMTR1);
+                    row.Add(BAMTR1);
                     XElement BAANZ1 = new XElement("BAANZ1");
                     BAANZ1.Value = Entry.BAANZ1;
-                    LV1.Add(BAANZ1);
+                    row.Add(BAANZ1);
                     XElement BAMTR2 = new XElement("BAMTR2");
                     BAMTR2.Value = Entry.BAMTR2;
-                    LV1.Add(BAMTR2);
+                    row.Add(BAMTR2);
                     XElement BAANZ2 = new XElement("BAANZ2");
                     BAANZ2.Value = Entry.BAANZ2;
-                    LV1.Add(BAANZ2);
+                    row.Add(BAANZ2);
                     XElement BAMTR3 = new XElement("BAMTR3");
                     BAMTR3.Value = Entry.BAMTR3;
-                    LV1.Add(BAMTR3);
+                    row.Add(BAMTR3);
                     XElement BAANZ3 = new XElement("BAANZ3");
                     BAANZ3.Value = Entry.BAANZ3;
-                    LV1.Add(BAANZ3);
+                    row.Add(BAANZ3);
                     XElement BAMTR4 = new XElement("BAMTR4");
                     BAMTR4.Value = Entry.BAMTR4;
-                    LV1.Add(BAMTR4);
+                    row.Add(BAMTR4);
                     XElement BAANZ4 = new XElement("BAANZ4");
                     BAANZ4.Value = Entry.BAANZ4;
-                    LV1.Add(BAANZ4);
+                    row.Add(BAANZ4);
                     XElement BAMTR5 = new XElement("BAMTR5");
                     BAMTR5.Value = Entry.BAMTR5;
-                    LV1.Add(BAMTR5);
+                    row.Add(BAMTR5);
                     XElement BAANZ5 = new XElement("BAANZ5");
                     BAANZ5.Value = Entry.BAANZ5;
-                    LV1.Add(BAANZ5);
+                    row.Add(BAANZ5);
                     XElement BAMTR6 = new XElement("BAMTR6");
                     BAMTR6.Value = Entry.BAMTR6;
-                    LV1.Add(BAMTR6);
+                    row.Add(BAMTR6);
                     XElement BAMTR7 = new XElement("BAMTR7");
                     BAMTR7.Value = Entry.BAMTR7;
-                    LV1.Add(BAMTR7);
+                    row.Add(BAMTR7);
                     XElement BAANZ7 = new XElement("BAANZ7");
                     BAANZ7.Value = Entry.BAANZ7;
-                    LV1.Add(BAANZ7);
+                    row.Add(BAANZ7);
 
                     // Records are added in the order of the collection, so the file keeps the list
                     // order. An empty collection gives a root with no children.
-                    top.Add(LV1);
+                    top.Add(row);
 
                 }
 

@@ -338,10 +338,10 @@ namespace OBVEZO.DataBase.CE
                 }
                 // Only this default folder is created. A filep that points into another folder
                 // must already have its folder in isolated storage.
-                string fordi = @"Data\PhoneDB\ABAUFM";
-                if (!ISO.DirectoryExists(fordi))
+                string folder = @"Data\PhoneDB\ABAUFM";
+                if (!ISO.DirectoryExists(folder))
                 {
-                    ISO.CreateDirectory(fordi);
+                    ISO.CreateDirectory(folder);
                 }
                 // Any exception from this point on, including one from the delete or the create,
                 // closes the file in the catch and is passed on to the caller.
@@ -349,7 +349,7 @@ namespace OBVEZO.DataBase.CE
                     ISO.DeleteFile(fileNameS);
                 fileneu = new StreamWriter(ISO.CreateFile(fileNameS));
                 XDocument xmlDoc = new XDocument();
-                XElement PKSatz = new XElement("ABAUFM");
+                XElement root = new XElement("ABAUFM");
                 if (setguid.Trim() != "")
                 {
                     // With a non-blank setguid the root element is named "ITX" followed by the
@@ -358,55 +358,55 @@ namespace OBVEZO.DataBase.CE
                     // element names may not start with a digit and a GUID often does. When filep
                     // is blank a GUID is always generated above, so the plain "ABAUFM" root
                     // appears only when filep is given and setguid is blank.
-                    PKSatz = new XElement("ITX" + setguid);
+                    root = new XElement("ITX" + setguid);
                 }
 
-                xmlDoc.Add(PKSatz);
+                xmlDoc.Add(root);
                 // Children follow the order of ListInput, one "ABAUFM" element per record. The
                 // field elements inside each child keep the order used below.
-                foreach (ABAUFM xDBN in ListInput)
+                foreach (ABAUFM record in ListInput)
                 {
-                    XElement PositionS = new XElement("ABAUFM");
+                    XElement row = new XElement("ABAUFM");
                     XElement MAINKEY = new XElement("MAINKEY");
-                    MAINKEY.Value = xDBN.MAINKEY;
-                    PositionS.Add(MAINKEY);
+                    MAINKEY.Value = record.MAINKEY;
+                    row.Add(MAINKEY);
                     XElement ABAMANDANT = new XElement("ABAMANDANT");
-                    ABAMANDANT.Value = xDBN.ABAMANDANT;
-                    PositionS.Add(ABAMANDANT);
+                    ABAMANDANT.Value = record.ABAMANDANT;
+                    row.Add(ABAMANDANT);
                     XElement ABAAUFTYP = new XElement("ABAAUFTYP");
-                    ABAAUFTYP.Value = xDBN.ABAAUFTYP;
-                    PositionS.Add(ABAAUFTYP);
+                    ABAAUFTYP.Value = record.ABAAUFTYP;
+                    row.Add(ABAAUFTYP);
                     XElement ABAAUFKRS = new XElement("ABAAUFKRS");
-                    ABAAUFKRS.Value = xDBN.ABAAUFKRS;
-                    PositionS.Add(ABAAUFKRS);
+                    ABAAUFKRS.Value = record.ABAAUFKRS;
+                    row.Add(ABAAUFKRS);
                     XElement ABAAUFLFD = new XElement("ABAAUFLFD");
-                    ABAAUFLFD.Value = xDBN.ABAAUFLFD;
-                    PositionS.Add(ABAAUFLFD);
+                    ABAAUFLFD.Value = record.ABAAUFLFD;
+                    row.Add(ABAAUFLFD);
                     XElement ABAAUFPOS = new XElement("ABAAUFPOS");
-                    ABAAUFPOS.Value = xDBN.ABAAUFPOS;
-                    PositionS.Add(ABAAUFPOS);
+                    ABAAUFPOS.Value = record.ABAAUFPOS;
+                    row.Add(ABAAUFPOS);
                     XElement ABAAPOS = new XElement("ABAAPOS");
-                    ABAAPOS.Value = xDBN.ABAAPOS;
-                    PositionS.Add(ABAAPOS);
+                    ABAAPOS.Value = record.ABAAPOS;
+                    row.Add(ABAAPOS);
                     XElement ABAVKAUFTYP = new XElement("ABAVKAUFTYP");
-                    ABAVKAUFTYP.Value = xDBN.ABAVKAUFTYP;
-                    PositionS.Add(ABAVKAUFTYP);
+                    ABAVKAUFTYP.Value = record.ABAVKAUFTYP;
+                    row.Add(ABAVKAUFTYP);
                     XElement ABAVKAUFKRS = new XElement("ABAVKAUFKRS");
-                    ABAVKAUFKRS.Value = xDBN.ABAVKAUFKRS;
-                    PositionS.Add(ABAVKAUFKRS);
+                    ABAVKAUFKRS.Value = record.ABAVKAUFKRS;
+                    row.Add(ABAVKAUFKRS);
                     XElement ABAVKAUFLFD = new XElement("ABAVKAUFLFD");
-                    ABAVKAUFLFD.Value = xDBN.ABAVKAUFLFD;
-                    PositionS.Add(ABAVKAUFLFD);
+                    ABAVKAUFLFD.Value = record.ABAVKAUFLFD;
+                    row.Add(ABAVKAUFLFD);
                     XElement ABAVKAUFPOS = new XElement("ABAVKAUFPOS");
-                    ABAVKAUFPOS.Value = xDBN.ABAVKAUFPOS;
-                    PositionS.Add(ABAVKAUFPOS);
+                    ABAVKAUFPOS.Value = record.ABAVKAUFPOS;
+                    row.Add(ABAVKAUFPOS);
                     XElement ABAVKUPOS = new XElement("ABAVKUPOS");
-                    ABAVKUPOS.Value = xDBN.ABAVKUPOS;
-                    PositionS.Add(ABAVKUPOS);
+                    ABAVKUPOS.Value = record.ABAVKUPOS;
+                    row.Add(ABAVKUPOS);
                     XElement ABAKUNDNR = new XElement("ABAKUNDNR");
-                    ABAKUNDNR.Value = xDBN.ABAKUNDNR;
-                    PositionS.Add(ABAKUNDNR);
-                    PKSatz.Add(PositionS);
+                    ABAKUNDNR.Value = record.ABAKUNDNR;
+                    row.Add(ABAKUNDNR);
+                    root.Add(row);
                 }
                 // StreamWriter.Write(object) writes xmlDoc.ToString(). That is indented XML
                 // without an XML declaration. Close flushes the text to the isolated storage
@@ -657,61 +657,61 @@ namespace OBVEZO.DataBase.CE
                 }
                 // Only this default folder is created. A custom filep must point into an existing
                 // folder.
-                string fordi = @"Data\PhoneDB\ABFOLGE";
-                if (!ISO.DirectoryExists(fordi))
+                string folder = @"Data\PhoneDB\ABFOLGE";
+                if (!ISO.DirectoryExists(folder))
                 {
-                    ISO.CreateDirectory(fordi);
+                    ISO.CreateDirectory(folder);
                 }
                 if (ISO.FileExists(fileNameS))
                     ISO.DeleteFile(fileNameS);
                 fileneu = new StreamWriter(ISO.CreateFile(fileNameS));
                 XDocument xmlDoc = new XDocument();
-                XElement PKSatz = new XElement("ABFOLGE");
+                XElement root = new XElement("ABFOLGE");
                 if (setguid.Trim() != "")
                 {
                     // Root named "ITX" plus the GUID whenever setguid is non-blank, which is
                     // always the case when filep was blank. The prefix keeps the name starting
                     // with a letter.
-                    PKSatz = new XElement("ITX" + setguid);
+                    root = new XElement("ITX" + setguid);
                 }
 
-                xmlDoc.Add(PKSatz);
+                xmlDoc.Add(root);
                 // One "ABFOLGE" child per record, in list order. An empty list leaves only the
                 // root.
-                foreach (ABFOLGE xDBN in ListInput)
+                foreach (ABFOLGE record in ListInput)
                 {
-                    XElement PositionS = new XElement("ABFOLGE");
+                    XElement row = new XElement("ABFOLGE");
                     XElement MAINKEY = new XElement("MAINKEY");
-                    MAINKEY.Value = xDBN.MAINKEY;
-                    PositionS.Add(MAINKEY);
+                    MAINKEY.Value = record.MAINKEY;
+                    row.Add(MAINKEY);
                     XElement ABFMANDANT = new XElement("ABFMANDANT");
-                    ABFMANDANT.Value = xDBN.ABFMANDANT;
-                    PositionS.Add(ABFMANDANT);
+                    ABFMANDANT.Value = record.ABFMANDANT;
+                    row.Add(ABFMANDANT);
                     XElement ABFAUFKRS = new XElement("ABFAUFKRS");
-                    ABFAUFKRS.Value = xDBN.ABFAUFKRS;
-                    PositionS.Add(ABFAUFKRS);
+                    ABFAUFKRS.Value = record.ABFAUFKRS;
+                    row.Add(ABFAUFKRS);
                     XElement ABFAUFLFD = new XElement("ABFAUFLFD");
-                    ABFAUFLFD.Value = xDBN.ABFAUFLFD;
-                    PositionS.Add(ABFAUFLFD);
+                    ABFAUFLFD.Value = record.ABFAUFLFD;
+                    row.Add(ABFAUFLFD);
                     XElement ABFAUFPOS = new XElement("ABFAUFPOS");
-                    ABFAUFPOS.Value = xDBN.ABFAUFPOS;
-                    PositionS.Add(ABFAUFPOS);
+                    ABFAUFPOS.Value = record.ABFAUFPOS;
+                    row.Add(ABFAUFPOS);
                     XElement ABFAFOLGE = new XElement("ABFAFOLGE");
-                    ABFAFOLGE.Value = xDBN.ABFAFOLGE;
-                    PositionS.Add(ABFAFOLGE);
+                    ABFAFOLGE.Value = record.ABFAFOLGE;
+                    row.Add(ABFAFOLGE);
                     XElement ABFAGANG = new XElement("ABFAGANG");
-                    ABFAGANG.Value = xDBN.ABFAGANG;
-                    PositionS.Add(ABFAGANG);
+                    ABFAGANG.Value = record.ABFAGANG;
+                    row.Add(ABFAGANG);
                     XElement ABFBZAGANG = new XElement("ABFBZAGANG");
-                    ABFBZAGANG.Value = xDBN.ABFBZAGANG;
-                    PositionS.Add(ABFBZAGANG);
+                    ABFBZAGANG.Value = record.ABFBZAGANG;
+                    row.Add(ABFBZAGANG);
                     XElement ABFSOLLSTART = new XElement("ABFSOLLSTART");
-                    ABFSOLLSTART.Value = xDBN.ABFSOLLSTART;
-                    PositionS.Add(ABFSOLLSTART);
+                    ABFSOLLSTART.Value = record.ABFSOLLSTART;
+                    row.Add(ABFSOLLSTART);
                     XElement ABFSOLLDAT = new XElement("ABFSOLLDAT");
-                    ABFSOLLDAT.Value = xDBN.ABFSOLLDAT;
-                    PositionS.Add(ABFSOLLDAT);
-                    PKSatz.Add(PositionS);
+                    ABFSOLLDAT.Value = record.ABFSOLLDAT;
+                    row.Add(ABFSOLLDAT);
+                    root.Add(row);
                 }
                 // Writes the document text without an XML declaration. Close flushes it to
                 // storage.

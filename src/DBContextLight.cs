@@ -196,7 +196,7 @@ namespace OBVEZO.DataBase.CE
                 // whole file rather than appending to it.
                 if (ISO.FileExists(setfile)) ISO.DeleteFile(setfile);
                 writer = new StreamWriter(ISO.CreateFile(setfile));
-                XDocument xEle = new XDocument();
+                XDocument doc = new XDocument();
                 XElement xRoot = new XElement("SKYFILE");
                 // With an explicit path and an empty guid, the root keeps the plain name
                 // "SKYFILE"; with no path the guid is always filled in above, so the root is
@@ -208,25 +208,25 @@ namespace OBVEZO.DataBase.CE
                     // "ab12" gives root "ITX ab12" without the space, i.e. "ITXab12".
                     xRoot = new XElement("ITX" + setguid);
                 }
-                xEle.Add(xRoot);
+                doc.Add(xRoot);
                 foreach (SKYFILE item in ListInput)
                 {
-                    XElement xMaterial = new XElement("SKYFILE");
+                    XElement row = new XElement("SKYFILE");
                     // MAINKEY carries the item's key.
                     XElement xMAINKEY = new XElement("MAINKEY");
                     xMAINKEY.Value = item.MAINKEY;
-                    xMaterial.Add(xMAINKEY);
-                    XElement xSTBNAME = new XElement("STBNAME"); xSTBNAME.Value = item.STBNAME; xMaterial.Add(xSTBNAME);
-                    XElement xSFILENAME = new XElement("SFILENAME"); xSFILENAME.Value = item.SFILENAME; xMaterial.Add(xSFILENAME);
-                    XElement xSFILEID = new XElement("SFILEID"); xSFILEID.Value = item.SFILEID; xMaterial.Add(xSFILEID);
-                    XElement xSLOCAL = new XElement("SLOCAL"); xSLOCAL.Value = item.SLOCAL; xMaterial.Add(xSLOCAL);
-                    XElement xDOWNLOADED = new XElement("DOWNLOADED"); xDOWNLOADED.Value = item.DOWNLOADED; xMaterial.Add(xDOWNLOADED);
-                    XElement xSINDB = new XElement("SINDB"); xSINDB.Value = item.SINDB; xMaterial.Add(xSINDB);
-                    xRoot.Add(xMaterial);
+                    row.Add(xMAINKEY);
+                    XElement xSTBNAME = new XElement("STBNAME"); xSTBNAME.Value = item.STBNAME; row.Add(xSTBNAME);
+                    XElement xSFILENAME = new XElement("SFILENAME"); xSFILENAME.Value = item.SFILENAME; row.Add(xSFILENAME);
+                    XElement xSFILEID = new XElement("SFILEID"); xSFILEID.Value = item.SFILEID; row.Add(xSFILEID);
+                    XElement xSLOCAL = new XElement("SLOCAL"); xSLOCAL.Value = item.SLOCAL; row.Add(xSLOCAL);
+                    XElement xDOWNLOADED = new XElement("DOWNLOADED"); xDOWNLOADED.Value = item.DOWNLOADED; row.Add(xDOWNLOADED);
+                    XElement xSINDB = new XElement("SINDB"); xSINDB.Value = item.SINDB; row.Add(xSINDB);
+                    xRoot.Add(row);
                 }
                 // The document is written as text through the writer; Close flushes it, and only
                 // then is the file complete on disk.
-                writer.Write(xEle);               
+                writer.Write(doc);               
                 writer.Close();
                 writer.Dispose();
             }
@@ -595,14 +595,14 @@ namespace OBVEZO.DataBase.CE
                 if (ISO.FileExists(setfile)) ISO.DeleteFile(setfile);
                 writer = new StreamWriter(ISO.CreateFile(setfile));
 
-                XDocument xEle = new XDocument();
+                XDocument doc = new XDocument();
                 XElement xRoot = new XElement("VAART");
                 // The root is named "ITX" plus the guid whenever a guid is set, otherwise "VAART".
                 if (setguid.Trim() != "")
                 {
                     xRoot = new XElement("ITX" + setguid);
                 }
-                xEle.Add(xRoot);
+                doc.Add(xRoot);
 
                 foreach (VAART item in ListInput)
                 {
@@ -621,7 +621,7 @@ namespace OBVEZO.DataBase.CE
                     xRoot.Add(xVAART);
                 }
 
-                writer.Write(xEle);
+                writer.Write(doc);
                 writer.Close();
                 writer.Dispose();
 
@@ -875,13 +875,13 @@ namespace OBVEZO.DataBase.CE
                 if (ISO.FileExists(setfile)) ISO.DeleteFile(setfile);
                 writer = new StreamWriter(ISO.CreateFile(setfile));
 
-                XDocument xEle = new XDocument();
+                XDocument doc = new XDocument();
                 XElement xRoot = new XElement("VAFARBEN");
                 if (setguid.Trim() != "")
                 {
                    xRoot = new XElement("ITX" + setguid);
                 }
-                xEle.Add(xRoot);
+                doc.Add(xRoot);
 
                 foreach (VAFARBEN item in ListInput)
                 {
@@ -899,7 +899,7 @@ namespace OBVEZO.DataBase.CE
                     xRoot.Add(xVAFARBEN);
                 }
 
-                writer.Write(xEle);                
+                writer.Write(doc);                
                 writer.Close();
                 writer.Dispose();
 
@@ -1114,14 +1114,14 @@ namespace OBVEZO.DataBase.CE
                 if (ISO.FileExists(setfile)) ISO.DeleteFile(setfile);
                 writer = new StreamWriter(ISO.CreateFile(setfile));
 
-                XDocument xEle = new XDocument();
+                XDocument doc = new XDocument();
                 XElement xRoot = new XElement("VKKOPF");
 
                 if (setguid.Trim() != "")
                 {
                     xRoot = new XElement("ITX" + setguid);
                 }
-                xEle.Add(xRoot);
+                doc.Add(xRoot);
 
                 foreach (VKKOPF item in ListInput)
                 {
@@ -1138,7 +1138,7 @@ namespace OBVEZO.DataBase.CE
                     XElement xVKKSACHBE = new XElement("VKKSACHBE"); xVKKSACHBE.Value = item.VKKSACHBE; xVKKOPF.Add(xVKKSACHBE);
                     xRoot.Add(xVKKOPF);
                 }
-                writer.Write(xEle);
+                writer.Write(doc);
 
                 writer.Close();
                 writer.Dispose();

@@ -404,111 +404,111 @@ namespace OBVEZO.DataBase.CE
         /// </summary>
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<GAAUF> ListInput, string filep = "", string setguid = "")
         {
-            StreamWriter setData = null;
+            StreamWriter writer = null;
             try
             {
-                String _Path_ = filep;
+                String FilePath = filep;
                 // When no path is given, the file name comes from setguid, and a new GUID is made
                 // if that is blank too. For example, setguid "abc" gives
                 // "Data\\PhoneDB\\GAAUF\\GAAUFabc.xml".
                 if (filep.Trim() == "")
                 {
                     if (setguid.Trim() == "") setguid = System.Guid.NewGuid().ToString();
-                    _Path_ = "Data\\PhoneDB\\GAAUF\\GAAUF" + setguid + ".xml";
+                    FilePath = "Data\\PhoneDB\\GAAUF\\GAAUF" + setguid + ".xml";
                 }
                 // Only this default folder is created. A caller passing its own filep must make
                 // sure that file's folder already exists.
-                String _myDir_ = "Data\\PhoneDB\\GAAUF";
-                if (!ISO.DirectoryExists(_myDir_))
+                String folder = "Data\\PhoneDB\\GAAUF";
+                if (!ISO.DirectoryExists(folder))
                 {
-                    ISO.CreateDirectory(_myDir_);
+                    ISO.CreateDirectory(folder);
                 }
                 // The old file is deleted first, so a shorter document never leaves stale bytes
                 // from an earlier write at its end.
-                if (ISO.FileExists(_Path_))
-                    ISO.DeleteFile(_Path_);
-                setData = new StreamWriter(ISO.CreateFile(_Path_));
+                if (ISO.FileExists(FilePath))
+                    ISO.DeleteFile(FilePath);
+                writer = new StreamWriter(ISO.CreateFile(FilePath));
                 XDocument doc = new XDocument();
-                XElement books = new XElement("GAAUF");
+                XElement root = new XElement("GAAUF");
                 // By this point setguid is non-blank whenever filep was blank, so the root is
                 // "ITX" plus the GUID. The table name is used as the root only when a path is
                 // supplied without a GUID. The "ITX" prefix keeps the name a valid XML name even
                 // when the GUID text starts with a digit.
                 if (setguid.Trim() != "")
                 {
-                    books = new XElement("ITX" + setguid);
+                    root = new XElement("ITX" + setguid);
                 }
-                doc.Add(books);
+                doc.Add(root);
 
-                foreach (var dataSet in ListInput)
+                foreach (var record in ListInput)
                 {
                   // Child element names match the property names, so a reader can map each element
                   // straight back to its column.
-                  XElement book = new XElement("GAAUF");             
+                  XElement row = new XElement("GAAUF");             
                   XElement Mainkey = new XElement("MAINKEY");
-                  Mainkey.Value = dataSet.MAINKEY;
-                  book.Add(Mainkey);
+                  Mainkey.Value = record.MAINKEY;
+                  row.Add(Mainkey);
                   XElement GAMANDANT = new XElement("GAMANDANT");
-                  GAMANDANT.Value = dataSet.GAMANDANT;
-                  book.Add(GAMANDANT);
+                  GAMANDANT.Value = record.GAMANDANT;
+                  row.Add(GAMANDANT);
                   XElement GAAUFKRS = new XElement("GAAUFKRS");
-                  GAAUFKRS.Value = dataSet.GAAUFKRS;
-                  book.Add(GAAUFKRS);
+                  GAAUFKRS.Value = record.GAAUFKRS;
+                  row.Add(GAAUFKRS);
                   XElement GAAUFLFD = new XElement("GAAUFLFD");
-                  GAAUFLFD.Value = dataSet.GAAUFLFD;
-                  book.Add(GAAUFLFD);
+                  GAAUFLFD.Value = record.GAAUFLFD;
+                  row.Add(GAAUFLFD);
                   XElement GAAUFPOS = new XElement("GAAUFPOS");
-                  GAAUFPOS.Value = dataSet.GAAUFPOS;
-                  book.Add(GAAUFPOS);
+                  GAAUFPOS.Value = record.GAAUFPOS;
+                  row.Add(GAAUFPOS);
                   XElement GASA = new XElement("GASA");
-                  GASA.Value = dataSet.GASA;
-                  book.Add(GASA);
+                  GASA.Value = record.GASA;
+                  row.Add(GASA);
                   XElement GAPOS = new XElement("GAPOS");
-                  GAPOS.Value = dataSet.GAPOS;
-                  book.Add(GAPOS);
+                  GAPOS.Value = record.GAPOS;
+                  row.Add(GAPOS);
                   XElement GAART = new XElement("GAART");
-                  GAART.Value = dataSet.GAART;
-                  book.Add(GAART);
+                  GAART.Value = record.GAART;
+                  row.Add(GAART);
                   XElement GAVAR = new XElement("GAVAR");
-                  GAVAR.Value = dataSet.GAVAR;
-                  book.Add(GAVAR);
+                  GAVAR.Value = record.GAVAR;
+                  row.Add(GAVAR);
                   XElement GAFARBE = new XElement("GAFARBE");
-                  GAFARBE.Value = dataSet.GAFARBE;
-                  book.Add(GAFARBE);
+                  GAFARBE.Value = record.GAFARBE;
+                  row.Add(GAFARBE);
                   XElement GAKG1 = new XElement("GAKG1");
-                  GAKG1.Value = dataSet.GAKG1;
-                  book.Add(GAKG1);
+                  GAKG1.Value = record.GAKG1;
+                  row.Add(GAKG1);
                   XElement GAKG2 = new XElement("GAKG2");
-                  GAKG2.Value = dataSet.GAKG2;
-                  book.Add(GAKG2);
+                  GAKG2.Value = record.GAKG2;
+                  row.Add(GAKG2);
                   XElement GAKG3 = new XElement("GAKG3");
-                  GAKG3.Value = dataSet.GAKG3;
-                  book.Add(GAKG3);
+                  GAKG3.Value = record.GAKG3;
+                  row.Add(GAKG3);
                   XElement GAKG4 = new XElement("GAKG4");
-                  GAKG4.Value = dataSet.GAKG4;
-                  book.Add(GAKG4);
+                  GAKG4.Value = record.GAKG4;
+                  row.Add(GAKG4);
                   XElement GAKG5 = new XElement("GAKG5");
-                  GAKG5.Value = dataSet.GAKG5;
-                  book.Add(GAKG5);
+                  GAKG5.Value = record.GAKG5;
+                  row.Add(GAKG5);
                   XElement GAKG6 = new XElement("GAKG6");
-                  GAKG6.Value = dataSet.GAKG6;
-                  book.Add(GAKG6);
+                  GAKG6.Value = record.GAKG6;
+                  row.Add(GAKG6);
                   XElement GAKG7 = new XElement("GAKG7");
-                  GAKG7.Value = dataSet.GAKG7;
-                  book.Add(GAKG7);
-                  books.Add(book);
+                  GAKG7.Value = record.GAKG7;
+                  row.Add(GAKG7);
+                  root.Add(row);
                 }
 
                 // The whole document is built in memory before this single write, so memory use
                 // grows with the size of the list.
-                setData.Write(doc);
-                setData.Close();
-                setData.Dispose();
+                writer.Write(doc);
+                writer.Close();
+                writer.Dispose();
 
             }
-            catch (Exception err)
+            catch (Exception)
             {
-                if (setData != null) setData.Dispose();
+                if (writer != null) writer.Dispose();
                 throw;
             }
         }

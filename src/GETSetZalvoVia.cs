@@ -413,10 +413,10 @@ namespace OBVEZO.DataBase.CE
                     }
                     // The folder is always ensured, even when a caller path is used. A caller path
                     // may point somewhere else, and then this folder stays unused.
-                    string FolderSolution = "Data\\PhoneDB\\WASTAMM";
-                    if (!ISO.DirectoryExists(FolderSolution))
+                    string folder = "Data\\PhoneDB\\WASTAMM";
+                    if (!ISO.DirectoryExists(folder))
                     {
-                        ISO.CreateDirectory(FolderSolution);
+                        ISO.CreateDirectory(folder);
                     }
                     // An existing file of the same name is removed first, so the export replaces
                     // it rather than adding to it.
@@ -444,81 +444,81 @@ namespace OBVEZO.DataBase.CE
                     {
                         // Child elements are written in a fixed order. Readers that walk siblings
                         // by position depend on this order, so keep it when adding fields.
-                        XElement I = new XElement("WASTAMM");
+                        XElement row = new XElement("WASTAMM");
 
                         XElement elemMAINKEY = new XElement("MAINKEY");
                         elemMAINKEY.Value = record.MAINKEY;
-                        I.Add(elemMAINKEY);
+                        row.Add(elemMAINKEY);
 
                         XElement elemWAMANDANT = new XElement("WAMANDANT");
                         elemWAMANDANT.Value = record.WAMANDANT;
-                        I.Add(elemWAMANDANT);
+                        row.Add(elemWAMANDANT);
 
                         XElement elemWAART = new XElement("WAART");
                         elemWAART.Value = record.WAART;
-                        I.Add(elemWAART);
+                        row.Add(elemWAART);
 
                         XElement elemWAVAR = new XElement("WAVAR");
                         elemWAVAR.Value = record.WAVAR;
-                        I.Add(elemWAVAR);
+                        row.Add(elemWAVAR);
 
                         XElement elemWANEUB = new XElement("WANEUB");
                         elemWANEUB.Value = record.WANEUB;
-                        I.Add(elemWANEUB);
+                        row.Add(elemWANEUB);
 
                         XElement elemWANEUD = new XElement("WANEUD");
                         elemWANEUD.Value = record.WANEUD;
-                        I.Add(elemWANEUD);
+                        row.Add(elemWANEUD);
 
                         XElement elemWABEZ = new XElement("WABEZ");
                         elemWABEZ.Value = record.WABEZ;
-                        I.Add(elemWABEZ);
+                        row.Add(elemWABEZ);
 
                         XElement elemWAFDDIM = new XElement("WAFDDIM");
                         elemWAFDDIM.Value = record.WAFDDIM;
-                        I.Add(elemWAFDDIM);
+                        row.Add(elemWAFDDIM);
 
                         XElement elemWARGRQM = new XElement("WARGRQM");
                         elemWARGRQM.Value = record.WARGRQM;
-                        I.Add(elemWARGRQM);
+                        row.Add(elemWARGRQM);
 
                         XElement elemWABIND = new XElement("WABIND");
                         elemWABIND.Value = record.WABIND;
-                        I.Add(elemWABIND);
+                        row.Add(elemWABIND);
 
                         XElement elemWAFBEM = new XElement("WAFBEM");
                         elemWAFBEM.Value = record.WAFBEM;
-                        I.Add(elemWAFBEM);
+                        row.Add(elemWAFBEM);
 
                         XElement elemWAFBRTL = new XElement("WAFBRTL");
                         elemWAFBRTL.Value = record.WAFBRTL;
-                        I.Add(elemWAFBRTL);
+                        row.Add(elemWAFBRTL);
 
                         XElement elemWAFGRQM = new XElement("WAFGRQM");
                         elemWAFGRQM.Value = record.WAFGRQM;
-                        I.Add(elemWAFGRQM);
+                        row.Add(elemWAFGRQM);
 
                         XElement elemWAFFDDIK = new XElement("WAFFDDIK");
                         elemWAFFDDIK.Value = record.WAFFDDIK;
-                        I.Add(elemWAFFDDIK);
+                        row.Add(elemWAFFDDIK);
 
                         XElement elemWAFFDDIS = new XElement("WAFFDDIS");
                         elemWAFFDDIS.Value = record.WAFFDDIS;
-                        I.Add(elemWAFFDDIS);
+                        row.Add(elemWAFFDDIS);
 
                         XElement elemWADART = new XElement("WADART");
                         elemWADART.Value = record.WADART;
-                        I.Add(elemWADART);
+                        row.Add(elemWADART);
 
                         XElement elemWADVAR = new XElement("WADVAR");
                         elemWADVAR.Value = record.WADVAR;
-                        I.Add(elemWADVAR);
+                        row.Add(elemWADVAR);
 
                         XElement elemWAFILLER2 = new XElement("WAFILLER2");
                         elemWAFILLER2.Value = record.WAFILLER2;
-                        I.Add(elemWAFILLER2);
+                        row.Add(elemWAFILLER2);
 
-                        root.Add(I);
+                        root.Add(row);
                     }
                     // StreamWriter.Write(object) writes the document's ToString text. That text is
                     // indented and has no XML declaration.
@@ -859,10 +859,10 @@ namespace OBVEZO.DataBase.CE
                         Filename = "Data\\PhoneDB\\WBDAT\\WBDAT" + setguid + ".xml";
                     }
                     // The folder is ensured regardless of whether a caller path was supplied.
-                    string FolderSolution = "Data\\PhoneDB\\WBDAT";
-                    if (!ISO.DirectoryExists(FolderSolution))
+                    string folder = "Data\\PhoneDB\\WBDAT";
+                    if (!ISO.DirectoryExists(folder))
                     {
-                        ISO.CreateDirectory(FolderSolution);
+                        ISO.CreateDirectory(folder);
                     }
                     // A previous file at this path is removed before a new one is created, so each
                     // call writes a fresh file.
@@ -886,66 +886,66 @@ namespace OBVEZO.DataBase.CE
                     {
                         // Field elements follow a fixed order. Keep it stable for consumers that
                         // read by position.
-                        XElement I = new XElement("WBDAT");
+                        XElement row = new XElement("WBDAT");
 
                         XElement elemMAINKEY = new XElement("MAINKEY");
                         elemMAINKEY.Value = record.MAINKEY;
                         
-                        I.Add(elemMAINKEY);
+                        row.Add(elemMAINKEY);
 
                         XElement elemWBMANDANT = new XElement("WBMANDANT");
                         elemWBMANDANT.Value = record.WBMANDANT;
-                        I.Add(elemWBMANDANT);
+                        row.Add(elemWBMANDANT);
 
                         XElement elemWBRWKRS = new XElement("WBRWKRS");
                         elemWBRWKRS.Value = record.WBRWKRS;
-                        I.Add(elemWBRWKRS);
+                        row.Add(elemWBRWKRS);
 
                         XElement elemWBRWLFD = new XElement("WBRWLFD");
                         elemWBRWLFD.Value = record.WBRWLFD;
-                        I.Add(elemWBRWLFD);
+                        row.Add(elemWBRWLFD);
 
                         XElement elemWBWAKZ = new XElement("WBWAKZ");
                         elemWBWAKZ.Value = record.WBWAKZ;
-                        I.Add(elemWBWAKZ);
+                        row.Add(elemWBWAKZ);
 
                         XElement elemWBART = new XElement("WBART");
                         elemWBART.Value = record.WBART;
-                        I.Add(elemWBART);
+                        row.Add(elemWBART);
 
                         XElement elemWBVAR = new XElement("WBVAR");
                         elemWBVAR.Value = record.WBVAR;
-                        I.Add(elemWBVAR);
+                        row.Add(elemWBVAR);
 
                         XElement elemWBCOLORIT = new XElement("WBCOLORIT");
                         elemWBCOLORIT.Value = record.WBCOLORIT;
-                        I.Add(elemWBCOLORIT);
+                        row.Add(elemWBCOLORIT);
 
                         XElement elemWBFARBE = new XElement("WBFARBE");
                         elemWBFARBE.Value = record.WBFARBE;
-                        I.Add(elemWBFARBE);
+                        row.Add(elemWBFARBE);
 
                         XElement elemWBBESCHICH = new XElement("WBBESCHICH");
                         elemWBBESCHICH.Value = record.WBBESCHICH;
-                        I.Add(elemWBBESCHICH);
+                        row.Add(elemWBBESCHICH);
 
                         XElement elemWBZUSTAND = new XElement("WBZUSTAND");
                         elemWBZUSTAND.Value = record.WBZUSTAND;
-                        I.Add(elemWBZUSTAND);
+                        row.Add(elemWBZUSTAND);
 
                         XElement elemWBEINLO = new XElement("WBEINLO");
                         elemWBEINLO.Value = record.WBEINLO;
-                        I.Add(elemWBEINLO);
+                        row.Add(elemWBEINLO);
 
                         XElement elemWBSTK = new XElement("WBSTK");
                         elemWBSTK.Value = record.WBSTK;
-                        I.Add(elemWBSTK);
+                        row.Add(elemWBSTK);
 
                         XElement elemWBMTR = new XElement("WBMTR");
                         elemWBMTR.Value = record.WBMTR;
-                        I.Add(elemWBMTR);
+                        row.Add(elemWBMTR);
 
-                        root.Add(I);
+                        root.Add(row);
                     }
                     // The document text goes out through ToString, indented and without an XML
                     // declaration.

@@ -252,83 +252,83 @@ namespace OBVEZO.DataBase.CE
         /// </summary>
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<GPBST> ListInput, string filep = "", string setguid = "")
         {
-            StreamWriter setData = null;
+            StreamWriter writer = null;
             try
             {
-                String _Path_ = filep;
+                String FilePath = filep;
                 // A blank filep builds the path from setguid, generating a GUID if needed. For
                 // example, setguid "abc" gives "Data\\PhoneDB\\GPBST\\GPBSTabc.xml".
                 if (filep.Trim() == "")
                 {
                     if (setguid.Trim() == "") setguid = System.Guid.NewGuid().ToString();
-                    _Path_ = "Data\\PhoneDB\\GPBST\\GPBST" + setguid + ".xml";
+                    FilePath = "Data\\PhoneDB\\GPBST\\GPBST" + setguid + ".xml";
                 }
                 // Only this default folder is created. A custom filep relies on its folder
                 // existing.
-                String _myDir_ = "Data\\PhoneDB\\GPBST";
-                if (!ISO.DirectoryExists(_myDir_))
+                String folder = "Data\\PhoneDB\\GPBST";
+                if (!ISO.DirectoryExists(folder))
                 {
-                    ISO.CreateDirectory(_myDir_);
+                    ISO.CreateDirectory(folder);
                 }
                 // The existing file is removed before a new one is created, so no bytes from an
                 // older, longer file remain.
-                if (ISO.FileExists(_Path_))
-                    ISO.DeleteFile(_Path_);
-                setData = new StreamWriter(ISO.CreateFile(_Path_));
+                if (ISO.FileExists(FilePath))
+                    ISO.DeleteFile(FilePath);
+                writer = new StreamWriter(ISO.CreateFile(FilePath));
                 XDocument doc = new XDocument();
-                XElement books = new XElement("GPBST");
+                XElement root = new XElement("GPBST");
                 // The root is "ITX" plus the GUID whenever a GUID is known. The prefix keeps the
                 // element name valid when the GUID starts with a digit.
                 if (setguid.Trim() != "")
                 {
-                    books = new XElement("ITX" + setguid);
+                    root = new XElement("ITX" + setguid);
                 }
-                doc.Add(books);
+                doc.Add(root);
 
-                foreach (var dataSet in ListInput)
+                foreach (var record in ListInput)
                 {
-                  XElement book = new XElement("GPBST");             
+                  XElement row = new XElement("GPBST");             
                   XElement Mainkey = new XElement("MAINKEY");
-                  Mainkey.Value = dataSet.MAINKEY;
-                  book.Add(Mainkey);
+                  Mainkey.Value = record.MAINKEY;
+                  row.Add(Mainkey);
                   XElement GPBMANDANT = new XElement("GPBMANDANT");
-                  GPBMANDANT.Value = dataSet.GPBMANDANT;
-                  book.Add(GPBMANDANT);
+                  GPBMANDANT.Value = record.GPBMANDANT;
+                  row.Add(GPBMANDANT);
                   XElement GPBPARTIE = new XElement("GPBPARTIE");
-                  GPBPARTIE.Value = dataSet.GPBPARTIE;
-                  book.Add(GPBPARTIE);
+                  GPBPARTIE.Value = record.GPBPARTIE;
+                  row.Add(GPBPARTIE);
                   XElement GPBPARTIEKZ = new XElement("GPBPARTIEKZ");
-                  GPBPARTIEKZ.Value = dataSet.GPBPARTIEKZ;
-                  book.Add(GPBPARTIEKZ);
+                  GPBPARTIEKZ.Value = record.GPBPARTIEKZ;
+                  row.Add(GPBPARTIEKZ);
                   XElement GPBLO = new XElement("GPBLO");
-                  GPBLO.Value = dataSet.GPBLO;
-                  book.Add(GPBLO);
+                  GPBLO.Value = record.GPBLO;
+                  row.Add(GPBLO);
                   XElement GPBLB = new XElement("GPBLB");
-                  GPBLB.Value = dataSet.GPBLB;
-                  book.Add(GPBLB);
+                  GPBLB.Value = record.GPBLB;
+                  row.Add(GPBLB);
                   XElement GPBART = new XElement("GPBART");
-                  GPBART.Value = dataSet.GPBART;
-                  book.Add(GPBART);
+                  GPBART.Value = record.GPBART;
+                  row.Add(GPBART);
                   XElement GPBVAR = new XElement("GPBVAR");
-                  GPBVAR.Value = dataSet.GPBVAR;
-                  book.Add(GPBVAR);
+                  GPBVAR.Value = record.GPBVAR;
+                  row.Add(GPBVAR);
                   XElement GPBFARBE = new XElement("GPBFARBE");
-                  GPBFARBE.Value = dataSet.GPBFARBE;
-                  book.Add(GPBFARBE);
+                  GPBFARBE.Value = record.GPBFARBE;
+                  row.Add(GPBFARBE);
                   XElement GPBBSTKGG = new XElement("GPBBSTKGG");
-                  GPBBSTKGG.Value = dataSet.GPBBSTKGG;
-                  book.Add(GPBBSTKGG);
-                  books.Add(book);
+                  GPBBSTKGG.Value = record.GPBBSTKGG;
+                  row.Add(GPBBSTKGG);
+                  root.Add(row);
                 }
 
-                setData.Write(doc);
-                setData.Close();
-                setData.Dispose();
+                writer.Write(doc);
+                writer.Close();
+                writer.Dispose();
 
             }
-            catch (Exception err)
+            catch (Exception)
             {
-                if (setData != null) setData.Dispose();
+                if (writer != null) writer.Dispose();
                 throw;
             }
         }

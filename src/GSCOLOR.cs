@@ -172,69 +172,69 @@ namespace OBVEZO.DataBase.CE
         /// </summary>
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<GSCOLOR> ListInput, string filep = "", string setguid = "")
         {
-            StreamWriter setData = null;
+            StreamWriter writer = null;
             try
             {
-                String _Path_ = filep;
+                String FilePath = filep;
                 // With no filep, the name is built from setguid, or from a new GUID if that is
                 // blank. For example, "abc" gives "Data\\PhoneDB\\GSCOLOR\\GSCOLORabc.xml".
                 if (filep.Trim() == "")
                 {
                     if (setguid.Trim() == "") setguid = System.Guid.NewGuid().ToString();
-                    _Path_ = "Data\\PhoneDB\\GSCOLOR\\GSCOLOR" + setguid + ".xml";
+                    FilePath = "Data\\PhoneDB\\GSCOLOR\\GSCOLOR" + setguid + ".xml";
                 }
-                String _myDir_ = "Data\\PhoneDB\\GSCOLOR";
-                if (!ISO.DirectoryExists(_myDir_))
+                String folder = "Data\\PhoneDB\\GSCOLOR";
+                if (!ISO.DirectoryExists(folder))
                 {
-                    ISO.CreateDirectory(_myDir_);
+                    ISO.CreateDirectory(folder);
                 }
                 // The old file is deleted before the new one is written, so the new content fully
                 // replaces it.
-                if (ISO.FileExists(_Path_))
-                    ISO.DeleteFile(_Path_);
-                setData = new StreamWriter(ISO.CreateFile(_Path_));
+                if (ISO.FileExists(FilePath))
+                    ISO.DeleteFile(FilePath);
+                writer = new StreamWriter(ISO.CreateFile(FilePath));
                 XDocument doc = new XDocument();
-                XElement books = new XElement("GSCOLOR");
+                XElement root = new XElement("GSCOLOR");
                 // The "ITX" prefix keeps the root a legal XML name, since GUID text may begin with
                 // a digit.
                 if (setguid.Trim() != "")
                 {
-                    books = new XElement("ITX" + setguid);
+                    root = new XElement("ITX" + setguid);
                 }
-                doc.Add(books);
+                doc.Add(root);
 
-                foreach (var dataSet in ListInput)
+                foreach (var record in ListInput)
                 {
-                  XElement book = new XElement("GSCOLOR");             
+                  XElement row = new XElement("GSCOLOR");             
                   XElement Mainkey = new XElement("MAINKEY");
-                  Mainkey.Value = dataSet.MAINKEY;
-                  book.Add(Mainkey);
+                  Mainkey.Value = record.MAINKEY;
+                  row.Add(Mainkey);
                   XElement GSCMANDANT = new XElement("GSCMANDANT");
-                  GSCMANDANT.Value = dataSet.GSCMANDANT;
-                  book.Add(GSCMANDANT);
+                  GSCMANDANT.Value = record.GSCMANDANT;
+                  row.Add(GSCMANDANT);
                   XElement GSCART = new XElement("GSCART");
-                  GSCART.Value = dataSet.GSCART;
-                  book.Add(GSCART);
+                  GSCART.Value = record.GSCART;
+                  row.Add(GSCART);
                   XElement GSCVAR = new XElement("GSCVAR");
-                  GSCVAR.Value = dataSet.GSCVAR;
-                  book.Add(GSCVAR);
+                  GSCVAR.Value = record.GSCVAR;
+                  row.Add(GSCVAR);
                   XElement GSCFARBE = new XElement("GSCFARBE");
-                  GSCFARBE.Value = dataSet.GSCFARBE;
-                  book.Add(GSCFARBE);
+                  GSCFARBE.Value = record.GSCFARBE;
+                  row.Add(GSCFARBE);
                   XElement GSCBEZ = new XElement("GSCBEZ");
-                  GSCBEZ.Value = dataSet.GSCBEZ;
-                  book.Add(GSCBEZ);
-                  books.Add(book);
+                  GSCBEZ.Value = record.GSCBEZ;
+                  row.Add(GSCBEZ);
+                  root.Add(row);
                 }
 
-                setData.Write(doc);
-                setData.Close();
-                setData.Dispose();
+                writer.Write(doc);
+                writer.Close();
+                writer.Dispose();
 
             }
-            catch (Exception err)
+            catch (Exception)
             {
-                if (setData != null) setData.Dispose();
+                if (writer != null) writer.Dispose();
                 throw;
             }
         }

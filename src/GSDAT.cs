@@ -268,88 +268,88 @@ namespace OBVEZO.DataBase.CE
         /// </summary>
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<GSDAT> ListInput, string filep = "", string setguid = "")
         {
-            StreamWriter setData = null;
+            StreamWriter writer = null;
             try
             {
-                String _Path_ = filep;
+                String FilePath = filep;
                 // A blank filep means the path is built from setguid, with a new GUID if it is
                 // blank. For example, "abc" gives "Data\\PhoneDB\\GSDAT\\GSDATabc.xml".
                 if (filep.Trim() == "")
                 {
                     if (setguid.Trim() == "") setguid = System.Guid.NewGuid().ToString();
-                    _Path_ = "Data\\PhoneDB\\GSDAT\\GSDAT" + setguid + ".xml";
+                    FilePath = "Data\\PhoneDB\\GSDAT\\GSDAT" + setguid + ".xml";
                 }
                 // Only the default folder is ensured here. A caller-supplied filep must point into
                 // an existing folder.
-                String _myDir_ = "Data\\PhoneDB\\GSDAT";
-                if (!ISO.DirectoryExists(_myDir_))
+                String folder = "Data\\PhoneDB\\GSDAT";
+                if (!ISO.DirectoryExists(folder))
                 {
-                    ISO.CreateDirectory(_myDir_);
+                    ISO.CreateDirectory(folder);
                 }
                 // The previous file is deleted first so the newly created file holds only this
                 // document.
-                if (ISO.FileExists(_Path_))
-                    ISO.DeleteFile(_Path_);
-                setData = new StreamWriter(ISO.CreateFile(_Path_));
+                if (ISO.FileExists(FilePath))
+                    ISO.DeleteFile(FilePath);
+                writer = new StreamWriter(ISO.CreateFile(FilePath));
                 XDocument doc = new XDocument();
-                XElement books = new XElement("GSDAT");
+                XElement root = new XElement("GSDAT");
                 // The root becomes "ITX" plus the GUID whenever one is set. The prefix keeps the
                 // name valid if the GUID starts with a digit.
                 if (setguid.Trim() != "")
                 {
-                    books = new XElement("ITX" + setguid);
+                    root = new XElement("ITX" + setguid);
                 }
-                doc.Add(books);
+                doc.Add(root);
 
-                foreach (var dataSet in ListInput)
+                foreach (var record in ListInput)
                 {
                   // Element names equal the property names, and their order follows the column
                   // order above.
-                  XElement book = new XElement("GSDAT");             
+                  XElement row = new XElement("GSDAT");             
                   XElement Mainkey = new XElement("MAINKEY");
-                  Mainkey.Value = dataSet.MAINKEY;
-                  book.Add(Mainkey);
+                  Mainkey.Value = record.MAINKEY;
+                  row.Add(Mainkey);
                   XElement GSMANDANT = new XElement("GSMANDANT");
-                  GSMANDANT.Value = dataSet.GSMANDANT;
-                  book.Add(GSMANDANT);
+                  GSMANDANT.Value = record.GSMANDANT;
+                  row.Add(GSMANDANT);
                   XElement GSART = new XElement("GSART");
-                  GSART.Value = dataSet.GSART;
-                  book.Add(GSART);
+                  GSART.Value = record.GSART;
+                  row.Add(GSART);
                   XElement GSVAR = new XElement("GSVAR");
-                  GSVAR.Value = dataSet.GSVAR;
-                  book.Add(GSVAR);
+                  GSVAR.Value = record.GSVAR;
+                  row.Add(GSVAR);
                   XElement GSHANDLNR = new XElement("GSHANDLNR");
-                  GSHANDLNR.Value = dataSet.GSHANDLNR;
-                  book.Add(GSHANDLNR);
+                  GSHANDLNR.Value = record.GSHANDLNR;
+                  row.Add(GSHANDLNR);
                   XElement GSGARNBEZ = new XElement("GSGARNBEZ");
-                  GSGARNBEZ.Value = dataSet.GSGARNBEZ;
-                  book.Add(GSGARNBEZ);
+                  GSGARNBEZ.Value = record.GSGARNBEZ;
+                  row.Add(GSGARNBEZ);
                   XElement GSNUMART = new XElement("GSNUMART");
-                  GSNUMART.Value = dataSet.GSNUMART;
-                  book.Add(GSNUMART);
+                  GSNUMART.Value = record.GSNUMART;
+                  row.Add(GSNUMART);
                   XElement GSGARNNR = new XElement("GSGARNNR");
-                  GSGARNNR.Value = dataSet.GSGARNNR;
-                  book.Add(GSGARNNR);
+                  GSGARNNR.Value = record.GSGARNNR;
+                  row.Add(GSGARNNR);
                   XElement GSFACH = new XElement("GSFACH");
-                  GSFACH.Value = dataSet.GSFACH;
-                  book.Add(GSFACH);
+                  GSFACH.Value = record.GSFACH;
+                  row.Add(GSFACH);
                   XElement GSRECHNUM = new XElement("GSRECHNUM");
-                  GSRECHNUM.Value = dataSet.GSRECHNUM;
-                  book.Add(GSRECHNUM);
+                  GSRECHNUM.Value = record.GSRECHNUM;
+                  row.Add(GSRECHNUM);
                   XElement GSRECHNR = new XElement("GSRECHNR");
-                  GSRECHNR.Value = dataSet.GSRECHNR;
-                  book.Add(GSRECHNR);
-                  books.Add(book);
+                  GSRECHNR.Value = record.GSRECHNR;
+                  row.Add(GSRECHNR);
+                  root.Add(row);
                 }
 
-                setData.Write(doc);
-                setData.Close();
-                setData.Dispose();
+                writer.Write(doc);
+                writer.Close();
+                writer.Dispose();
 
             }
-            catch (Exception err)
+            catch (Exception)
             {
-                if (setData != null) setData.Dispose();
+                if (writer != null) writer.Dispose();
                 throw;
             }
         }

@@ -342,16 +342,16 @@ namespace OBVEZO.DataBase.CE
 
                 XDocument xDocument = new XDocument();
 
-                XElement xAdapter = new XElement("KDSTAMM");
+                XElement root = new XElement("KDSTAMM");
 
                 // The root is named "ITX" plus the GUID whenever one is set, including the
                 // generated one. It stays "KDSTAMM" only when filep is given and setguid is blank.
                 if (setguid.Trim() != "")
                 {
-                    xAdapter = new XElement("ITX" + setguid);
+                    root = new XElement("ITX" + setguid);
                 }
 
-                xDocument.Add(xAdapter);
+                xDocument.Add(root);
 
                 // A null ListInput throws here and reaches the caller. An empty list still
                 // writes a file holding only the root element.
@@ -360,57 +360,57 @@ namespace OBVEZO.DataBase.CE
 
                     // Child elements follow the property order. PHOTO and the row version are not
                     // written.
-                    XElement xElement = new XElement("KDSTAMM");
+                    XElement row = new XElement("KDSTAMM");
 
                     XElement MAINKEY = new XElement("MAINKEY");
                     MAINKEY.Value = myItem.MAINKEY;
-                    xElement.Add(MAINKEY);
+                    row.Add(MAINKEY);
 
                     XElement KDMANDANT = new XElement("KDMANDANT");
                     KDMANDANT.Value = myItem.KDMANDANT;
-                    xElement.Add(KDMANDANT);
+                    row.Add(KDMANDANT);
 
                     XElement KDKUNDNR = new XElement("KDKUNDNR");
                     KDKUNDNR.Value = myItem.KDKUNDNR;
-                    xElement.Add(KDKUNDNR);
+                    row.Add(KDKUNDNR);
 
                     XElement KDKUNDNA = new XElement("KDKUNDNA");
                     KDKUNDNA.Value = myItem.KDKUNDNA;
-                    xElement.Add(KDKUNDNA);
+                    row.Add(KDKUNDNA);
 
                     XElement KDABCKL = new XElement("KDABCKL");
                     KDABCKL.Value = myItem.KDABCKL;
-                    xElement.Add(KDABCKL);
+                    row.Add(KDABCKL);
 
                     XElement KDNAME1 = new XElement("KDNAME1");
                     KDNAME1.Value = myItem.KDNAME1;
-                    xElement.Add(KDNAME1);
+                    row.Add(KDNAME1);
 
                     XElement KDKNAME = new XElement("KDKNAME");
                     KDKNAME.Value = myItem.KDKNAME;
-                    xElement.Add(KDKNAME);
+                    row.Add(KDKNAME);
 
                     XElement KDNAME2 = new XElement("KDNAME2");
                     KDNAME2.Value = myItem.KDNAME2;
-                    xElement.Add(KDNAME2);
+                    row.Add(KDNAME2);
 
                     XElement KDSTRASSE1 = new XElement("KDSTRASSE1");
                     KDSTRASSE1.Value = myItem.KDSTRASSE1;
-                    xElement.Add(KDSTRASSE1);
+                    row.Add(KDSTRASSE1);
 
                     XElement KDSTRASSE2 = new XElement("KDSTRASSE2");
                     KDSTRASSE2.Value = myItem.KDSTRASSE2;
-                    xElement.Add(KDSTRASSE2);
+                    row.Add(KDSTRASSE2);
 
                     XElement KDTEL = new XElement("KDTEL");
                     KDTEL.Value = myItem.KDTEL;
-                    xElement.Add(KDTEL);
+                    row.Add(KDTEL);
 
                     XElement KDMAILADR = new XElement("KDMAILADR");
                     KDMAILADR.Value = myItem.KDMAILADR;
-                    xElement.Add(KDMAILADR);
+                    row.Add(KDMAILADR);
 
-                    xAdapter.Add(xElement);
+                    root.Add(row);
 
                 }
 
@@ -423,7 +423,7 @@ namespace OBVEZO.DataBase.CE
                 sw.Dispose();
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 if (sw != null) sw.Dispose();
                 throw;

@@ -336,16 +336,16 @@ namespace OBVEZO.DataBase.CE
 
                 XDocument xDocument = new XDocument();
 
-                XElement xAdapter = new XElement("LIEFDAT");
+                XElement root = new XElement("LIEFDAT");
 
                 // The root becomes "ITX" plus the GUID whenever one is set. It is "LIEFDAT" only
                 // for a given filep with a blank setguid.
                 if (setguid.Trim() != "")
                 {
-                    xAdapter = new XElement("ITX" + setguid);
+                    root = new XElement("ITX" + setguid);
                 }
 
-                xDocument.Add(xAdapter);
+                xDocument.Add(root);
 
                 // A null list throws to the caller. An empty list yields a root-only
                 // document.
@@ -353,57 +353,57 @@ namespace OBVEZO.DataBase.CE
                 {
 
                     // Elements follow the property order. PHOTO and the version are left out.
-                    XElement xElement = new XElement("LIEFDAT");
+                    XElement row = new XElement("LIEFDAT");
 
                     XElement MAINKEY = new XElement("MAINKEY");
                     MAINKEY.Value = myItem.MAINKEY;
-                    xElement.Add(MAINKEY);
+                    row.Add(MAINKEY);
 
                     XElement LSMANDANT = new XElement("LSMANDANT");
                     LSMANDANT.Value = myItem.LSMANDANT;
-                    xElement.Add(LSMANDANT);
+                    row.Add(LSMANDANT);
 
                     XElement LSLIEFNR = new XElement("LSLIEFNR");
                     LSLIEFNR.Value = myItem.LSLIEFNR;
-                    xElement.Add(LSLIEFNR);
+                    row.Add(LSLIEFNR);
 
                     XElement LSLIEFNA = new XElement("LSLIEFNA");
                     LSLIEFNA.Value = myItem.LSLIEFNA;
-                    xElement.Add(LSLIEFNA);
+                    row.Add(LSLIEFNA);
 
                     XElement LSNAME1 = new XElement("LSNAME1");
                     LSNAME1.Value = myItem.LSNAME1;
-                    xElement.Add(LSNAME1);
+                    row.Add(LSNAME1);
 
                     XElement LSNAME2 = new XElement("LSNAME2");
                     LSNAME2.Value = myItem.LSNAME2;
-                    xElement.Add(LSNAME2);
+                    row.Add(LSNAME2);
 
                     XElement LSSTRASSE1 = new XElement("LSSTRASSE1");
                     LSSTRASSE1.Value = myItem.LSSTRASSE1;
-                    xElement.Add(LSSTRASSE1);
+                    row.Add(LSSTRASSE1);
 
                     XElement LSLAND = new XElement("LSLAND");
                     LSLAND.Value = myItem.LSLAND;
-                    xElement.Add(LSLAND);
+                    row.Add(LSLAND);
 
                     XElement LSPLZ = new XElement("LSPLZ");
                     LSPLZ.Value = myItem.LSPLZ;
-                    xElement.Add(LSPLZ);
+                    row.Add(LSPLZ);
 
                     XElement LSORT = new XElement("LSORT");
                     LSORT.Value = myItem.LSORT;
-                    xElement.Add(LSORT);
+                    row.Add(LSORT);
 
                     XElement LSTELEX = new XElement("LSTELEX");
                     LSTELEX.Value = myItem.LSTELEX;
-                    xElement.Add(LSTELEX);
+                    row.Add(LSTELEX);
 
                     XElement LSMAILADR = new XElement("LSMAILADR");
                     LSMAILADR.Value = myItem.LSMAILADR;
-                    xElement.Add(LSMAILADR);
+                    row.Add(LSMAILADR);
 
-                    xAdapter.Add(xElement);
+                    root.Add(row);
 
                 }
 
@@ -414,7 +414,7 @@ namespace OBVEZO.DataBase.CE
                 sw.Dispose();
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 if (sw != null) sw.Dispose();
                 throw;

@@ -155,32 +155,32 @@ namespace OBVEZO.DataBase.CE
                 XDocument xDocument = new XDocument();
 
                 // The root is always "PhoneDB", regardless of the batch.
-                XElement xAdapter = new XElement("PhoneDB");
+                XElement root = new XElement("PhoneDB");
 
-                xDocument.Add(xAdapter);
+                xDocument.Add(root);
 
                 foreach (LOGINFO myItem in ListInput)
                 {
 
-                    XElement xElement = new XElement("LOGINFO");
+                    XElement row = new XElement("LOGINFO");
 
                     XElement MAINKEY = new XElement("MAINKEY");
                     MAINKEY.Value = myItem.MAINKEY;
-                    xElement.Add(MAINKEY);
+                    row.Add(MAINKEY);
 
                     XElement TIMESTAMP = new XElement("TIMESTAMP");
                     TIMESTAMP.Value = myItem.TIMESTAMP;
-                    xElement.Add(TIMESTAMP);
+                    row.Add(TIMESTAMP);
 
                     XElement STACK = new XElement("STACK");
                     STACK.Value = myItem.STACK;
-                    xElement.Add(STACK);
+                    row.Add(STACK);
 
                     XElement LOGTEXT = new XElement("LOGTEXT");
                     LOGTEXT.Value = myItem.LOGTEXT;
-                    xElement.Add(LOGTEXT);
+                    row.Add(LOGTEXT);
 
-                    xAdapter.Add(xElement);
+                    root.Add(row);
 
                 }
 
@@ -191,7 +191,7 @@ namespace OBVEZO.DataBase.CE
                 sw.Dispose();
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 if (sw != null) sw.Dispose();
                 throw;

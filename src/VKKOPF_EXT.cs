@@ -49,12 +49,12 @@ namespace OBVEZO.DataBase.CE
         {
             // Every exception inside this block closes the file and is passed on, so the caller
             // learns that the file was not written.
-            StreamWriter sr = null;
+            StreamWriter writer = null;
             try
             {
                 // An explicit filep is used exactly as given, and setguid then only decides the
                 // name of the root element.
-                string s1file = filep;
+                string FilePath = filep;
                 // Without a path the file name is built from setguid, e.g. setguid "abc" gives
                 // Data\PhoneDB\VKKOPF_EXT\VKKOPF_EXTabc.xml.
                 if (filep.Trim() == "")
@@ -63,20 +63,20 @@ namespace OBVEZO.DataBase.CE
                     // its own file; since setguid is then no longer empty, the root element below
                     // is also named "ITX" plus that GUID.
                     if (setguid.Trim() == "") setguid = Guid.NewGuid().ToString();
-                    s1file = @"Data\PhoneDB\VKKOPF_EXT\VKKOPF_EXT" + setguid + ".xml";
+                    FilePath = @"Data\PhoneDB\VKKOPF_EXT\VKKOPF_EXT" + setguid + ".xml";
                 } 
                 // The directory is created whether or not filep points into it, so a
                 // caller-supplied path in another directory must already have its folder.
-                string s2 = @"Data\PhoneDB\VKKOPF_EXT";
-                if (!ISO.DirectoryExists(s2))
+                string folder = @"Data\PhoneDB\VKKOPF_EXT";
+                if (!ISO.DirectoryExists(folder))
                 {
-                    ISO.CreateDirectory(s2);
+                    ISO.CreateDirectory(folder);
                 }
                 // The old file is deleted first so CreateFile starts from an empty file and the
                 // list replaces the earlier content instead of being appended.
-                if (ISO.FileExists(s1file))
-                    ISO.DeleteFile(s1file);
-                sr = new StreamWriter(ISO.CreateFile(s1file));
+                if (ISO.FileExists(FilePath))
+                    ISO.DeleteFile(FilePath);
+                writer = new StreamWriter(ISO.CreateFile(FilePath));
                 XDocument xdoc = new XDocument();
                 XElement root = new XElement("VKKOPF_EXT");
                 // The root is renamed to "ITX" plus setguid, so setguid must only contain
@@ -89,56 +89,56 @@ namespace OBVEZO.DataBase.CE
                 xdoc.Add(root);
                 // One VKKOPF_EXT row element is written per list item in collection order; an
                 // empty list gives a file with only the root element.
-                foreach (VKKOPF_EXT drro in ListInput)
+                foreach (VKKOPF_EXT record in ListInput)
                 {
                     XElement row = new XElement("VKKOPF_EXT");
                     XElement XMAINKEY = new XElement("MAINKEY");
-                    XMAINKEY.Value = drro.MAINKEY;
+                    XMAINKEY.Value = record.MAINKEY;
                     row.Add(XMAINKEY);
                     XElement XVKKMANDANT = new XElement("VKKMANDANT");
                     // Setting XElement.Value to null throws ArgumentNullException, so a null
                     // property in any row ends the whole write through the catch, after the file
                     // was already created.
-                    XVKKMANDANT.Value = drro.VKKMANDANT;
+                    XVKKMANDANT.Value = record.VKKMANDANT;
                     row.Add(XVKKMANDANT);
                     XElement XVKKAUFKRS = new XElement("VKKAUFKRS");
-                    XVKKAUFKRS.Value = drro.VKKAUFKRS;
+                    XVKKAUFKRS.Value = record.VKKAUFKRS;
                     row.Add(XVKKAUFKRS);
                     XElement XVKKAUFLFD = new XElement("VKKAUFLFD");
-                    XVKKAUFLFD.Value = drro.VKKAUFLFD;
+                    XVKKAUFLFD.Value = record.VKKAUFLFD;
                     row.Add(XVKKAUFLFD);
                     XElement XVKKNEUBEN = new XElement("VKKNEUBEN");
-                    XVKKNEUBEN.Value = drro.VKKNEUBEN;
+                    XVKKNEUBEN.Value = record.VKKNEUBEN;
                     row.Add(XVKKNEUBEN);
                     XElement XVKKNEUDAT = new XElement("VKKNEUDAT");
-                    XVKKNEUDAT.Value = drro.VKKNEUDAT;
+                    XVKKNEUDAT.Value = record.VKKNEUDAT;
                     row.Add(XVKKNEUDAT);
                     XElement XVKKKUNDNR = new XElement("VKKKUNDNR");
-                    XVKKKUNDNR.Value = drro.VKKKUNDNR;
+                    XVKKKUNDNR.Value = record.VKKKUNDNR;
                     row.Add(XVKKKUNDNR);
                     XElement XKUNDNAME = new XElement("KUNDNAME");
-                    XKUNDNAME.Value = drro.KUNDNAME;
+                    XKUNDNAME.Value = record.KUNDNAME;
                     row.Add(XKUNDNAME);
                     XElement XVKKVB = new XElement("VKKVB");
-                    XVKKVB.Value = drro.VKKVB;
+                    XVKKVB.Value = record.VKKVB;
                     row.Add(XVKKVB);
                     XElement XVKKAENDZL = new XElement("VKKAENDZL");
-                    XVKKAENDZL.Value = drro.VKKAENDZL;
+                    XVKKAENDZL.Value = record.VKKAENDZL;
                     row.Add(XVKKAENDZL);
                     XElement XVKKSACHBE = new XElement("VKKSACHBE");
-                    XVKKSACHBE.Value = drro.VKKSACHBE;
+                    XVKKSACHBE.Value = record.VKKSACHBE;
                     row.Add(XVKKSACHBE);
                     root.Add(row);
                 }
                 // The document is written as one string at the end, so the file holds no rows
                 // until this point is reached.
-                sr.Write(xdoc);
-                sr.Close();
-                sr.Dispose();
+                writer.Write(xdoc);
+                writer.Close();
+                writer.Dispose();
             }
             catch (Exception)
             {
-                if (sr != null) sr.Dispose();
+                if (writer != null) writer.Dispose();
                 throw;
             }
         }

@@ -78,10 +78,10 @@ namespace OBVEZO.DataBase.CE
         public void ConvertToFile(IsolatedStorageFile ISO, ObservableCollection<VKPOS> ListInput, string filep = "", string setguid = "")
         {
             // As in VKKOPF_EXT, any exception closes the file and is passed on to the caller.
-            StreamWriter sr = null;
+            StreamWriter writer = null;
             try
             {
-                string s1file = filep;
+                string FilePath = filep;
                 // Without filep the file name comes from setguid, e.g. setguid "abc" gives
                 // Data\PhoneDB\VKPOS\VKPOSabc.xml; an explicit filep is used exactly as given.
                 if (filep.Trim() == "")
@@ -89,20 +89,20 @@ namespace OBVEZO.DataBase.CE
                     // A generated GUID also makes the root element name "ITX" plus that GUID,
                     // since setguid is no longer empty afterwards.
                     if (setguid.Trim() == "") setguid = Guid.NewGuid().ToString();
-                    s1file = @"Data\PhoneDB\VKPOS\VKPOS" + setguid + ".xml";
+                    FilePath = @"Data\PhoneDB\VKPOS\VKPOS" + setguid + ".xml";
                 } 
                 // Only this directory is created, so a filep in another folder needs that folder
                 // to exist already.
-                string s2 = @"Data\PhoneDB\VKPOS";
-                if (!ISO.DirectoryExists(s2))
+                string folder = @"Data\PhoneDB\VKPOS";
+                if (!ISO.DirectoryExists(folder))
                 {
-                    ISO.CreateDirectory(s2);
+                    ISO.CreateDirectory(folder);
                 }
                 // Deleting first makes the write a full replacement of the earlier file, not an
                 // append.
-                if (ISO.FileExists(s1file))
-                    ISO.DeleteFile(s1file);
-                sr = new StreamWriter(ISO.CreateFile(s1file));
+                if (ISO.FileExists(FilePath))
+                    ISO.DeleteFile(FilePath);
+                writer = new StreamWriter(ISO.CreateFile(FilePath));
                 XDocument xdoc = new XDocument();
                 XElement root = new XElement("VKPOS");
                 // setguid becomes part of an XML element name, so it may only contain characters
@@ -115,98 +115,98 @@ namespace OBVEZO.DataBase.CE
                 xdoc.Add(root);
                 // One VKPOS row element per item in collection order; an empty list writes only
                 // the root element.
-                foreach (VKPOS drro in ListInput)
+                foreach (VKPOS record in ListInput)
                 {
                     XElement row = new XElement("VKPOS");
                     XElement XMAINKEY = new XElement("MAINKEY");
-                    XMAINKEY.Value = drro.MAINKEY;
+                    XMAINKEY.Value = record.MAINKEY;
                     row.Add(XMAINKEY);
                     XElement XVKPMANDANT = new XElement("VKPMANDANT");
                     // A null value in any property throws when assigned to XElement.Value and
                     // stops the whole write, so every field that is written must be non-null.
-                    XVKPMANDANT.Value = drro.VKPMANDANT;
+                    XVKPMANDANT.Value = record.VKPMANDANT;
                     row.Add(XVKPMANDANT);
                     XElement XVKPAUFKRS = new XElement("VKPAUFKRS");
-                    XVKPAUFKRS.Value = drro.VKPAUFKRS;
+                    XVKPAUFKRS.Value = record.VKPAUFKRS;
                     row.Add(XVKPAUFKRS);
                     XElement XVKPAUFLFD = new XElement("VKPAUFLFD");
-                    XVKPAUFLFD.Value = drro.VKPAUFLFD;
+                    XVKPAUFLFD.Value = record.VKPAUFLFD;
                     row.Add(XVKPAUFLFD);
                     XElement XVKPAUFPOS = new XElement("VKPAUFPOS");
-                    XVKPAUFPOS.Value = drro.VKPAUFPOS;
+                    XVKPAUFPOS.Value = record.VKPAUFPOS;
                     row.Add(XVKPAUFPOS);
                     XElement XVKPNEUDAT = new XElement("VKPNEUDAT");
-                    XVKPNEUDAT.Value = drro.VKPNEUDAT;
+                    XVKPNEUDAT.Value = record.VKPNEUDAT;
                     row.Add(XVKPNEUDAT);
                     XElement XVKPKUNDNR = new XElement("VKPKUNDNR");
-                    XVKPKUNDNR.Value = drro.VKPKUNDNR;
+                    XVKPKUNDNR.Value = record.VKPKUNDNR;
                     row.Add(XVKPKUNDNR);
                     XElement XVKPARTST = new XElement("VKPARTST");
-                    XVKPARTST.Value = drro.VKPARTST;
+                    XVKPARTST.Value = record.VKPARTST;
                     row.Add(XVKPARTST);
                     XElement XVKPKOLL = new XElement("VKPKOLL");
-                    XVKPKOLL.Value = drro.VKPKOLL;
+                    XVKPKOLL.Value = record.VKPKOLL;
                     row.Add(XVKPKOLL);
                     XElement XVKPART = new XElement("VKPART");
-                    XVKPART.Value = drro.VKPART;
+                    XVKPART.Value = record.VKPART;
                     row.Add(XVKPART);
                     XElement XVKPFARBE = new XElement("VKPFARBE");
-                    XVKPFARBE.Value = drro.VKPFARBE;
+                    XVKPFARBE.Value = record.VKPFARBE;
                     row.Add(XVKPFARBE);
                     XElement XVKPMENGE1 = new XElement("VKPMENGE1");
-                    XVKPMENGE1.Value = drro.VKPMENGE1;
+                    XVKPMENGE1.Value = record.VKPMENGE1;
                     // The quantity fields are strings and are written unchanged, with no number
                     // formatting or checks.
                     row.Add(XVKPMENGE1);
                     XElement XVKPMENGE2 = new XElement("VKPMENGE2");
-                    XVKPMENGE2.Value = drro.VKPMENGE2;
+                    XVKPMENGE2.Value = record.VKPMENGE2;
                     row.Add(XVKPMENGE2);
                     XElement XVKPRESERV = new XElement("VKPRESERV");
-                    XVKPRESERV.Value = drro.VKPRESERV;
+                    XVKPRESERV.Value = record.VKPRESERV;
                     row.Add(XVKPRESERV);
                     XElement XVKPZUGET = new XElement("VKPZUGET");
-                    XVKPZUGET.Value = drro.VKPZUGET;
+                    XVKPZUGET.Value = record.VKPZUGET;
                     row.Add(XVKPZUGET);
                     XElement XVKPFREIGE = new XElement("VKPFREIGE");
-                    XVKPFREIGE.Value = drro.VKPFREIGE;
+                    XVKPFREIGE.Value = record.VKPFREIGE;
                     row.Add(XVKPFREIGE);
                     XElement XVKPGAUFBEST = new XElement("VKPGAUFBEST");
-                    XVKPGAUFBEST.Value = drro.VKPGAUFBEST;
+                    XVKPGAUFBEST.Value = record.VKPGAUFBEST;
                     row.Add(XVKPGAUFBEST);
                     XElement XVKPKOMMISS = new XElement("VKPKOMMISS");
-                    XVKPKOMMISS.Value = drro.VKPKOMMISS;
+                    XVKPKOMMISS.Value = record.VKPKOMMISS;
                     row.Add(XVKPKOMMISS);
                     XElement XVKPFAKT = new XElement("VKPFAKT");
-                    XVKPFAKT.Value = drro.VKPFAKT;
+                    XVKPFAKT.Value = record.VKPFAKT;
                     row.Add(XVKPFAKT);
                     XElement XVKPVERS = new XElement("VKPVERS");
-                    XVKPVERS.Value = drro.VKPVERS;
+                    XVKPVERS.Value = record.VKPVERS;
                     row.Add(XVKPVERS);
                     XElement XVKPEINGET = new XElement("VKPEINGET");
-                    XVKPEINGET.Value = drro.VKPEINGET;
+                    XVKPEINGET.Value = record.VKPEINGET;
                     row.Add(XVKPEINGET);
                     XElement XVKPOFFEN = new XElement("VKPOFFEN");
-                    XVKPOFFEN.Value = drro.VKPOFFEN;
+                    XVKPOFFEN.Value = record.VKPOFFEN;
                     row.Add(XVKPOFFEN);
                     XElement XVKPMEEH = new XElement("VKPMEEH");
-                    XVKPMEEH.Value = drro.VKPMEEH;
+                    XVKPMEEH.Value = record.VKPMEEH;
                     row.Add(XVKPMEEH);
                     XElement XVKPLIEFTERM = new XElement("VKPLIEFTERM");
                     // The delivery date is a string and is stored exactly as held in the property,
                     // with no date conversion.
-                    XVKPLIEFTERM.Value = drro.VKPLIEFTERM;
+                    XVKPLIEFTERM.Value = record.VKPLIEFTERM;
                     row.Add(XVKPLIEFTERM);
                     root.Add(row);
                 }
                 // Nothing reaches the file before this call, so an exception in the loop leaves
                 // the file empty.
-                sr.Write(xdoc);
-                sr.Close();
-                sr.Dispose();
+                writer.Write(xdoc);
+                writer.Close();
+                writer.Dispose();
             }
             catch (Exception)
             {
-                if (sr != null) sr.Dispose();
+                if (writer != null) writer.Dispose();
                 throw;
             }
         }

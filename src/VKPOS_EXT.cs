@@ -374,12 +374,12 @@ namespace OBVEZO.DataBase.CE
                     fullpath = "Data\\PhoneDB\\VKPOS_EXT\\VKPOS_EXT" + setguid + ".xml";
  
                 }
-                string DirDir = "Data\\PhoneDB\\VKPOS_EXT";
+                string folder = "Data\\PhoneDB\\VKPOS_EXT";
                 // The fixed directory has to exist before CreateFile, otherwise creating the file
                 // throws.
-                if (!ISO.DirectoryExists(DirDir))
+                if (!ISO.DirectoryExists(folder))
                 {
-                    ISO.CreateDirectory(DirDir);
+                    ISO.CreateDirectory(folder);
                 }
                 // Removes any earlier file at this path first, so the export replaces it instead
                 // of adding to it.
@@ -391,72 +391,72 @@ namespace OBVEZO.DataBase.CE
  
                 // When a guid is set, which is always the case once an empty path has been filled
                 // in, the root element is named "ITX" plus the guid rather than the table name.
-                XElement BigRoot = new System.Xml.Linq.XElement("VKPOS_EXT");
+                XElement root = new XElement("VKPOS_EXT");
                 if (setguid.Trim() != "")
                 {
-                    BigRoot = new XElement("ITX" + setguid);
+                    root = new XElement("ITX" + setguid);
                 }
-                xdoc.Add(BigRoot);
+                xdoc.Add(root);
                 // An empty list yields a document holding only the root element.
                 foreach (VKPOS_EXT itm in ListInput)
                 {
   
-                    XElement XErow = new XElement("VKPOS_EXT");
+                    XElement row = new XElement("VKPOS_EXT");
                     // The MAINKEY element carries the record's key.
-                    XElement XE0 = new XElement("MAINKEY");
-                    XE0.Value = itm.MAINKEY;
-                    XErow.Add(XE0);
-                    XElement XE1 = new XElement("VKPMANDANT");
-                    XE1.Value = itm.VKPMANDANT;
-                    XErow.Add(XE1);
-                    XElement XE2 = new XElement("VKPAUFKRS");
-                    XE2.Value = itm.VKPAUFKRS;
-                    XErow.Add(XE2);
-                    XElement XE3 = new XElement("VKPAUFLFD");
-                    XE3.Value = itm.VKPAUFLFD;
-                    XErow.Add(XE3);
-                    XElement XE4 = new XElement("VKPAUFPOS");
-                    XE4.Value = itm.VKPAUFPOS;
-                    XErow.Add(XE4);
-                    XElement XE5 = new XElement("VKPNEUBEN");
-                    XE5.Value = itm.VKPNEUBEN;
-                    XErow.Add(XE5);
-                    XElement XE6 = new XElement("VKPNEUDAT");
-                    XE6.Value = itm.VKPNEUDAT;
-                    XErow.Add(XE6);
-                    XElement XE7 = new XElement("VKPKUNDNR");
-                    XE7.Value = itm.VKPKUNDNR;
-                    XErow.Add(XE7);
-                    XElement XE8 = new XElement("VKPARTST");
-                    XE8.Value = itm.VKPARTST;
-                    XErow.Add(XE8);
-                    XElement XE9 = new XElement("VKPKOLL");
-                    XE9.Value = itm.VKPKOLL;
-                    XErow.Add(XE9);
-                    XElement XE10 = new XElement("VKPART");
-                    XE10.Value = itm.VKPART;
-                    XErow.Add(XE10);
-                    XElement XE11 = new XElement("VKPFARBE");
-                    XE11.Value = itm.VKPFARBE;
-                    XErow.Add(XE11);
-                    XElement XE12 = new XElement("VKPPREIS");
-                    XE12.Value = itm.VKPPREIS;
-                    XErow.Add(XE12);
-                    XElement XE13 = new XElement("VKPMEEH");
-                    XE13.Value = itm.VKPMEEH;
-                    XErow.Add(XE13);
-                    XElement XE14 = new XElement("VKPLIEFTERM");
-                    XE14.Value = itm.VKPLIEFTERM;
-                    XErow.Add(XE14);
-                    XElement XE15 = new XElement("VKPMENGE1");
-                    XE15.Value = itm.VKPMENGE1;
-                    XErow.Add(XE15);
-                    XElement XE16 = new XElement("VKPPOSWERT");
-                    XE16.Value = itm.VKPPOSWERT;
-                    XErow.Add(XE16);
+                    XElement XMAINKEY = new XElement("MAINKEY");
+                    XMAINKEY.Value = itm.MAINKEY;
+                    row.Add(XMAINKEY);
+                    XElement XVKPMANDANT = new XElement("VKPMANDANT");
+                    XVKPMANDANT.Value = itm.VKPMANDANT;
+                    row.Add(XVKPMANDANT);
+                    XElement XVKPAUFKRS = new XElement("VKPAUFKRS");
+                    XVKPAUFKRS.Value = itm.VKPAUFKRS;
+                    row.Add(XVKPAUFKRS);
+                    XElement XVKPAUFLFD = new XElement("VKPAUFLFD");
+                    XVKPAUFLFD.Value = itm.VKPAUFLFD;
+                    row.Add(XVKPAUFLFD);
+                    XElement XVKPAUFPOS = new XElement("VKPAUFPOS");
+                    XVKPAUFPOS.Value = itm.VKPAUFPOS;
+                    row.Add(XVKPAUFPOS);
+                    XElement XVKPNEUBEN = new XElement("VKPNEUBEN");
+                    XVKPNEUBEN.Value = itm.VKPNEUBEN;
+                    row.Add(XVKPNEUBEN);
+                    XElement XVKPNEUDAT = new XElement("VKPNEUDAT");
+                    XVKPNEUDAT.Value = itm.VKPNEUDAT;
+                    row.Add(XVKPNEUDAT);
+                    XElement XVKPKUNDNR = new XElement("VKPKUNDNR");
+                    XVKPKUNDNR.Value = itm.VKPKUNDNR;
+                    row.Add(XVKPKUNDNR);
+                    XElement XVKPARTST = new XElement("VKPARTST");
+                    XVKPARTST.Value = itm.VKPARTST;
+                    row.Add(XVKPARTST);
+                    XElement XVKPKOLL = new XElement("VKPKOLL");
+                    XVKPKOLL.Value = itm.VKPKOLL;
+                    row.Add(XVKPKOLL);
+                    XElement XVKPART = new XElement("VKPART");
+                    XVKPART.Value = itm.VKPART;
+                    row.Add(XVKPART);
+                    XElement XVKPFARBE = new XElement("VKPFARBE");
+                    XVKPFARBE.Value = itm.VKPFARBE;
+                    row.Add(XVKPFARBE);
+                    XElement XVKPPREIS = new XElement("VKPPREIS");
+                    XVKPPREIS.Value = itm.VKPPREIS;
+                    row.Add(XVKPPREIS);
+                    XElement XVKPMEEH = new XElement("VKPMEEH");
+                    XVKPMEEH.Value = itm.VKPMEEH;
+                    row.Add(XVKPMEEH);
+                    XElement XVKPLIEFTERM = new XElement("VKPLIEFTERM");
+                    XVKPLIEFTERM.Value = itm.VKPLIEFTERM;
+                    row.Add(XVKPLIEFTERM);
+                    XElement XVKPMENGE1 = new XElement("VKPMENGE1");
+                    XVKPMENGE1.Value = itm.VKPMENGE1;
+                    row.Add(XVKPMENGE1);
+                    XElement XVKPPOSWERT = new XElement("VKPPOSWERT");
+                    XVKPPOSWERT.Value = itm.VKPPOSWERT;
+                    row.Add(XVKPPOSWERT);
                     
                  
-                    BigRoot.Add(XErow);
+                    root.Add(row);
                 }
                 // Writing the document through the StreamWriter produces its XML text in one pass,
                 // and closing the writer flushes it to the file.

@@ -242,10 +242,10 @@ namespace OBVEZO.DataBase.CE
                     fullpath = "Data\\PhoneDB\\WAFARBEN\\WAFARBEN" + setguid + ".xml";
  
                 }
-                string DirDir = "Data\\PhoneDB\\WAFARBEN";
-                if (!ISO.DirectoryExists(DirDir))
+                string folder = "Data\\PhoneDB\\WAFARBEN";
+                if (!ISO.DirectoryExists(folder))
                 {
-                    ISO.CreateDirectory(DirDir);
+                    ISO.CreateDirectory(folder);
                 }
                 // Any earlier file at this path is deleted so that the new export replaces it.
                 if (ISO.FileExists(fullpath))
@@ -255,46 +255,46 @@ namespace OBVEZO.DataBase.CE
                 XDocument xdoc = new XDocument();
  
                 // Once a guid is known, the root element is named "ITX" plus the guid.
-                XElement BigRoot = new System.Xml.Linq.XElement("WAFARBEN");
+                XElement root = new XElement("WAFARBEN");
                 if (setguid.Trim() != "")
                 {
-                    BigRoot = new XElement("ITX" + setguid);
+                    root = new XElement("ITX" + setguid);
                 }
-                xdoc.Add(BigRoot);
+                xdoc.Add(root);
                 foreach (WAFARBEN itm in ListInput)
                 {
   
-                    XElement XErow = new XElement("WAFARBEN");
+                    XElement row = new XElement("WAFARBEN");
                     // MAINKEY carries the row's key, and PHOTO is not exported at all.
-                    XElement XE0 = new XElement("MAINKEY");
-                    XE0.Value = itm.MAINKEY;
-                    XErow.Add(XE0);
-                    XElement XE1 = new XElement("WAFMANDANT");
-                    XE1.Value = itm.WAFMANDANT;
-                    XErow.Add(XE1);
-                    XElement XE2 = new XElement("WAFKUNDNR");
-                    XE2.Value = itm.WAFKUNDNR;
-                    XErow.Add(XE2);
-                    XElement XE3 = new XElement("WAFART");
-                    XE3.Value = itm.WAFART;
-                    XErow.Add(XE3);
-                    XElement XE4 = new XElement("WAFVAR");
-                    XE4.Value = itm.WAFVAR;
-                    XErow.Add(XE4);
-                    XElement XE5 = new XElement("WAFZUART");
-                    XE5.Value = itm.WAFZUART;
-                    XErow.Add(XE5);
-                    XElement XE6 = new XElement("WAFZUSATZ");
-                    XE6.Value = itm.WAFZUSATZ;
-                    XErow.Add(XE6);
-                    XElement XE7 = new XElement("WAFCOLORIT");
-                    XE7.Value = itm.WAFCOLORIT;
-                    XErow.Add(XE7);
-                    XElement XE8 = new XElement("WAFBEZ");
-                    XE8.Value = itm.WAFBEZ;
-                    XErow.Add(XE8);
+                    XElement XMAINKEY = new XElement("MAINKEY");
+                    XMAINKEY.Value = itm.MAINKEY;
+                    row.Add(XMAINKEY);
+                    XElement XWAFMANDANT = new XElement("WAFMANDANT");
+                    XWAFMANDANT.Value = itm.WAFMANDANT;
+                    row.Add(XWAFMANDANT);
+                    XElement XWAFKUNDNR = new XElement("WAFKUNDNR");
+                    XWAFKUNDNR.Value = itm.WAFKUNDNR;
+                    row.Add(XWAFKUNDNR);
+                    XElement XWAFART = new XElement("WAFART");
+                    XWAFART.Value = itm.WAFART;
+                    row.Add(XWAFART);
+                    XElement XWAFVAR = new XElement("WAFVAR");
+                    XWAFVAR.Value = itm.WAFVAR;
+                    row.Add(XWAFVAR);
+                    XElement XWAFZUART = new XElement("WAFZUART");
+                    XWAFZUART.Value = itm.WAFZUART;
+                    row.Add(XWAFZUART);
+                    XElement XWAFZUSATZ = new XElement("WAFZUSATZ");
+                    XWAFZUSATZ.Value = itm.WAFZUSATZ;
+                    row.Add(XWAFZUSATZ);
+                    XElement XWAFCOLORIT = new XElement("WAFCOLORIT");
+                    XWAFCOLORIT.Value = itm.WAFCOLORIT;
+                    row.Add(XWAFCOLORIT);
+                    XElement XWAFBEZ = new XElement("WAFBEZ");
+                    XWAFBEZ.Value = itm.WAFBEZ;
+                    row.Add(XWAFBEZ);
                  
-                    BigRoot.Add(XErow);
+                    root.Add(row);
                 }
                 // Closing the writer flushes the XML text to isolated storage.
                 SW.Write(xdoc);

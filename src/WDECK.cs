@@ -455,98 +455,98 @@ namespace OBVEZO.DataBase.CE
                 }
 
                 xdo.Add(xroot);
-                foreach (WDECK clNum in ListInput)
+                foreach (WDECK record in ListInput)
                 {
                     // records
                     XElement xrec = new XElement("WDECK");
 
                     // MAINKEY carries the row's key.
                     XElement MAINKEY = new XElement("MAINKEY");
-                    MAINKEY.Value = clNum.MAINKEY;
+                    MAINKEY.Value = record.MAINKEY;
                     xrec.Add(MAINKEY);
 
                     XElement _WDMANDANT = new XElement("WDMANDANT");
-                    _WDMANDANT.Value = clNum.WDMANDANT;
+                    _WDMANDANT.Value = record.WDMANDANT;
                     xrec.Add(_WDMANDANT);
 
                     XElement _WDSA = new XElement("WDSA");
-                    _WDSA.Value = clNum.WDSA;
+                    _WDSA.Value = record.WDSA;
                     xrec.Add(_WDSA);
 
                     XElement _WDAUFKRS = new XElement("WDAUFKRS");
-                    _WDAUFKRS.Value = clNum.WDAUFKRS;
+                    _WDAUFKRS.Value = record.WDAUFKRS;
                     xrec.Add(_WDAUFKRS);
 
                     XElement _WDAUFLFD = new XElement("WDAUFLFD");
-                    _WDAUFLFD.Value = clNum.WDAUFLFD;
+                    _WDAUFLFD.Value = record.WDAUFLFD;
                     xrec.Add(_WDAUFLFD);
 
                     XElement _WDAUFPOS = new XElement("WDAUFPOS");
-                    _WDAUFPOS.Value = clNum.WDAUFPOS;
+                    _WDAUFPOS.Value = record.WDAUFPOS;
                     xrec.Add(_WDAUFPOS);
 
                     XElement _WDTYP = new XElement("WDTYP");
-                    _WDTYP.Value = clNum.WDTYP;
+                    _WDTYP.Value = record.WDTYP;
                     xrec.Add(_WDTYP);
 
                     XElement _WDUPOS = new XElement("WDUPOS");
-                    _WDUPOS.Value = clNum.WDUPOS;
+                    _WDUPOS.Value = record.WDUPOS;
                     xrec.Add(_WDUPOS);
 
                     XElement _WDWAKZ = new XElement("WDWAKZ");
-                    _WDWAKZ.Value = clNum.WDWAKZ;
+                    _WDWAKZ.Value = record.WDWAKZ;
                     xrec.Add(_WDWAKZ);
 
                     XElement _WDART = new XElement("WDART");
-                    _WDART.Value = clNum.WDART;
+                    _WDART.Value = record.WDART;
                     xrec.Add(_WDART);
 
                     XElement _WDDESS = new XElement("WDDESS");
-                    _WDDESS.Value = clNum.WDDESS;
+                    _WDDESS.Value = record.WDDESS;
                     xrec.Add(_WDDESS);
 
                     XElement _WDCOLORIT = new XElement("WDCOLORIT");
-                    _WDCOLORIT.Value = clNum.WDCOLORIT;
+                    _WDCOLORIT.Value = record.WDCOLORIT;
                     xrec.Add(_WDCOLORIT);
 
                     XElement _WDFARBE = new XElement("WDFARBE");
-                    _WDFARBE.Value = clNum.WDFARBE;
+                    _WDFARBE.Value = record.WDFARBE;
                     xrec.Add(_WDFARBE);
 
                     XElement _WDBESCHICH = new XElement("WDBESCHICH");
-                    _WDBESCHICH.Value = clNum.WDBESCHICH;
+                    _WDBESCHICH.Value = record.WDBESCHICH;
                     xrec.Add(_WDBESCHICH);
 
                     XElement _WDVAR = new XElement("WDVAR");
-                    _WDVAR.Value = clNum.WDVAR;
+                    _WDVAR.Value = record.WDVAR;
                     xrec.Add(_WDVAR);
 
                     XElement _WDDAT = new XElement("WDDAT");
-                    _WDDAT.Value = clNum.WDDAT;
+                    _WDDAT.Value = record.WDDAT;
                     xrec.Add(_WDDAT);
 
                     XElement _WDLO = new XElement("WDLO");
-                    _WDLO.Value = clNum.WDLO;
+                    _WDLO.Value = record.WDLO;
                     xrec.Add(_WDLO);
 
                     XElement _WDBEDARF = new XElement("WDBEDARF");
-                    _WDBEDARF.Value = clNum.WDBEDARF;
+                    _WDBEDARF.Value = record.WDBEDARF;
                     xrec.Add(_WDBEDARF);
 
                     XElement _WDZUGET = new XElement("WDZUGET");
-                    _WDZUGET.Value = clNum.WDZUGET;
+                    _WDZUGET.Value = record.WDZUGET;
                     xrec.Add(_WDZUGET);
 
                     XElement _WDRESERV = new XElement("WDRESERV");
-                    _WDRESERV.Value = clNum.WDRESERV;
+                    _WDRESERV.Value = record.WDRESERV;
                     xrec.Add(_WDRESERV);
 
                     XElement _WDPRART = new XElement("WDPRART");
-                    _WDPRART.Value = clNum.WDPRART;
+                    _WDPRART.Value = record.WDPRART;
                     xrec.Add(_WDPRART);
 
                     XElement _WDPRVAR = new XElement("WDPRVAR");
-                    _WDPRVAR.Value = clNum.WDPRVAR;
+                    _WDPRVAR.Value = record.WDPRVAR;
                     xrec.Add(_WDPRVAR);
                     // add record to the document
                     xroot.Add(xrec);
@@ -559,7 +559,7 @@ namespace OBVEZO.DataBase.CE
                 isostm.Dispose();
 
             }
-            catch (Exception ex88) { if (isostm != null) isostm.Dispose(); throw; }
+            catch (Exception) { if (isostm != null) isostm.Dispose(); throw; }
         }
         #endregion
 

@@ -162,30 +162,30 @@ namespace OBVEZO.DataBase.CE
                 }
 
                 xdo.Add(xroot);
-                foreach (WPMENU clNum in ListInput)
+                foreach (WPMENU record in ListInput)
                 {
                     // records
                     XElement xrec = new XElement("WPMENU");
 
                     // MAINKEY carries the menu key.
                     XElement MAINKEY = new XElement("MAINKEY");
-                    MAINKEY.Value = clNum.MAINKEY;
+                    MAINKEY.Value = record.MAINKEY;
                     xrec.Add(MAINKEY);
 
-                    XElement _WPMENU = new XElement("MENUID");
-                    _WPMENU.Value = clNum.MENUID;
-                    xrec.Add(_WPMENU);
+                    XElement _MENUID = new XElement("MENUID");
+                    _MENUID.Value = record.MENUID;
+                    xrec.Add(_MENUID);
 
                     XElement _MENUNAME = new XElement("MENUNAME");
-                    _MENUNAME.Value = clNum.MENUNAME;
+                    _MENUNAME.Value = record.MENUNAME;
                     xrec.Add(_MENUNAME);
 
                     XElement _MENUTAG = new XElement("MENUTAG");
-                    _MENUTAG.Value = clNum.MENUTAG;
+                    _MENUTAG.Value = record.MENUTAG;
                     xrec.Add(_MENUTAG);
 
                     XElement _MENUPAGE = new XElement("MENUPAGE");
-                    _MENUPAGE.Value = clNum.MENUPAGE;
+                    _MENUPAGE.Value = record.MENUPAGE;
                     xrec.Add(_MENUPAGE);
 
                     // add record to the document
@@ -197,7 +197,7 @@ namespace OBVEZO.DataBase.CE
                 isostm.Dispose();
 
             }
-            catch (Exception ex88) { if (isostm != null) isostm.Dispose(); throw; }
+            catch (Exception) { if (isostm != null) isostm.Dispose(); throw; }
         }
         #endregion
 

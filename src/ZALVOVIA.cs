@@ -513,37 +513,37 @@ namespace OBVEZO.DataBase.CE
                     ISO.DeleteFile(file);
                 savefile = new StreamWriter(ISO.CreateFile(file));
                 XDocument xDocument = new XDocument();
-                XElement xElement = new XElement("VAKOLL");
+                XElement root = new XElement("VAKOLL");
                 // The root is named VAKOLL only when a path is passed and setguid is blank.
                 // Otherwise it is DALDANEX followed by the GUID.
                 if (setguid.Trim() != "")
                 {
-                    xElement = new XElement("DALDANEX"+setguid);
+                    root = new XElement("DALDANEX"+setguid);
                 }
-                xDocument.Add(xElement);
+                xDocument.Add(root);
 
                 // Each record becomes one VAKOLL child element. An empty ListInput still writes a
                 // file holding only the root.
                 foreach (var item in ListInput)
                 {
-                    XElement temp = new XElement("VAKOLL");
-                    XElement temp1 = new XElement("MAINKEY");
-                    temp1.Value = item.MAINKEY;
-                    temp.Add(temp1);
+                    XElement row = new XElement("VAKOLL");
+                    XElement MAINKEY = new XElement("MAINKEY");
+                    MAINKEY.Value = item.MAINKEY;
+                    row.Add(MAINKEY);
 
-                    XElement temp2 = new XElement("VAKMANDANT");
-                    temp2.Value =item.VAKMANDANT;
-                    temp.Add(temp2);
+                    XElement VAKMANDANT = new XElement("VAKMANDANT");
+                    VAKMANDANT.Value =item.VAKMANDANT;
+                    row.Add(VAKMANDANT);
 
-                    XElement temp3 = new XElement("VAKKOLL");
-                    temp3.Value = item.VAKKOLL;
-                    temp.Add(temp3);
+                    XElement VAKKOLL = new XElement("VAKKOLL");
+                    VAKKOLL.Value = item.VAKKOLL;
+                    row.Add(VAKKOLL);
 
-                    XElement temp4 = new XElement("VAKBEZ");
-                    temp4.Value = item.VAKBEZ;
-                    temp.Add(temp4);
+                    XElement VAKBEZ = new XElement("VAKBEZ");
+                    VAKBEZ.Value = item.VAKBEZ;
+                    row.Add(VAKBEZ);
                                     
-                    xElement.Add(temp);
+                    root.Add(row);
                 }
 
                 // StreamWriter.Write(object) writes the document's ToString form.
