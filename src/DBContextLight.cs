@@ -290,7 +290,6 @@ namespace OBVEZO.DataBase.CE
         {
             get
             {
-                String Url = String.Format("/Data/Images/{0}", "YES");
                 if (!PHOTO.Contains("http://"))
                     return String.Format("/Data/Images/{0}", PHOTO);
                 else

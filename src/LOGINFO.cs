@@ -198,7 +198,7 @@ namespace OBVEZO.DataBase.CE
             }
         }
 
-        #region IPropertyChanged Members
+        #region INotifyPropertyChanged Members
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -274,21 +274,21 @@ namespace OBVEZO.DataBase.CE
             get
             {
                 // Looks for <Photo>.jpg in the pictures folder of isolated storage.
-                var nixbild = string.Format("Data/PhoneDB/Pictures/{0}.jpg", this.Photo);
-                var bimbImage = new BitmapImage();
+                var photouri = string.Format("Data/PhoneDB/Pictures/{0}.jpg", this.Photo);
+                var image = new BitmapImage();
 
                 var appStorage = IsolatedStorageFile.GetUserStoreForApplication();
-                // check for Photo , else use nixbild
+                // check for Photo , else use YES.jpg
 
-                if (!appStorage.FileExists(nixbild))
-                    nixbild = string.Format("Data/PhoneDB/Pictures/{0}.jpg", "YES");
+                if (!appStorage.FileExists(photouri))
+                    photouri = string.Format("Data/PhoneDB/Pictures/{0}.jpg", "YES");
 
-                using (var fileStream = appStorage.OpenFile(nixbild, FileMode.Open, FileAccess.Read))
+                using (var fileStream = appStorage.OpenFile(photouri, FileMode.Open, FileAccess.Read))
                 {
-                    bimbImage.SetSource(fileStream);
+                    image.SetSource(fileStream);
                 }
 
-                return bimbImage;
+                return image;
             }
         }
 

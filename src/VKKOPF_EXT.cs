@@ -432,7 +432,6 @@ namespace OBVEZO.DataBase.CE
         {
             get
             {
-                string NoPhoto = string.Format("/Data/Images/{0}", "YES");
                 if (!Photo.Contains("http://"))
                 {
                     return string.Format("/Data/Images/{0}", Photo);
@@ -451,14 +450,14 @@ namespace OBVEZO.DataBase.CE
             {
                 // Example: Photo "A1" gives Data/PhoneDB/Pictures/A1.jpg; if that file does not
                 // exist, YES.jpg is used instead, and OpenFile throws if that one is missing too.
-                string NoPhoto = string.Format(@"Data/PhoneDB/Pictures/{0}.jpg", Photo);
+                string photouri = string.Format(@"Data/PhoneDB/Pictures/{0}.jpg", Photo);
                 BitmapImage bi = new BitmapImage();
                 // Every read of this property opens the user store again, so bindings that read it
                 // often repeat the file lookups.
                 IsolatedStorageFile ISO = IsolatedStorageFile.GetUserStoreForApplication();
-                if (!ISO.FileExists(NoPhoto))
-                    NoPhoto = string.Format("Data/PhoneDB/Pictures/{0}.jpg", "YES");
-                using (var isoStream = ISO.OpenFile(NoPhoto, FileMode.Open, FileAccess.Read))
+                if (!ISO.FileExists(photouri))
+                    photouri = string.Format("Data/PhoneDB/Pictures/{0}.jpg", "YES");
+                using (var isoStream = ISO.OpenFile(photouri, FileMode.Open, FileAccess.Read))
                 {
                     bi.SetSource(isoStream);
                 }

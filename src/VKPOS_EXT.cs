@@ -526,7 +526,6 @@ namespace OBVEZO.DataBase.CE
         {
             get
             {
-                string src = string.Format("/Data/Images/{0}", "YES");
                 if (!this.Photo.Contains("http://"))
                 {
                     return string.Format("/Data/Images/{0}", this.Photo);
@@ -541,14 +540,14 @@ namespace OBVEZO.DataBase.CE
             {
                 // The picture is looked up as <Photo>.jpg under Data/PhoneDB/Pictures, and the
                 // "YES" picture is used when that file does not exist.
-                string _Photo2 = string.Format("Data/PhoneDB/Pictures/{0}.jpg", this.Photo);
+                string photouri = string.Format("Data/PhoneDB/Pictures/{0}.jpg", this.Photo);
                 BitmapImage image = new BitmapImage();
                 IsolatedStorageFile myIsolatedStorage = IsolatedStorageFile.GetUserStoreForApplication();
-                if (!myIsolatedStorage.FileExists(_Photo2))
-                    _Photo2 = string.Format("Data/PhoneDB/Pictures/{0}.jpg", "YES");
+                if (!myIsolatedStorage.FileExists(photouri))
+                    photouri = string.Format("Data/PhoneDB/Pictures/{0}.jpg", "YES");
 
                 // Opening the stream for reading throws if the fallback file is missing as well.
-                using (IsolatedStorageFileStream fileStream = myIsolatedStorage.OpenFile(_Photo2, FileMode.Open, FileAccess.Read))
+                using (IsolatedStorageFileStream fileStream = myIsolatedStorage.OpenFile(photouri, FileMode.Open, FileAccess.Read))
                 {
                     image.SetSource(fileStream);
                 }
