@@ -54,10 +54,10 @@ namespace OBVEZO.DataBase.CE
             {
                 // ToList runs the query to completion, so the mapper gets an in-memory list rather
                 // than a query that is still tied to the source context.
-                var liste = (from m in DBSQL.WPMENU
+                var listeWPMENU = (from m in DBSQL.WPMENU
                              select m).ToList();
 
-                DBMapper.MapWPMENU(liste, true);
+                DBMapper.MapWPMENU(listeWPMENU, true);
 
                 var listeABAUFM = (from m in DBSQL.ABAUFM
                          select m).ToList();
@@ -141,10 +141,6 @@ namespace OBVEZO.DataBase.CE
                 DBMapper.MapVAKOLL(listeVAKOLL, true);
 
 
-            }
-            catch (Exception)
-            {
-                throw;
             }
             finally
             {
