@@ -17,7 +17,7 @@ namespace OBVEZO.DataBase.CE
         /// column. MAINKEY is the key, and a hidden version column tracks row changes.
         /// </summary>
         [Table(Name = "WASTAMM")]
-        public class WASTAMM : OBVEZO.DataBase.CE.TBBASE
+        public class WASTAMM : TBBASE
         {
             #region private members  
             /// <summary>
@@ -541,7 +541,7 @@ namespace OBVEZO.DataBase.CE
         /// primary key and a version column.
         /// </summary>
         [Table(Name = "WBDAT")]
-        public class WBDAT : OBVEZO.DataBase.CE.TBBASE
+        public class WBDAT : TBBASE
         {
             #region private members
             /// <summary>
