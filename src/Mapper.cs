@@ -52,8 +52,8 @@ namespace OBVEZO.DataBase.CE
                 XDocument xdoc;
                 // DTDs are skipped and the resolver is null, so the load never fetches external
                 // entities or documents. Malformed XML still throws here, before any database work
-                // is done, and the using block closes the file. The stream is closed as soon as the
-                // document is in memory, so the file is not held open during the merge that follows.
+                // is done. The using block closes the file as soon as the document is in memory, so
+                // the file is not held open during the merge that follows.
                 using (StreamReader rstream = new StreamReader(fs.OpenFile(file, FileMode.Open, FileAccess.Read)))
                     xdoc = XDocument.Load(XmlReader.Create(rstream, new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null }));
                 // Parsing and merging happen only after the reader is released. If the merge
@@ -178,23 +178,23 @@ namespace OBVEZO.DataBase.CE
         /// </summary>
         public List<VAART> MapVAART(XElement table, Boolean mergedb)
         {
-            IEnumerable<VAART> rows = from row in table.Elements()
+            IEnumerable<VAART> rows = from item3 in table.Elements()
                                       select new VAART
                                       {
                                           // Casting a missing XElement to String gives null, not an
                                           // exception. A row that lacks a column element is kept
                                           // with that field null, MAINKEY included.
-                                          MAINKEY = (String)row.Element("MAINKEY"),
-                                          VAAMANDANT = (String)row.Element("VAAMANDANT"),
-                                          VAAKOLL = (String)row.Element("VAAKOLL"),
-                                          VAAART = (String)row.Element("VAAART"),
-                                          VAABEZ = (String)row.Element("VAABEZ"),
-                                          VAAMEBRT = (String)row.Element("VAAMEBRT"),
-                                          VAABRTVON = (String)row.Element("VAABRTVON"),
-                                          VAADART = (String)row.Element("VAADART"),
-                                          VAADVAR = (String)row.Element("VAADVAR"),
-                                          VAAARTST = (String)row.Element("VAAARTST"),
-                                          PHOTO = (String)row.Element("PHOTO"),
+                                          MAINKEY = (String)item3.Element("MAINKEY"),
+                                          VAAMANDANT = (String)item3.Element("VAAMANDANT"),
+                                          VAAKOLL = (String)item3.Element("VAAKOLL"),
+                                          VAAART = (String)item3.Element("VAAART"),
+                                          VAABEZ = (String)item3.Element("VAABEZ"),
+                                          VAAMEBRT = (String)item3.Element("VAAMEBRT"),
+                                          VAABRTVON = (String)item3.Element("VAABRTVON"),
+                                          VAADART = (String)item3.Element("VAADART"),
+                                          VAADVAR = (String)item3.Element("VAADVAR"),
+                                          VAAARTST = (String)item3.Element("VAAARTST"),
+                                          PHOTO = (String)item3.Element("PHOTO"),
 
                                       };
             // ToList runs the query once, so the batches below work on a fixed list. Re-reading
@@ -208,16 +208,16 @@ namespace OBVEZO.DataBase.CE
 
         public List<VAKOLL> MapVAKOLL(XElement table, Boolean mergedb)
         {
-            IEnumerable<VAKOLL> rows = from row in table.Elements()
+            IEnumerable<VAKOLL> rows = from item3 in table.Elements()
                                        select new VAKOLL
                                        {
-                                           MAINKEY = (String)row.Element("MAINKEY"),
-                                           VAKMANDANT = (String)row.Element("VAKMANDANT"),
-                                           VAKKOLL = (String)row.Element("VAKKOLL"),
-                                           VAKBEZ = (String)row.Element("VAKBEZ"),
+                                           MAINKEY = (String)item3.Element("MAINKEY"),
+                                           VAKMANDANT = (String)item3.Element("VAKMANDANT"),
+                                           VAKKOLL = (String)item3.Element("VAKKOLL"),
+                                           VAKBEZ = (String)item3.Element("VAKBEZ"),
 
 
-                                           PHOTO = (String)row.Element("PHOTO"),
+                                           PHOTO = (String)item3.Element("PHOTO"),
 
                                        };
             List<VAKOLL> Result = rows.ToList();
@@ -227,19 +227,19 @@ namespace OBVEZO.DataBase.CE
 
         public List<VKKOPF> MapVKKOPF(XElement table, Boolean mergedb)
         {
-            IEnumerable<VKKOPF> rows = from row in table.Elements()
+            IEnumerable<VKKOPF> rows = from item3 in table.Elements()
                                        select new VKKOPF
                                        {
-                                           MAINKEY = (String)row.Element("MAINKEY"),
-                                           VKKMANDANT = (String)row.Element("VKKMANDANT"),
-                                           VKKAUFKRS = (String)row.Element("VKKAUFKRS"),
-                                           VKKAUFLFD = (String)row.Element("VKKAUFLFD"),
-                                           VKKNEUDAT = (String)row.Element("VKKNEUDAT"),
-                                           VKKKUNDNR = (String)row.Element("VKKKUNDNR"),
-                                           VKKSACHBE = (String)row.Element("VKKSACHBE"),
+                                           MAINKEY = (String)item3.Element("MAINKEY"),
+                                           VKKMANDANT = (String)item3.Element("VKKMANDANT"),
+                                           VKKAUFKRS = (String)item3.Element("VKKAUFKRS"),
+                                           VKKAUFLFD = (String)item3.Element("VKKAUFLFD"),
+                                           VKKNEUDAT = (String)item3.Element("VKKNEUDAT"),
+                                           VKKKUNDNR = (String)item3.Element("VKKKUNDNR"),
+                                           VKKSACHBE = (String)item3.Element("VKKSACHBE"),
 
 
-                                           PHOTO = (String)row.Element("PHOTO")
+                                           PHOTO = (String)item3.Element("PHOTO")
                                          
                                        };
             List<VKKOPF> Result = rows.ToList();
@@ -253,21 +253,21 @@ namespace OBVEZO.DataBase.CE
         /// </summary>
         private List<VKKOPF_EXT> MapVKKOPF_EXT(XElement table, Boolean mergedb)
         {
-            IEnumerable<VKKOPF_EXT> rows = from row in table.Elements()
+            IEnumerable<VKKOPF_EXT> rows = from item3 in table.Elements()
                                            select new VKKOPF_EXT
                                            {
-                                               MAINKEY = (String)row.Element("MAINKEY"),
-                                               VKKMANDANT = (String)row.Element("VKKMANDANT"),
-                                               VKKAUFKRS = (String)row.Element("VKKAUFKRS"),
-                                               VKKAUFLFD = (String)row.Element("VKKAUFLFD"),
-                                               VKKNEUBEN = (String)row.Element("VKKNEUBEN"),
-                                               VKKNEUDAT = (String)row.Element("VKKNEUDAT"),
-                                               VKKKUNDNR = (String)row.Element("VKKKUNDNR"),
-                                               KUNDNAME = (String)row.Element("KUNDNAME"),
-                                               VKKVB = (String)row.Element("VKKVB"),
-                                               VKKAENDZL = (String)row.Element("VKKAENDZL"),
-                                               VKKSACHBE = (String)row.Element("VKKSACHBE"),
-                                               Photo = (String)row.Element("Photo")
+                                               MAINKEY = (String)item3.Element("MAINKEY"),
+                                               VKKMANDANT = (String)item3.Element("VKKMANDANT"),
+                                               VKKAUFKRS = (String)item3.Element("VKKAUFKRS"),
+                                               VKKAUFLFD = (String)item3.Element("VKKAUFLFD"),
+                                               VKKNEUBEN = (String)item3.Element("VKKNEUBEN"),
+                                               VKKNEUDAT = (String)item3.Element("VKKNEUDAT"),
+                                               VKKKUNDNR = (String)item3.Element("VKKKUNDNR"),
+                                               KUNDNAME = (String)item3.Element("KUNDNAME"),
+                                               VKKVB = (String)item3.Element("VKKVB"),
+                                               VKKAENDZL = (String)item3.Element("VKKAENDZL"),
+                                               VKKSACHBE = (String)item3.Element("VKKSACHBE"),
+                                               Photo = (String)item3.Element("Photo")
                                            };
             List<VKKOPF_EXT> Result = rows.ToList();
             if (mergedb)
@@ -290,21 +290,21 @@ namespace OBVEZO.DataBase.CE
 
         public List<WAFARBEN> MapWAFARBEN(XElement table, Boolean mergedb)
         {
-            IEnumerable<WAFARBEN> rows = from row in table.Elements()
+            IEnumerable<WAFARBEN> rows = from item3 in table.Elements()
                                          select new WAFARBEN
                                          {
-                                             MAINKEY = (String)row.Element("MAINKEY"),
-                                             WAFMANDANT = (String)row.Element("WAFMANDANT"),
-                                             WAFKUNDNR = (String)row.Element("WAFKUNDNR"),
-                                             WAFART = (String)row.Element("WAFART"),
-                                             WAFVAR = (String)row.Element("WAFVAR"),
-                                             WAFZUART = (String)row.Element("WAFZUART"),
-                                             WAFZUSATZ = (String)row.Element("WAFZUSATZ"),
-                                             WAFCOLORIT = (String)row.Element("WAFCOLORIT"),
-                                             WAFBEZ = (String)row.Element("WAFBEZ"),
+                                             MAINKEY = (String)item3.Element("MAINKEY"),
+                                             WAFMANDANT = (String)item3.Element("WAFMANDANT"),
+                                             WAFKUNDNR = (String)item3.Element("WAFKUNDNR"),
+                                             WAFART = (String)item3.Element("WAFART"),
+                                             WAFVAR = (String)item3.Element("WAFVAR"),
+                                             WAFZUART = (String)item3.Element("WAFZUART"),
+                                             WAFZUSATZ = (String)item3.Element("WAFZUSATZ"),
+                                             WAFCOLORIT = (String)item3.Element("WAFCOLORIT"),
+                                             WAFBEZ = (String)item3.Element("WAFBEZ"),
 
 
-                                             PHOTO = (String)row.Element("PHOTO")
+                                             PHOTO = (String)item3.Element("PHOTO")
                                            
                                          };
             List<WAFARBEN> Result = rows.ToList();
@@ -314,19 +314,19 @@ namespace OBVEZO.DataBase.CE
 
         public List<VAFARBEN> MapVAFARBEN(XElement table, Boolean mergedb)
         {
-            IEnumerable<VAFARBEN> rows = from row in table.Elements()
+            IEnumerable<VAFARBEN> rows = from item3 in table.Elements()
                                          select new VAFARBEN
                                          {
-                                             MAINKEY = (String)row.Element("MAINKEY"),
-                                             VAFMANDANT = (String)row.Element("VAFMANDANT"),
-                                             VAFKOLL = (String)row.Element("VAFKOLL"),
-                                             VAFART = (String)row.Element("VAFART"),
-                                             VAFFARBE = (String)row.Element("VAFFARBE"),
-                                             VAFBEZ = (String)row.Element("VAFBEZ"),
-                                             VAFFFARBE = (String)row.Element("VAFFFARBE"),
-                                             VAFCOLORIT = (String)row.Element("VAFCOLORIT"),
-                                             VAFBESCHICH = (String)row.Element("VAFBESCHICH"),
-                                             PHOTO = (String)row.Element("PHOTO")
+                                             MAINKEY = (String)item3.Element("MAINKEY"),
+                                             VAFMANDANT = (String)item3.Element("VAFMANDANT"),
+                                             VAFKOLL = (String)item3.Element("VAFKOLL"),
+                                             VAFART = (String)item3.Element("VAFART"),
+                                             VAFFARBE = (String)item3.Element("VAFFARBE"),
+                                             VAFBEZ = (String)item3.Element("VAFBEZ"),
+                                             VAFFFARBE = (String)item3.Element("VAFFFARBE"),
+                                             VAFCOLORIT = (String)item3.Element("VAFCOLORIT"),
+                                             VAFBESCHICH = (String)item3.Element("VAFBESCHICH"),
+                                             PHOTO = (String)item3.Element("PHOTO")
                                            
                                          };
             List<VAFARBEN> Result = rows.ToList();
@@ -336,29 +336,29 @@ namespace OBVEZO.DataBase.CE
 
         public List<WASTAMM> MapWASTAMM(XElement table, Boolean mergedb)
         {
-            IEnumerable<WASTAMM> rows = from row in table.Elements()
+            IEnumerable<WASTAMM> rows = from item3 in table.Elements()
                                         select new WASTAMM
                                         {
-                                            MAINKEY = (String)row.Element("MAINKEY"),
-                                            WAMANDANT = (String)row.Element("WAMANDANT"),
-                                            WAART = (String)row.Element("WAART"),
-                                            WAVAR = (String)row.Element("WAVAR"),
-                                            WANEUB = (String)row.Element("WANEUB"),
-                                            WANEUD = (String)row.Element("WANEUD"),
-                                            WABEZ = (String)row.Element("WABEZ"),
-                                            WAFDDIM = (String)row.Element("WAFDDIM"),
-                                            WARGRQM = (String)row.Element("WARGRQM"),
-                                            WABIND = (String)row.Element("WABIND"),
-                                            WAFBEM = (String)row.Element("WAFBEM"),
-                                            WAFBRTL = (String)row.Element("WAFBRTL"),
-                                            WAFGRQM = (String)row.Element("WAFGRQM"),
-                                            WAFFDDIK = (String)row.Element("WAFFDDIK"),
-                                            WAFFDDIS = (String)row.Element("WAFFDDIS"),
-                                            WADART = (String)row.Element("WADART"),
-                                            WADVAR = (String)row.Element("WADVAR"),
-                                            WAFILLER2 = (String)row.Element("WAFILLER2"),
+                                            MAINKEY = (String)item3.Element("MAINKEY"),
+                                            WAMANDANT = (String)item3.Element("WAMANDANT"),
+                                            WAART = (String)item3.Element("WAART"),
+                                            WAVAR = (String)item3.Element("WAVAR"),
+                                            WANEUB = (String)item3.Element("WANEUB"),
+                                            WANEUD = (String)item3.Element("WANEUD"),
+                                            WABEZ = (String)item3.Element("WABEZ"),
+                                            WAFDDIM = (String)item3.Element("WAFDDIM"),
+                                            WARGRQM = (String)item3.Element("WARGRQM"),
+                                            WABIND = (String)item3.Element("WABIND"),
+                                            WAFBEM = (String)item3.Element("WAFBEM"),
+                                            WAFBRTL = (String)item3.Element("WAFBRTL"),
+                                            WAFGRQM = (String)item3.Element("WAFGRQM"),
+                                            WAFFDDIK = (String)item3.Element("WAFFDDIK"),
+                                            WAFFDDIS = (String)item3.Element("WAFFDDIS"),
+                                            WADART = (String)item3.Element("WADART"),
+                                            WADVAR = (String)item3.Element("WADVAR"),
+                                            WAFILLER2 = (String)item3.Element("WAFILLER2"),
 
-                                            PHOTO = (String)row.Element("PHOTO")
+                                            PHOTO = (String)item3.Element("PHOTO")
 
                                         };
             List<WASTAMM> Result = rows.ToList();
@@ -367,24 +367,24 @@ namespace OBVEZO.DataBase.CE
         }
         public List<WBDAT> MapWBDAT(XElement table, Boolean mergedb)
         {
-            IEnumerable<WBDAT> rows = from row in table.Elements()
+            IEnumerable<WBDAT> rows = from item3 in table.Elements()
                                       select new WBDAT
                                       {
-                                          MAINKEY = (String)row.Element("MAINKEY"),
-                                          WBMANDANT = (String)row.Element("WBMANDANT"),
-                                          WBRWKRS = (String)row.Element("WBRWKRS"),
-                                          WBRWLFD = (String)row.Element("WBRWLFD"),
-                                          WBWAKZ = (String)row.Element("WBWAKZ"),
-                                          WBART = (String)row.Element("WBART"),
-                                          WBVAR = (String)row.Element("WBVAR"),
-                                          WBCOLORIT = (String)row.Element("WBCOLORIT"),
-                                          WBFARBE = (String)row.Element("WBFARBE"),
-                                          WBBESCHICH = (String)row.Element("WBBESCHICH"),
-                                          WBZUSTAND = (String)row.Element("WBZUSTAND"),
-                                          WBEINLO = (String)row.Element("WBEINLO"),
-                                          WBSTK = (String)row.Element("WBSTK"),
-                                          WBMTR = (String)row.Element("WBMTR"),
-                                          PHOTO = (String)row.Element("PHOTO")
+                                          MAINKEY = (String)item3.Element("MAINKEY"),
+                                          WBMANDANT = (String)item3.Element("WBMANDANT"),
+                                          WBRWKRS = (String)item3.Element("WBRWKRS"),
+                                          WBRWLFD = (String)item3.Element("WBRWLFD"),
+                                          WBWAKZ = (String)item3.Element("WBWAKZ"),
+                                          WBART = (String)item3.Element("WBART"),
+                                          WBVAR = (String)item3.Element("WBVAR"),
+                                          WBCOLORIT = (String)item3.Element("WBCOLORIT"),
+                                          WBFARBE = (String)item3.Element("WBFARBE"),
+                                          WBBESCHICH = (String)item3.Element("WBBESCHICH"),
+                                          WBZUSTAND = (String)item3.Element("WBZUSTAND"),
+                                          WBEINLO = (String)item3.Element("WBEINLO"),
+                                          WBSTK = (String)item3.Element("WBSTK"),
+                                          WBMTR = (String)item3.Element("WBMTR"),
+                                          PHOTO = (String)item3.Element("PHOTO")
                                         
                                       };
             List<WBDAT> Result = rows.ToList();
@@ -394,20 +394,20 @@ namespace OBVEZO.DataBase.CE
 
         public List<GPBST> MapGPBST(XElement table, Boolean mergedb)
         {
-            IEnumerable<GPBST> rows = from row in table.Elements()
+            IEnumerable<GPBST> rows = from item3 in table.Elements()
                                       select new GPBST
                                       {
-                                          MAINKEY = (String)row.Element("MAINKEY"),
-                                          GPBMANDANT = (String)row.Element("GPBMANDANT"),
-                                          GPBPARTIE = (String)row.Element("GPBPARTIE"),
-                                          GPBPARTIEKZ = (String)row.Element("GPBPARTIEKZ"),
-                                          GPBLO = (String)row.Element("GPBLO"),
-                                          GPBLB = (String)row.Element("GPBLB"),
-                                          GPBART = (String)row.Element("GPBART"),
-                                          GPBVAR = (String)row.Element("GPBVAR"),
-                                          GPBFARBE = (String)row.Element("GPBFARBE"),
-                                          GPBBSTKGG = (String)row.Element("GPBBSTKGG"),
-                                          PHOTO = (String)row.Element("PHOTO")
+                                          MAINKEY = (String)item3.Element("MAINKEY"),
+                                          GPBMANDANT = (String)item3.Element("GPBMANDANT"),
+                                          GPBPARTIE = (String)item3.Element("GPBPARTIE"),
+                                          GPBPARTIEKZ = (String)item3.Element("GPBPARTIEKZ"),
+                                          GPBLO = (String)item3.Element("GPBLO"),
+                                          GPBLB = (String)item3.Element("GPBLB"),
+                                          GPBART = (String)item3.Element("GPBART"),
+                                          GPBVAR = (String)item3.Element("GPBVAR"),
+                                          GPBFARBE = (String)item3.Element("GPBFARBE"),
+                                          GPBBSTKGG = (String)item3.Element("GPBBSTKGG"),
+                                          PHOTO = (String)item3.Element("PHOTO")
                                         
                                       };
             List<GPBST> Result = rows.ToList();
@@ -417,22 +417,22 @@ namespace OBVEZO.DataBase.CE
 
         public List<LIEFDAT> MapLIEFDAT(XElement table, Boolean mergedb)
         {
-            IEnumerable<LIEFDAT> rows = from row in table.Elements()
+            IEnumerable<LIEFDAT> rows = from item3 in table.Elements()
                                         select new LIEFDAT
                                         {
-                                            MAINKEY = (String)row.Element("MAINKEY"),
-                                            LSMANDANT = (String)row.Element("LSMANDANT"),
-                                            LSLIEFNR = (String)row.Element("LSLIEFNR"),
-                                            LSLIEFNA = (String)row.Element("LSLIEFNA"),
-                                            LSNAME1 = (String)row.Element("LSNAME1"),
-                                            LSNAME2 = (String)row.Element("LSNAME2"),
-                                            LSSTRASSE1 = (String)row.Element("LSSTRASSE1"),
-                                            LSLAND = (String)row.Element("LSLAND"),
-                                            LSPLZ = (String)row.Element("LSPLZ"),
-                                            LSORT = (String)row.Element("LSORT"),
-                                            LSTELEX = (String)row.Element("LSTELEX"),
-                                            LSMAILADR = (String)row.Element("LSMAILADR"),
-                                            PHOTO = (String)row.Element("PHOTO")
+                                            MAINKEY = (String)item3.Element("MAINKEY"),
+                                            LSMANDANT = (String)item3.Element("LSMANDANT"),
+                                            LSLIEFNR = (String)item3.Element("LSLIEFNR"),
+                                            LSLIEFNA = (String)item3.Element("LSLIEFNA"),
+                                            LSNAME1 = (String)item3.Element("LSNAME1"),
+                                            LSNAME2 = (String)item3.Element("LSNAME2"),
+                                            LSSTRASSE1 = (String)item3.Element("LSSTRASSE1"),
+                                            LSLAND = (String)item3.Element("LSLAND"),
+                                            LSPLZ = (String)item3.Element("LSPLZ"),
+                                            LSORT = (String)item3.Element("LSORT"),
+                                            LSTELEX = (String)item3.Element("LSTELEX"),
+                                            LSMAILADR = (String)item3.Element("LSMAILADR"),
+                                            PHOTO = (String)item3.Element("PHOTO")
 
                                         };
             List<LIEFDAT> Result = rows.ToList();
@@ -442,21 +442,21 @@ namespace OBVEZO.DataBase.CE
 
         public List<GSDAT> MapGSDAT(XElement table, Boolean mergedb)
         {
-            IEnumerable<GSDAT> rows = from row in table.Elements()
+            IEnumerable<GSDAT> rows = from item3 in table.Elements()
                                       select new GSDAT
                                       {
-                                          MAINKEY = (String)row.Element("MAINKEY"),
-                                          GSMANDANT = (String)row.Element("GSMANDANT"),
-                                          GSART = (String)row.Element("GSART"),
-                                          GSVAR = (String)row.Element("GSVAR"),
-                                          GSHANDLNR = (String)row.Element("GSHANDLNR"),
-                                          GSGARNBEZ = (String)row.Element("GSGARNBEZ"),
-                                          GSNUMART = (String)row.Element("GSNUMART"),
-                                          GSGARNNR = (String)row.Element("GSGARNNR"),
-                                          GSFACH = (String)row.Element("GSFACH"),
-                                          GSRECHNUM = (String)row.Element("GSRECHNUM"),
-                                          GSRECHNR = (String)row.Element("GSRECHNR"),
-                                          PHOTO = (String)row.Element("PHOTO")
+                                          MAINKEY = (String)item3.Element("MAINKEY"),
+                                          GSMANDANT = (String)item3.Element("GSMANDANT"),
+                                          GSART = (String)item3.Element("GSART"),
+                                          GSVAR = (String)item3.Element("GSVAR"),
+                                          GSHANDLNR = (String)item3.Element("GSHANDLNR"),
+                                          GSGARNBEZ = (String)item3.Element("GSGARNBEZ"),
+                                          GSNUMART = (String)item3.Element("GSNUMART"),
+                                          GSGARNNR = (String)item3.Element("GSGARNNR"),
+                                          GSFACH = (String)item3.Element("GSFACH"),
+                                          GSRECHNUM = (String)item3.Element("GSRECHNUM"),
+                                          GSRECHNR = (String)item3.Element("GSRECHNR"),
+                                          PHOTO = (String)item3.Element("PHOTO")
                                         
                                       };
             List<GSDAT> Result = rows.ToList();
@@ -466,22 +466,22 @@ namespace OBVEZO.DataBase.CE
 
         public List<KDSTAMM> MapKDSTAMM(XElement table, Boolean mergedb)
         {
-            IEnumerable<KDSTAMM> rows = from row in table.Elements()
+            IEnumerable<KDSTAMM> rows = from item3 in table.Elements()
                                         select new KDSTAMM
                                         {
-                                            MAINKEY = (String)row.Element("MAINKEY"),
-                                            KDMANDANT = (String)row.Element("KDMANDANT"),
-                                            KDKUNDNR = (String)row.Element("KDKUNDNR"),
-                                            KDKUNDNA = (String)row.Element("KDKUNDNA"),
-                                            KDABCKL = (String)row.Element("KDABCKL"),
-                                            KDNAME1 = (String)row.Element("KDNAME1"),
-                                            KDKNAME = (String)row.Element("KDKNAME"),
-                                            KDNAME2 = (String)row.Element("KDNAME2"),
-                                            KDSTRASSE1 = (String)row.Element("KDSTRASSE1"),
-                                            KDSTRASSE2 = (String)row.Element("KDSTRASSE2"),
-                                            KDTEL = (String)row.Element("KDTEL"),
-                                            KDMAILADR = (String)row.Element("KDMAILADR"),
-                                            PHOTO = (String)row.Element("PHOTO")
+                                            MAINKEY = (String)item3.Element("MAINKEY"),
+                                            KDMANDANT = (String)item3.Element("KDMANDANT"),
+                                            KDKUNDNR = (String)item3.Element("KDKUNDNR"),
+                                            KDKUNDNA = (String)item3.Element("KDKUNDNA"),
+                                            KDABCKL = (String)item3.Element("KDABCKL"),
+                                            KDNAME1 = (String)item3.Element("KDNAME1"),
+                                            KDKNAME = (String)item3.Element("KDKNAME"),
+                                            KDNAME2 = (String)item3.Element("KDNAME2"),
+                                            KDSTRASSE1 = (String)item3.Element("KDSTRASSE1"),
+                                            KDSTRASSE2 = (String)item3.Element("KDSTRASSE2"),
+                                            KDTEL = (String)item3.Element("KDTEL"),
+                                            KDMAILADR = (String)item3.Element("KDMAILADR"),
+                                            PHOTO = (String)item3.Element("PHOTO")
                                           
                                         };
             List<KDSTAMM> Result = rows.ToList();
@@ -495,24 +495,24 @@ namespace OBVEZO.DataBase.CE
         /// </summary>
         public List<ABAUFM> MapABAUFM(XElement table, Boolean mergedb)
         {
-            IEnumerable<ABAUFM> rows = from row in table.Elements()
+            IEnumerable<ABAUFM> rows = from item3 in table.Elements()
                                        select new ABAUFM
                                        {
-                                           MAINKEY = (String)row.Element("MAINKEY"),
-                                           ABAMANDANT = (String)row.Element("ABAMANDANT"),
-                                           ABAAUFTYP = (String)row.Element("ABAAUFTYP"),
-                                           ABAAUFKRS = (String)row.Element("ABAAUFKRS"),
-                                           ABAAUFLFD = (String)row.Element("ABAAUFLFD"),
-                                           ABAAUFPOS = (String)row.Element("ABAAUFPOS"),
-                                           ABAAPOS = (String)row.Element("ABAAPOS"),
-                                           ABAVKAUFTYP = (String)row.Element("ABAVKAUFTYP"),
-                                           ABAVKAUFKRS = (String)row.Element("ABAVKAUFKRS"),
-                                           ABAVKAUFLFD = (String)row.Element("ABAVKAUFLFD"),
-                                           ABAVKAUFPOS = (String)row.Element("ABAVKAUFPOS"),
-                                           ABAVKUPOS = (String)row.Element("ABAVKUPOS"),
-                                           ABAKUNDNR = (String)row.Element("ABAKUNDNR"),
+                                           MAINKEY = (String)item3.Element("MAINKEY"),
+                                           ABAMANDANT = (String)item3.Element("ABAMANDANT"),
+                                           ABAAUFTYP = (String)item3.Element("ABAAUFTYP"),
+                                           ABAAUFKRS = (String)item3.Element("ABAAUFKRS"),
+                                           ABAAUFLFD = (String)item3.Element("ABAAUFLFD"),
+                                           ABAAUFPOS = (String)item3.Element("ABAAUFPOS"),
+                                           ABAAPOS = (String)item3.Element("ABAAPOS"),
+                                           ABAVKAUFTYP = (String)item3.Element("ABAVKAUFTYP"),
+                                           ABAVKAUFKRS = (String)item3.Element("ABAVKAUFKRS"),
+                                           ABAVKAUFLFD = (String)item3.Element("ABAVKAUFLFD"),
+                                           ABAVKAUFPOS = (String)item3.Element("ABAVKAUFPOS"),
+                                           ABAVKUPOS = (String)item3.Element("ABAVKUPOS"),
+                                           ABAKUNDNR = (String)item3.Element("ABAKUNDNR"),
 
-                                           PHOTO = (String)row.Element("PHOTO")
+                                           PHOTO = (String)item3.Element("PHOTO")
                                        };
             List<ABAUFM> Result = rows.ToList();
             MapABAUFM(Result, mergedb);
@@ -577,21 +577,21 @@ namespace OBVEZO.DataBase.CE
         /// </summary>
         public List<ABFOLGE> MapABFOLGE(XElement table, Boolean mergedb)
         {
-            IEnumerable<ABFOLGE> rows = from row in table.Elements()
+            IEnumerable<ABFOLGE> rows = from item3 in table.Elements()
                                         select new ABFOLGE
                                         {
-                                            MAINKEY = (String)row.Element("MAINKEY"),
-                                            ABFMANDANT = (String)row.Element("ABFMANDANT"),
-                                            ABFAUFKRS = (String)row.Element("ABFAUFKRS"),
-                                            ABFAUFLFD = (String)row.Element("ABFAUFLFD"),
-                                            ABFAUFPOS = (String)row.Element("ABFAUFPOS"),
-                                            ABFAFOLGE = (String)row.Element("ABFAFOLGE"),
-                                            ABFAGANG = (String)row.Element("ABFAGANG"),
-                                            ABFBZAGANG = (String)row.Element("ABFBZAGANG"),
-                                            ABFSOLLSTART = (String)row.Element("ABFSOLLSTART"),
-                                            ABFSOLLDAT = (String)row.Element("ABFSOLLDAT"),
+                                            MAINKEY = (String)item3.Element("MAINKEY"),
+                                            ABFMANDANT = (String)item3.Element("ABFMANDANT"),
+                                            ABFAUFKRS = (String)item3.Element("ABFAUFKRS"),
+                                            ABFAUFLFD = (String)item3.Element("ABFAUFLFD"),
+                                            ABFAUFPOS = (String)item3.Element("ABFAUFPOS"),
+                                            ABFAFOLGE = (String)item3.Element("ABFAFOLGE"),
+                                            ABFAGANG = (String)item3.Element("ABFAGANG"),
+                                            ABFBZAGANG = (String)item3.Element("ABFBZAGANG"),
+                                            ABFSOLLSTART = (String)item3.Element("ABFSOLLSTART"),
+                                            ABFSOLLDAT = (String)item3.Element("ABFSOLLDAT"),
 
-                                            PHOTO = (String)row.Element("PHOTO")
+                                            PHOTO = (String)item3.Element("PHOTO")
                                         };
             List<ABFOLGE> Result = rows.ToList();
             MapABFOLGE(Result, mergedb);
@@ -636,37 +636,37 @@ namespace OBVEZO.DataBase.CE
         /// </summary>
         public List<BAAUF> MapBAAUF(XElement table, Boolean mergedb)
         {
-            IEnumerable<BAAUF> rows = from row in table.Elements()
+            IEnumerable<BAAUF> rows = from item3 in table.Elements()
                                       select new BAAUF
                                       {
-                                          MAINKEY = (String)row.Element("MAINKEY"),
-                                          BAMANDANT = (String)row.Element("BAMANDANT"),
-                                          BAAUFTYP = (String)row.Element("BAAUFTYP"),
-                                          BAAUFKRS = (String)row.Element("BAAUFKRS"),
-                                          BAAUFLFD = (String)row.Element("BAAUFLFD"),
-                                          BAAUFPOS = (String)row.Element("BAAUFPOS"),
-                                          BASA = (String)row.Element("BASA"),
-                                          BAPOS = (String)row.Element("BAPOS"),
-                                          BAAFOLGE = (String)row.Element("BAAFOLGE"),
-                                          BADATVON = (String)row.Element("BADATVON"),
-                                          BAKART = (String)row.Element("BAKART"),
-                                          BAKVAR = (String)row.Element("BAKVAR"),
-                                          BAKFARBE = (String)row.Element("BAKFARBE"),
-                                          BAMTR1 = (String)row.Element("BAMTR1"),
-                                          BAANZ1 = (String)row.Element("BAANZ1"),
-                                          BAMTR2 = (String)row.Element("BAMTR2"),
-                                          BAANZ2 = (String)row.Element("BAANZ2"),
-                                          BAMTR3 = (String)row.Element("BAMTR3"),
-                                          BAANZ3 = (String)row.Element("BAANZ3"),
-                                          BAMTR4 = (String)row.Element("BAMTR4"),
-                                          BAANZ4 = (String)row.Element("BAANZ4"),
-                                          BAMTR5 = (String)row.Element("BAMTR5"),
-                                          BAANZ5 = (String)row.Element("BAANZ5"),
-                                          BAMTR6 = (String)row.Element("BAMTR6"),
-                                          BAMTR7 = (String)row.Element("BAMTR7"),
-                                          BAANZ7 = (String)row.Element("BAANZ7"),
+                                          MAINKEY = (String)item3.Element("MAINKEY"),
+                                          BAMANDANT = (String)item3.Element("BAMANDANT"),
+                                          BAAUFTYP = (String)item3.Element("BAAUFTYP"),
+                                          BAAUFKRS = (String)item3.Element("BAAUFKRS"),
+                                          BAAUFLFD = (String)item3.Element("BAAUFLFD"),
+                                          BAAUFPOS = (String)item3.Element("BAAUFPOS"),
+                                          BASA = (String)item3.Element("BASA"),
+                                          BAPOS = (String)item3.Element("BAPOS"),
+                                          BAAFOLGE = (String)item3.Element("BAAFOLGE"),
+                                          BADATVON = (String)item3.Element("BADATVON"),
+                                          BAKART = (String)item3.Element("BAKART"),
+                                          BAKVAR = (String)item3.Element("BAKVAR"),
+                                          BAKFARBE = (String)item3.Element("BAKFARBE"),
+                                          BAMTR1 = (String)item3.Element("BAMTR1"),
+                                          BAANZ1 = (String)item3.Element("BAANZ1"),
+                                          BAMTR2 = (String)item3.Element("BAMTR2"),
+                                          BAANZ2 = (String)item3.Element("BAANZ2"),
+                                          BAMTR3 = (String)item3.Element("BAMTR3"),
+                                          BAANZ3 = (String)item3.Element("BAANZ3"),
+                                          BAMTR4 = (String)item3.Element("BAMTR4"),
+                                          BAANZ4 = (String)item3.Element("BAANZ4"),
+                                          BAMTR5 = (String)item3.Element("BAMTR5"),
+                                          BAANZ5 = (String)item3.Element("BAANZ5"),
+                                          BAMTR6 = (String)item3.Element("BAMTR6"),
+                                          BAMTR7 = (String)item3.Element("BAMTR7"),
+                                          BAANZ7 = (String)item3.Element("BAANZ7"),
 
-                                          PHOTO = (String)row.Element("PHOTO")
+                                          PHOTO = (String)item3.Element("PHOTO")
                                       };
             List<BAAUF> Result = rows.ToList();
             MapBAAUF(Result, mergedb);
@@ -709,28 +709,28 @@ namespace OBVEZO.DataBase.CE
         /// </summary>
         public List<GAAUF> MapGAAUF(XElement table, Boolean mergedb)
         {
-            IEnumerable<GAAUF> rows = from row in table.Elements()
+            IEnumerable<GAAUF> rows = from item3 in table.Elements()
                                       select new GAAUF
                                       {
-                                          MAINKEY = (String)row.Element("MAINKEY"),
-                                          GAMANDANT = (String)row.Element("GAMANDANT"),
-                                          GAAUFKRS = (String)row.Element("GAAUFKRS"),
-                                          GAAUFLFD = (String)row.Element("GAAUFLFD"),
-                                          GAAUFPOS = (String)row.Element("GAAUFPOS"),
-                                          GASA = (String)row.Element("GASA"),
-                                          GAPOS = (String)row.Element("GAPOS"),
-                                          GAART = (String)row.Element("GAART"),
-                                          GAVAR = (String)row.Element("GAVAR"),
-                                          GAFARBE = (String)row.Element("GAFARBE"),
-                                          GAKG1 = (String)row.Element("GAKG1"),
-                                          GAKG2 = (String)row.Element("GAKG2"),
-                                          GAKG3 = (String)row.Element("GAKG3"),
-                                          GAKG4 = (String)row.Element("GAKG4"),
-                                          GAKG5 = (String)row.Element("GAKG5"),
-                                          GAKG6 = (String)row.Element("GAKG6"),
-                                          GAKG7 = (String)row.Element("GAKG7"),
+                                          MAINKEY = (String)item3.Element("MAINKEY"),
+                                          GAMANDANT = (String)item3.Element("GAMANDANT"),
+                                          GAAUFKRS = (String)item3.Element("GAAUFKRS"),
+                                          GAAUFLFD = (String)item3.Element("GAAUFLFD"),
+                                          GAAUFPOS = (String)item3.Element("GAAUFPOS"),
+                                          GASA = (String)item3.Element("GASA"),
+                                          GAPOS = (String)item3.Element("GAPOS"),
+                                          GAART = (String)item3.Element("GAART"),
+                                          GAVAR = (String)item3.Element("GAVAR"),
+                                          GAFARBE = (String)item3.Element("GAFARBE"),
+                                          GAKG1 = (String)item3.Element("GAKG1"),
+                                          GAKG2 = (String)item3.Element("GAKG2"),
+                                          GAKG3 = (String)item3.Element("GAKG3"),
+                                          GAKG4 = (String)item3.Element("GAKG4"),
+                                          GAKG5 = (String)item3.Element("GAKG5"),
+                                          GAKG6 = (String)item3.Element("GAKG6"),
+                                          GAKG7 = (String)item3.Element("GAKG7"),
 
-                                          PHOTO = (String)row.Element("PHOTO")
+                                          PHOTO = (String)item3.Element("PHOTO")
                                       };
             List<GAAUF> Result = rows.ToList();
             MapGAAUF(Result, mergedb);
@@ -775,17 +775,17 @@ namespace OBVEZO.DataBase.CE
         /// </summary>
         public List<GSCOLOR> MapGSCOLOR(XElement table, Boolean mergedb)
         {
-            IEnumerable<GSCOLOR> rows = from row in table.Elements()
+            IEnumerable<GSCOLOR> rows = from item3 in table.Elements()
                                         select new GSCOLOR
                                         {
-                                            MAINKEY = (String)row.Element("MAINKEY"),
-                                            GSCMANDANT = (String)row.Element("GSCMANDANT"),
-                                            GSCART = (String)row.Element("GSCART"),
-                                            GSCVAR = (String)row.Element("GSCVAR"),
-                                            GSCFARBE = (String)row.Element("GSCFARBE"),
-                                            GSCBEZ = (String)row.Element("GSCBEZ"),
+                                            MAINKEY = (String)item3.Element("MAINKEY"),
+                                            GSCMANDANT = (String)item3.Element("GSCMANDANT"),
+                                            GSCART = (String)item3.Element("GSCART"),
+                                            GSCVAR = (String)item3.Element("GSCVAR"),
+                                            GSCFARBE = (String)item3.Element("GSCFARBE"),
+                                            GSCBEZ = (String)item3.Element("GSCBEZ"),
 
-                                            PHOTO = (String)row.Element("PHOTO")
+                                            PHOTO = (String)item3.Element("PHOTO")
                                         };
             List<GSCOLOR> Result = rows.ToList();
             MapGSCOLOR(Result, mergedb);
@@ -829,33 +829,33 @@ namespace OBVEZO.DataBase.CE
         /// </summary>
         public List<WDECK> MapWDECK(XElement table, Boolean mergedb)
         {
-            IEnumerable<WDECK> rows = from row in table.Elements()
+            IEnumerable<WDECK> rows = from item3 in table.Elements()
                                       select new WDECK
                                       {
-                                          MAINKEY = (String)row.Element("MAINKEY"),
-                                          WDMANDANT = (String)row.Element("WDMANDANT"),
-                                          WDSA = (String)row.Element("WDSA"),
-                                          WDAUFKRS = (String)row.Element("WDAUFKRS"),
-                                          WDAUFLFD = (String)row.Element("WDAUFLFD"),
-                                          WDAUFPOS = (String)row.Element("WDAUFPOS"),
-                                          WDTYP = (String)row.Element("WDTYP"),
-                                          WDUPOS = (String)row.Element("WDUPOS"),
-                                          WDWAKZ = (String)row.Element("WDWAKZ"),
-                                          WDART = (String)row.Element("WDART"),
-                                          WDDESS = (String)row.Element("WDDESS"),
-                                          WDCOLORIT = (String)row.Element("WDCOLORIT"),
-                                          WDFARBE = (String)row.Element("WDFARBE"),
-                                          WDBESCHICH = (String)row.Element("WDBESCHICH"),
-                                          WDVAR = (String)row.Element("WDVAR"),
-                                          WDDAT = (String)row.Element("WDDAT"),
-                                          WDLO = (String)row.Element("WDLO"),
-                                          WDBEDARF = (String)row.Element("WDBEDARF"),
-                                          WDZUGET = (String)row.Element("WDZUGET"),
-                                          WDRESERV = (String)row.Element("WDRESERV"),
-                                          WDPRART = (String)row.Element("WDPRART"),
-                                          WDPRVAR = (String)row.Element("WDPRVAR"),
+                                          MAINKEY = (String)item3.Element("MAINKEY"),
+                                          WDMANDANT = (String)item3.Element("WDMANDANT"),
+                                          WDSA = (String)item3.Element("WDSA"),
+                                          WDAUFKRS = (String)item3.Element("WDAUFKRS"),
+                                          WDAUFLFD = (String)item3.Element("WDAUFLFD"),
+                                          WDAUFPOS = (String)item3.Element("WDAUFPOS"),
+                                          WDTYP = (String)item3.Element("WDTYP"),
+                                          WDUPOS = (String)item3.Element("WDUPOS"),
+                                          WDWAKZ = (String)item3.Element("WDWAKZ"),
+                                          WDART = (String)item3.Element("WDART"),
+                                          WDDESS = (String)item3.Element("WDDESS"),
+                                          WDCOLORIT = (String)item3.Element("WDCOLORIT"),
+                                          WDFARBE = (String)item3.Element("WDFARBE"),
+                                          WDBESCHICH = (String)item3.Element("WDBESCHICH"),
+                                          WDVAR = (String)item3.Element("WDVAR"),
+                                          WDDAT = (String)item3.Element("WDDAT"),
+                                          WDLO = (String)item3.Element("WDLO"),
+                                          WDBEDARF = (String)item3.Element("WDBEDARF"),
+                                          WDZUGET = (String)item3.Element("WDZUGET"),
+                                          WDRESERV = (String)item3.Element("WDRESERV"),
+                                          WDPRART = (String)item3.Element("WDPRART"),
+                                          WDPRVAR = (String)item3.Element("WDPRVAR"),
 
-                                          PHOTO = (String)row.Element("PHOTO")
+                                          PHOTO = (String)item3.Element("PHOTO")
                                       };
             
             List<WDECK> Result = rows.ToList();
@@ -901,31 +901,31 @@ namespace OBVEZO.DataBase.CE
         /// </summary>
         public List<ABPOS> MapABPOS(XElement table, Boolean mergedb)
         {
-            IEnumerable<ABPOS> rows = from row in table.Elements()
+            IEnumerable<ABPOS> rows = from item3 in table.Elements()
                                       select new ABPOS
                                       {
-                                          MAINKEY = (String)row.Element("MAINKEY"),
-                                          ABPMANDANT = (String)row.Element("ABPMANDANT"),
-                                          ABPAUFKRS = (String)row.Element("ABPAUFKRS"),
-                                          ABPAUFLFD = (String)row.Element("ABPAUFLFD"),
-                                          ABPAUFPOS = (String)row.Element("ABPAUFPOS"),
-                                          ABPWAKZ = (String)row.Element("ABPWAKZ"),
-                                          ABPART = (String)row.Element("ABPART"),
-                                          ABPVAR = (String)row.Element("ABPVAR"),
-                                          ABPFARBE = (String)row.Element("ABPFARBE"),
-                                          ABPSOLLMENGE1 = (String)row.Element("ABPSOLLMENGE1"),
-                                          ABPSOLLMENGE2 = (String)row.Element("ABPSOLLMENGE2"),
-                                          ABPSOLLMENGE3 = (String)row.Element("ABPSOLLMENGE3"),
-                                          ABPSOLLMENGE4 = (String)row.Element("ABPSOLLMENGE4"),
-                                          ABPSOLLMENGE5 = (String)row.Element("ABPSOLLMENGE5"),
-                                          ABPSOLLMENGE6 = (String)row.Element("ABPSOLLMENGE6"),
-                                          ABPSOLLMENGE7 = (String)row.Element("ABPSOLLMENGE7"),
-                                          ABPSOLLMENGE8 = (String)row.Element("ABPSOLLMENGE8"),
-                                          ABPLIEFDAT = (String)row.Element("ABPLIEFDAT"),
-                                          ABPSTARTDAT = (String)row.Element("ABPSTARTDAT"),
-                                          ABPNEUDAT = (String)row.Element("ABPNEUDAT"),
+                                          MAINKEY = (String)item3.Element("MAINKEY"),
+                                          ABPMANDANT = (String)item3.Element("ABPMANDANT"),
+                                          ABPAUFKRS = (String)item3.Element("ABPAUFKRS"),
+                                          ABPAUFLFD = (String)item3.Element("ABPAUFLFD"),
+                                          ABPAUFPOS = (String)item3.Element("ABPAUFPOS"),
+                                          ABPWAKZ = (String)item3.Element("ABPWAKZ"),
+                                          ABPART = (String)item3.Element("ABPART"),
+                                          ABPVAR = (String)item3.Element("ABPVAR"),
+                                          ABPFARBE = (String)item3.Element("ABPFARBE"),
+                                          ABPSOLLMENGE1 = (String)item3.Element("ABPSOLLMENGE1"),
+                                          ABPSOLLMENGE2 = (String)item3.Element("ABPSOLLMENGE2"),
+                                          ABPSOLLMENGE3 = (String)item3.Element("ABPSOLLMENGE3"),
+                                          ABPSOLLMENGE4 = (String)item3.Element("ABPSOLLMENGE4"),
+                                          ABPSOLLMENGE5 = (String)item3.Element("ABPSOLLMENGE5"),
+                                          ABPSOLLMENGE6 = (String)item3.Element("ABPSOLLMENGE6"),
+                                          ABPSOLLMENGE7 = (String)item3.Element("ABPSOLLMENGE7"),
+                                          ABPSOLLMENGE8 = (String)item3.Element("ABPSOLLMENGE8"),
+                                          ABPLIEFDAT = (String)item3.Element("ABPLIEFDAT"),
+                                          ABPSTARTDAT = (String)item3.Element("ABPSTARTDAT"),
+                                          ABPNEUDAT = (String)item3.Element("ABPNEUDAT"),
 
-                                          PHOTO = (String)row.Element("PHOTO")
+                                          PHOTO = (String)item3.Element("PHOTO")
                                       };
             List<ABPOS> Result = rows.ToList();
             MapABPOS(Result, mergedb);
@@ -968,36 +968,36 @@ namespace OBVEZO.DataBase.CE
         /// </summary>
         public List<VKPOS> MapVKPOS(XElement table, Boolean mergedb)
         {
-            IEnumerable<VKPOS> rows = from row in table.Elements()
+            IEnumerable<VKPOS> rows = from item3 in table.Elements()
                                       select new VKPOS
                                       {
-                                          MAINKEY = (String)row.Element("MAINKEY"),
-                                          VKPMANDANT = (String)row.Element("VKPMANDANT"),
-                                          VKPAUFKRS = (String)row.Element("VKPAUFKRS"),
-                                          VKPAUFLFD = (String)row.Element("VKPAUFLFD"),
-                                          VKPAUFPOS = (String)row.Element("VKPAUFPOS"),
-                                          VKPNEUDAT = (String)row.Element("VKPNEUDAT"),
-                                          VKPKUNDNR = (String)row.Element("VKPKUNDNR"),
-                                          VKPARTST = (String)row.Element("VKPARTST"),
-                                          VKPKOLL = (String)row.Element("VKPKOLL"),
-                                          VKPART = (String)row.Element("VKPART"),
-                                          VKPFARBE = (String)row.Element("VKPFARBE"),
-                                          VKPMENGE1 = (String)row.Element("VKPMENGE1"),
-                                          VKPMENGE2 = (String)row.Element("VKPMENGE2"),
-                                          VKPRESERV = (String)row.Element("VKPRESERV"),
-                                          VKPZUGET = (String)row.Element("VKPZUGET"),
-                                          VKPFREIGE = (String)row.Element("VKPFREIGE"),
-                                          VKPGAUFBEST = (String)row.Element("VKPGAUFBEST"),
-                                          VKPKOMMISS = (String)row.Element("VKPKOMMISS"),
-                                          VKPFAKT = (String)row.Element("VKPFAKT"),
-                                          VKPVERS = (String)row.Element("VKPVERS"),
-                                          VKPEINGET = (String)row.Element("VKPEINGET"),
-                                          VKPOFFEN = (String)row.Element("VKPOFFEN"),
-                                          VKPMEEH = (String)row.Element("VKPMEEH"),
-                                          VKPLIEFTERM = (String)row.Element("VKPLIEFTERM"),
+                                          MAINKEY = (String)item3.Element("MAINKEY"),
+                                          VKPMANDANT = (String)item3.Element("VKPMANDANT"),
+                                          VKPAUFKRS = (String)item3.Element("VKPAUFKRS"),
+                                          VKPAUFLFD = (String)item3.Element("VKPAUFLFD"),
+                                          VKPAUFPOS = (String)item3.Element("VKPAUFPOS"),
+                                          VKPNEUDAT = (String)item3.Element("VKPNEUDAT"),
+                                          VKPKUNDNR = (String)item3.Element("VKPKUNDNR"),
+                                          VKPARTST = (String)item3.Element("VKPARTST"),
+                                          VKPKOLL = (String)item3.Element("VKPKOLL"),
+                                          VKPART = (String)item3.Element("VKPART"),
+                                          VKPFARBE = (String)item3.Element("VKPFARBE"),
+                                          VKPMENGE1 = (String)item3.Element("VKPMENGE1"),
+                                          VKPMENGE2 = (String)item3.Element("VKPMENGE2"),
+                                          VKPRESERV = (String)item3.Element("VKPRESERV"),
+                                          VKPZUGET = (String)item3.Element("VKPZUGET"),
+                                          VKPFREIGE = (String)item3.Element("VKPFREIGE"),
+                                          VKPGAUFBEST = (String)item3.Element("VKPGAUFBEST"),
+                                          VKPKOMMISS = (String)item3.Element("VKPKOMMISS"),
+                                          VKPFAKT = (String)item3.Element("VKPFAKT"),
+                                          VKPVERS = (String)item3.Element("VKPVERS"),
+                                          VKPEINGET = (String)item3.Element("VKPEINGET"),
+                                          VKPOFFEN = (String)item3.Element("VKPOFFEN"),
+                                          VKPMEEH = (String)item3.Element("VKPMEEH"),
+                                          VKPLIEFTERM = (String)item3.Element("VKPLIEFTERM"),
 
 
-                                          PHOTO = (String)row.Element("PHOTO")
+                                          PHOTO = (String)item3.Element("PHOTO")
                                       };
             List<VKPOS> Result = rows.ToList();
             MapVKPOS(Result, mergedb);
@@ -1040,27 +1040,27 @@ namespace OBVEZO.DataBase.CE
         /// </summary>
         private List<VKPOS_EXT> MapVKPOS_EXT(XElement table, Boolean mergedb)
         {
-            IEnumerable<VKPOS_EXT> rows = from row in table.Elements()
+            IEnumerable<VKPOS_EXT> rows = from item3 in table.Elements()
                                           select new VKPOS_EXT
                                           {
-                                              MAINKEY = (String)row.Element("MAINKEY"),
-                                              VKPMANDANT = (String)row.Element("VKPMANDANT"),
-                                              VKPAUFKRS = (String)row.Element("VKPAUFKRS"),
-                                              VKPAUFLFD = (String)row.Element("VKPAUFLFD"),
-                                              VKPAUFPOS = (String)row.Element("VKPAUFPOS"),
-                                              VKPNEUBEN = (String)row.Element("VKPNEUBEN"),
-                                              VKPNEUDAT = (String)row.Element("VKPNEUDAT"),
-                                              VKPKUNDNR = (String)row.Element("VKPKUNDNR"),
-                                              VKPARTST = (String)row.Element("VKPARTST"),
-                                              VKPKOLL = (String)row.Element("VKPKOLL"),
-                                              VKPART = (String)row.Element("VKPART"),
-                                              VKPFARBE = (String)row.Element("VKPFARBE"),
-                                              VKPPREIS = (String)row.Element("VKPPREIS"),
-                                              VKPMEEH = (String)row.Element("VKPMEEH"),
-                                              VKPLIEFTERM = (String)row.Element("VKPLIEFTERM"),
-                                              VKPMENGE1 = (String)row.Element("VKPMENGE1"),
-                                              VKPPOSWERT = (String)row.Element("VKPPOSWERT"),
-                                              Photo = (String)row.Element("Photo")
+                                              MAINKEY = (String)item3.Element("MAINKEY"),
+                                              VKPMANDANT = (String)item3.Element("VKPMANDANT"),
+                                              VKPAUFKRS = (String)item3.Element("VKPAUFKRS"),
+                                              VKPAUFLFD = (String)item3.Element("VKPAUFLFD"),
+                                              VKPAUFPOS = (String)item3.Element("VKPAUFPOS"),
+                                              VKPNEUBEN = (String)item3.Element("VKPNEUBEN"),
+                                              VKPNEUDAT = (String)item3.Element("VKPNEUDAT"),
+                                              VKPKUNDNR = (String)item3.Element("VKPKUNDNR"),
+                                              VKPARTST = (String)item3.Element("VKPARTST"),
+                                              VKPKOLL = (String)item3.Element("VKPKOLL"),
+                                              VKPART = (String)item3.Element("VKPART"),
+                                              VKPFARBE = (String)item3.Element("VKPFARBE"),
+                                              VKPPREIS = (String)item3.Element("VKPPREIS"),
+                                              VKPMEEH = (String)item3.Element("VKPMEEH"),
+                                              VKPLIEFTERM = (String)item3.Element("VKPLIEFTERM"),
+                                              VKPMENGE1 = (String)item3.Element("VKPMENGE1"),
+                                              VKPPOSWERT = (String)item3.Element("VKPPOSWERT"),
+                                              Photo = (String)item3.Element("Photo")
                                           };
             List<VKPOS_EXT> Result = rows.ToList();
             if (mergedb)
@@ -1082,15 +1082,15 @@ namespace OBVEZO.DataBase.CE
         /// </summary>
         private List<WPMENU> MapWPMENU(XElement table, Boolean mergedb)
         {
-            IEnumerable<WPMENU> rows = from row in table.Elements()
+            IEnumerable<WPMENU> rows = from item3 in table.Elements()
                                        select new WPMENU
                                        {
-                                           MAINKEY = (String)row.Element("MAINKEY"),
-                                           MENUID = (String)row.Element("MENUID"),
-                                           MENUNAME = (String)row.Element("MENUNAME"),
-                                           MENUTAG = (String)row.Element("MENUTAG"),
-                                           MENUPAGE = (String)row.Element("MENUPAGE"),
-                                           Photo = (String)row.Element("Photo"),
+                                           MAINKEY = (String)item3.Element("MAINKEY"),
+                                           MENUID = (String)item3.Element("MENUID"),
+                                           MENUNAME = (String)item3.Element("MENUNAME"),
+                                           MENUTAG = (String)item3.Element("MENUTAG"),
+                                           MENUPAGE = (String)item3.Element("MENUPAGE"),
+                                           Photo = (String)item3.Element("Photo"),
                                        };
             List<WPMENU> Result = rows.ToList();
             MapWPMENU(Result, mergedb);
@@ -1467,14 +1467,14 @@ namespace OBVEZO.DataBase.CE
         /// </summary>
         private List<LOGINFO> MapLOGINFO(XElement table, Boolean mergedb)
         {
-            IEnumerable<LOGINFO> rows = from row in table.Elements()
+            IEnumerable<LOGINFO> rows = from item3 in table.Elements()
                                         select new LOGINFO
                                         {
-                                            MAINKEY = (String)row.Element("MAINKEY"),
-                                            TIMESTAMP = (String)row.Element("TIMESTAMP"),
-                                            STACK = (String)row.Element("STACK"),
-                                            LOGTEXT = (String)row.Element("LOGTEXT"),
-                                            Photo = (String)row.Element("Photo")
+                                            MAINKEY = (String)item3.Element("MAINKEY"),
+                                            TIMESTAMP = (String)item3.Element("TIMESTAMP"),
+                                            STACK = (String)item3.Element("STACK"),
+                                            LOGTEXT = (String)item3.Element("LOGTEXT"),
+                                            Photo = (String)item3.Element("Photo")
                                         };
             List<LOGINFO> Result = rows.ToList();
             MapLOGINFO(Result, mergedb);
@@ -1506,18 +1506,18 @@ namespace OBVEZO.DataBase.CE
         /// </summary>
         private List<SKYFILE> MapSKYFILE(XElement table, Boolean mergedb)
         {
-            IEnumerable<SKYFILE> rows = from row in table.Elements()
+            IEnumerable<SKYFILE> rows = from item3 in table.Elements()
                                         select new SKYFILE
                                         {
-                                            MAINKEY = (String)row.Element("MAINKEY"),
-                                            STBNAME = (String)row.Element("STBNAME"),
-                                            SFILENAME = (String)row.Element("SFILENAME"),
-                                            SFILEID = (String)row.Element("SFILEID"),
-                                            SLOCAL = (String)row.Element("SLOCAL"),
-                                            DOWNLOADED = (String)row.Element("DOWNLOADED"),
-                                            SINDB = (String)row.Element("SINDB"),
+                                            MAINKEY = (String)item3.Element("MAINKEY"),
+                                            STBNAME = (String)item3.Element("STBNAME"),
+                                            SFILENAME = (String)item3.Element("SFILENAME"),
+                                            SFILEID = (String)item3.Element("SFILEID"),
+                                            SLOCAL = (String)item3.Element("SLOCAL"),
+                                            DOWNLOADED = (String)item3.Element("DOWNLOADED"),
+                                            SINDB = (String)item3.Element("SINDB"),
 
-                                            PHOTO = (String)row.Element("PHOTO")
+                                            PHOTO = (String)item3.Element("PHOTO")
 
                                         };
             List<SKYFILE> Result = rows.ToList();
